@@ -1,0 +1,18 @@
+public enum CHAPTER_DUNGEON_TYPE
+{
+	NONE = 0,
+	STORYDUNGEON = 1,
+	ELITEDUNGEON = 2,	//!<  精鋭ダンジョン
+	PARTYDUNGEON = 3,
+	WEEKDUNGEON = 4,
+	GOBINDUNGEON = 5,
+	TESTDUNGEON = 6,
+	/// <summary>
+	/// Unnumbered members continue from 6, so TIMEANDSPACEDUNGEON is 7 and MAX is 11.
+	/// </summary>
+	TIMEANDSPACEDUNGEON,
+	PLUNDERDUNGEON,
+	PVPDUNGEON,
+	TUTORIALDUNGEON,
+	MAX
+}

@@ -1,0 +1,7 @@
+#if UNITY_IOS || UNITY_ANDROID
+public interface IGLinkRecord
+{
+    void startRecord();
+    void stopRecord();
+}
+#endif

@@ -1,0 +1,722 @@
+namespace Net.Common.Global
+{
+	/// <summary>
+	/// Result codes for skill requests; the type is byte, so every code must stay within 0 to 255.
+	/// </summary>
+	public enum DEF_SKILL : byte
+	{
+		RESULT_SUCCESS = 0,
+		RESULT_ERROR = 1,
+		RESULT_NOSKILL = 2,
+		RESULT_MAXLEVEL = 3,
+		RESULT_NOPOINT = 4,
+		RESULT_NOGOLD = 5,
+		RESULT_CANTCHARGE = 6,
+		RESULT_OVERCHARGECOUNT = 7,
+		RESULT_NOCASH = 8
+	}
+
+	/// <summary>
+	/// Stamina results count success as 0, while _P_STAMINA_RESULT counts success as 1, so the two
+	/// cannot be compared as raw numbers.
+	/// </summary>
+	public enum DEF_STAMINA : byte
+	{
+		RESULT_SUCCESS = 0,
+		RESULT_FAIL = 1,
+		RESULT_NOCASH = 2,
+		RESULT_CANTCHARGE = 3,
+		RESULT_NO_STAMINA = 4
+	}
+
+	public enum DEF_TOST : byte
+	{
+		RESULT_SUCCESS = 0,
+		RESULT_ERROR = 1,
+		RESULT_NODEST = 2,
+		RESULT_NOBUFFSTAR = 3,
+		RESULT_COSTERROR = 4,
+		RESULT_NOCASH = 5
+	}
+
+	public enum DEF_USER_NICKNAME : byte
+	{
+		RESULT_SUCCESS = 0,
+		RESULT_DUP_NAME = 1,
+		RESULT_NOCASH = 2,
+		RESULT_LENGTH_ERR = 3,
+		RESULT_ERROR = 4,
+		RESULT_LENGTH_SHORT = 5
+	}
+
+	/// <summary>
+	/// MAX is equal to STAMINA rather than one past it, so a loop that runs from CASH to MAX
+	/// inclusive covers all eight currencies.
+	/// </summary>
+	public enum DEF_WEALTH
+	{
+		CASH = 1,
+		GOLD = 2,
+		PVP_COIN = 3,
+		RAID_COIN = 4,
+		GUILD_COIN = 5,
+		BUFF_STAR = 6,
+		TOWER_COIN = 7,
+		STAMINA = 8,
+		MAX = 8
+	}
+
+	public enum DEF_WORKSHOP : byte
+	{
+		RESULT_SUCCESS = 0,
+		RESULT_ERROR = 1,
+		RESULT_NODEST = 2,
+		RESULT_NOCOMPLETE = 3,
+		RESULT_WSINDEXERROR = 4,
+		RESULT_NOCASH = 5
+	}
+
+	/// <summary>
+	/// Group quest ids are sparse (330001 to 337001 and 346001 to 353001 are absent), so they
+	/// cannot be treated as a contiguous range.
+	/// </summary>
+	public enum GROUPQUEST_DEF
+	{
+		GQID_200001 = 200001,
+		GQID_204001 = 204001,
+		GQID_300001 = 300001,
+		GQID_301001 = 301001,
+		GQID_302001 = 302001,
+		GQID_303001 = 303001,
+		GQID_304001 = 304001,
+		GQID_305001 = 305001,
+		GQID_306001 = 306001,
+		GQID_307001 = 307001,
+		GQID_308001 = 308001,
+		GQID_309001 = 309001,
+		GQID_310001 = 310001,
+		GQID_311001 = 311001,
+		GQID_312001 = 312001,
+		GQID_313001 = 313001,
+		GQID_314001 = 314001,
+		GQID_315001 = 315001,
+		GQID_316001 = 316001,
+		GQID_317001 = 317001,
+		GQID_318001 = 318001,
+		GQID_319001 = 319001,
+		GQID_320001 = 320001,
+		GQID_321001 = 321001,
+		GQID_322001 = 322001,
+		GQID_323001 = 323001,
+		GQID_324001 = 324001,
+		GQID_325001 = 325001,
+		GQID_326001 = 326001,
+		GQID_327001 = 327001,
+		GQID_328001 = 328001,
+		GQID_329001 = 329001,
+		GQID_338001 = 338001,
+		GQID_339001 = 339001,
+		GQID_340001 = 340001,
+		GQID_341001 = 341001,
+		GQID_342001 = 342001,
+		GQID_343001 = 343001,
+		GQID_344001 = 344001,
+		GQID_345001 = 345001,
+		GQID_354001 = 354001,
+		GQID_355001 = 355001,
+		GQID_356001 = 356001,
+		GQID_357001 = 357001,
+		GQID_358001 = 358001,
+		GQID_359001 = 359001,
+		GQID_360001 = 360001,
+		GQID_361001 = 361001,
+		GQID_362001 = 362001,
+		GQID_363001 = 363001,
+		GQID_364001 = 364001,
+		GQID_365001 = 365001,
+		GQID_366001 = 366001
+	}
+
+	/// <summary>
+	/// Members after GOLD count up by one, so POINT is 19 and ITEM_TYPE_MAX repeats that value
+	/// rather than lying past it.
+	/// </summary>
+	public enum ITEM_TYPE : byte
+	{
+		GOLD = 1,
+		CASH,
+		WEAPON,
+		ARMOR,
+		ACCESSORY,
+		SUB,
+		INNER,
+		COSTUME,
+		CONSUME,
+		CHANGE,
+		ENCHANTSTONE,
+		PACKAGE,
+		RANDOMBOX,
+		HAIR,
+		FACE,
+		DECORATE,
+		QUEST,
+		ETC,
+		POINT,
+		ITEM_TYPE_MAX = 19
+	}
+
+	/// <summary>
+	/// NONE = 0 gives a value for no item; the other codes match ITEM_TYPE only up to CONSUME.
+	/// </summary>
+	public enum ITEM_TYPE_DEF : byte
+	{
+		NONE = 0,
+		GOLD = 1,
+		CASH = 2,
+		WEAPON = 3,
+		ARMOR = 4,
+		ACCESSORY = 5,
+		SUB = 6,
+		INNER = 7,
+		COSTUME = 8,
+		CONSUME = 9,
+		RUNE = 10,
+		ENCHANTSTONE = 11,
+		PACKAGE = 12,
+		RANDOMBOX = 13,
+		HAIR = 14,
+		FACE = 15,
+		DECORATE = 16,
+		QUEST = 17,
+		ETC = 18,
+		POINT = 19,
+		CHANGE = 20
+	}
+
+	public enum ITEM_WEAPON_TYPE : byte
+	{
+		ONEHAND_SWORD = 1,
+		TWOHAND_SWORD = 2,
+		ONEHAND_SWORD_FREE = 3,
+		ONEHAND_HAMMER = 4,
+		TWOHAND_HAMMER = 5,
+		ONEHAND_AXE = 6,
+		TWOHAND_AXE = 7,
+		ONEHAND_DAGGER = 8,
+		TWOHAND_DAGGER = 9,
+		TWOHAND_STICK = 10,
+		ONE_REVOLVER = 11,
+		TWO_REVOLVER = 12,
+		ONE_REVOLVER_FREE = 13,
+		ONEHAND_MAGICSTAFF = 14,
+		TWOHAND_MAGICSTAFF = 15,
+		TWOHAND_BOW = 16,
+		TWOHAND_LANCE = 17,
+		TWOHAND_CROSSBOW = 18
+	}
+
+	public enum LOG_CODE_DEF : short
+	{
+		CODE_CASH_CHARGE_FROM_BOX = 101,
+		CODE_PVPCOIN_INC_FROM_BOX = 203,
+		CODE_RAIDCOIN_INC_FROM_BOX = 204,
+		CODE_GUILDCOIN_INC_FROM_BOX = 205,
+		CODE_STARCOIN_INC_FROM_BOX = 206,
+		CODE_TOSTCOIN_INC_FROM_BOX = 207,
+		CODE_STAMINA_INC_FROM_BOX = 208,
+		CODE_ITEM_USE_EXP_POTION = 5102,
+		CODE_CASH_USE_BUY_EXP = 7101
+	}
+
+	/// <summary>
+	/// Request codes are numbered implicitly from 1 upward, so inserting or reordering an entry
+	/// shifts every code after it and breaks agreement with the server.
+	/// </summary>
+	public enum P_C_DEF : ushort
+	{
+		P_C_LOGININFO = 1,
+		P_C_VERSION,
+		P_C_CREATEUSER,
+		P_C_DATA_HASH_INFO,
+		P_C_ITEMGROUP_INFO,
+		P_C_MAIL_LIST,
+		P_C_MAIL_GET,
+		P_C_STAMINA_UPDATE,
+		P_C_STAMINA_USE,
+		P_C_STAMINA_CHARGE,
+		P_C_GOLD_CHARGE,
+		P_C_GOLD_10_CHARGE,
+		P_C_GUILD_LIST,
+		P_C_GUILD_CREATE,
+		P_C_GUILD_LEAVE,
+		P_C_GUILD_KICK,
+		P_C_GUILD_JOIN,
+		P_C_GUILD_APPLY,
+		P_C_GUILD_MASTER_CHANGE,
+		P_C_GUILD_SETTING,
+		P_C_GUILD_ACCEPT,
+		P_C_GUILD_INFO,
+		P_C_GUILD_APPLY_LIST,
+		P_C_GUILD_APPLY_CANCEL,
+		P_C_GAME_START,
+		P_C_GAME_END,
+		P_C_GAME_GIVEUP,
+		P_C_GAME_CONTINUE,
+		P_C_GAME_AUTOREPEAT,
+		P_C_GAME_EL_D_REFRESH,
+		P_C_LOAD_USERCHARSET,
+		P_C_CHAR_ATT_DEF_UPDATE,
+		P_C_CHAR_UPGRADE,
+		P_C_CHAR_REP_CHANGE,
+		P_C_CHAR_SUMMON,
+		P_C_CHAR_DETAIL_INFO,
+		P_C_LOBBY_CHANGE,
+		P_C_LOBBY_INFO_FOR_NEWMARK,
+		P_C_USER_CONFIG_UPDATE,
+		P_C_USER_NICKNAME,
+		P_C_USER_ABOUT,
+		P_C_USER_DETAIL_INFO,
+		P_C_ITEM_EQUIP,
+		P_C_ITEM_UNEQUIP,
+		P_C_ITEM_ENCHANT,
+		P_C_ITEM_UPGRADE,
+		P_C_ITEM_BUY,
+		P_C_ITEM_SELL,
+		P_C_ITEM_SELECT_SELL,
+		P_C_ITEM_USE_EXPPOTION,
+		P_C_ITEM_BUY_EXPPOTION,
+		P_C_ITEM_SOCKET_OPEN,
+		P_C_ITEM_RUNE_INSERT,
+		P_C_ITEM_RUNE_REMOVE,
+		P_C_ITEM_RUNE_UNJOIN,
+		P_C_ITEM_LOCK,
+		P_C_ITEM_UNLOCK,
+		P_C_INVEN_ASK_INC,
+		P_C_INVEN_INC,
+		P_C_PVP_MYINFO,
+		P_C_PVP_RANK,
+		P_C_PVP_OPPLIST,
+		P_C_PVP_REFRESH,
+		P_C_PVP_DEFENSE_CHAR,
+		P_C_PVP_START,
+		P_C_PVP_END,
+		P_C_PVP_GIVEUP,
+		P_C_PVP_REWARDLIST,
+		P_C_PVP_REWARDGET,
+		P_C_PVP_BUY_TICKET,
+		P_C_PVP_INIT_ATT_TIME,
+		P_C_SHOP_LIST,
+		P_C_SHOP_REFRESH,
+		P_C_SHOP_BUY,
+		P_C_LOTTERY_GET_INFO,
+		P_C_LOTTERY_GET_BOX,
+		P_C_SKILL_GET_POINT,
+		P_C_SKILL_LEVEL_UP,
+		P_C_SKILL_CHARGE_ASK,
+		P_C_SKILL_CHARGE,
+		P_C_QUEST_LIST_GET,
+		P_C_QUEST_UPDATE,
+		P_C_QUEST_GETREWARD,
+		P_C_CHAT_SEND,
+		P_C_HEARTBEAT,
+		P_C_DAYREWARD_GET,
+		P_C_TUTORIAL_SAVE,
+		P_C_TUTORIAL_SUMMON,
+		P_C_TUTORIAL_WEAPON_SUMMON,
+		P_C_TOST_RANK,
+		P_C_TOST_MYINFO,
+		P_C_TOST_OPPLIST,
+		P_C_TOST_BUFFSHOPLIST,
+		P_C_TOST_LOTTERYBOX,
+		P_C_TOST_BUFF_BUY,
+		P_C_TOST_BOX_OPEN,
+		P_C_TOST_NEXTSTAGE,
+		P_C_TOST_START,
+		P_C_TOST_END,
+		P_C_WS_MYINFO,
+		P_C_WS_DCREATE_START,
+		P_C_WS_D_GET,
+		P_C_WS_D_GET_INSTANT,
+		P_C_WS_D_STOP,
+		P_C_WS_A_START,
+		P_C_WS_A_GET,
+		P_C_WS_A_GET_INSTANT,
+		P_C_WS_A_STOP,
+		P_C_WS_CHAR_LIST,
+		P_C_PLUNDER_INFO,
+		P_C_PLUNDER_OPP,
+		P_C_PLUNDER_OPP_REFRESH,
+		P_C_PLUNDER_START,
+		P_C_PLUNDER_END,
+		P_C_PLUNDER_GIVEUP,
+		P_C_PLUNDER_LOG,
+		P_C_PLUNDER_LOG_DETAIL_INFO,
+		P_C_PLUNDER_REBATTLE,
+		P_C_PLUNDER_INIT_ATT_TIME,
+		P_C_PLUNDER_BUY_TICKET,
+		P_C_BILL_CHECKTOSERVER,
+		P_C_ADMIN_CREATEITEM,
+		P_C_TEST
+	}
+
+	public enum P_DROP_TYPE : byte
+	{
+		NORMAL,
+		GOBLIN
+	}
+
+	public enum P_DUNGEON_PLAY : byte
+	{
+		RESULT_SUCCESS = 0,
+		RESULT_NO_CHAR = 1,
+		RESULT_CANT_STAGE = 2,
+		RESULT_ENTER_CHAR_ERR = 3
+	}
+
+	public enum P_GUILD_ACCEPT_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NO_MASTER = 2,					
+		RESULT_NO_GUILD = 3,					
+		RESULT_DEST_HAVE_GUILD = 4				
+	}
+
+	public enum P_GUILD_APPLY_CANCEL_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NO_APPLY = 2,					
+		RESULT_NO_GUILD = 3					
+	}
+
+	public enum P_GUILD_APPLY_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NO_GUID = 2,						
+		RESULT_JOINEDGUILD = 3,					
+		RESULT_ALREADY_APPLY = 4				
+	}
+
+	public enum P_GUILD_CREATE_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NAMEDUP = 2,						
+		RESULT_JOINEDGUILD = 3					
+	}
+
+	/// <summary>
+	/// Only success and 3 are defined; 3 keeps the same meaning as NO_GUILD in the other guild
+	/// results.
+	/// </summary>
+	public enum P_GUILD_INFO_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_NO_GUILD = 3					
+	}
+
+	public enum P_GUILD_JOIN_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NO_GUID = 2,						
+		RESULT_JOINEDGUILD = 3					
+	}
+
+	public enum P_GUILD_KICK_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NO_MASTER = 2,					
+		RESULT_GUILD_NONE = 3					
+	}
+
+	public enum P_GUILD_LEAVE_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_MASTER = 2,						
+		RESULT_GUILD_NONE = 3					
+	}
+
+	public enum P_GUILD_MASTERCHANGE_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NO_MASTER = 2,					
+		RESULT_NO_GUILD = 3,					
+		RESULT_NO_MEMBER = 4					
+	}
+
+	public enum P_GUILD_SETTING_RESULT : byte
+	{											
+		RESULT_SUCCESS = 0,						
+		RESULT_FAIL = 1,						
+		RESULT_NO_MASTER = 2,					
+		RESULT_NO_GUILD = 3					
+	}
+
+	/// <summary>
+	/// Login results start at 1, unlike the per-feature results that start at 0, so a zero byte is
+	/// not a success here.
+	/// </summary>
+	public enum P_LOGIN_RESULT : byte
+	{
+		RESULT_SUCCESS = 1,
+		RESULT_FAIL,
+		RESULT_DBERROR,
+		RESULT_NOACCOUNT,
+		RESULT_VERSION_ERROR,
+		RESULT_USERDATA_LOAD_ERROR
+	}
+
+	/// <summary>
+	/// Generic results start at 1; 0 is undefined.
+	/// </summary>
+	public enum P_RESULT : byte
+	{
+		RESULT_SUCCESS = 1,
+		RESULT_FAIL,
+		RESULT_DBERROR
+	}
+
+	/// <summary>
+	/// Reply codes are numbered implicitly from 1 like P_C_DEF, but the two lists do not align one
+	/// to one; for example P_S_DUNGEONINFO has no request counterpart, so the same number can mean
+	/// different messages.
+	/// </summary>
+	public enum P_S_DEF : ushort
+	{
+		P_S_LOGININFO = 1,
+		P_S_VERSION,
+		P_S_CREATEUSER,
+		P_S_CERTIFICATION_ERROR,
+		P_S_DUNGEONINFO,
+		P_S_DATA_HASH_OK,
+		P_S_LOBBY_PROTO_DATA,
+		P_S_HERO_PROTO_DATA,
+		P_S_DUNGEON_PROTO_DATA,
+		P_S_ITEM_PROTO_DATA,
+		P_S_DROP_PROTO_DATA,
+		P_S_ITEM_ENCHANT_PROTO_DATA,
+		P_S_ITEM_UPGRADE_PROTO_DATA,
+		P_S_ITEM_OPTION_PROTO_DATA,
+		P_S_PVP_RANKING_REWARD_PROTO_DATA,
+		P_S_DAILY_BONUS_PROTO_DATA,
+		P_S_DAILY_ACCRUE_BONUS_PROTO_DATA,
+		P_S_GACHA_BOX_PROTO_DATA,
+		P_S_GACHA_REWARD_PROTO_DATA,
+		P_S_SHOP_GOODS_PROTO_DATA,
+		P_S_SHOP_RESET_PROTO_DATA,
+		P_S_USER_EXP_PROTO_DATA,
+		P_S_WORKSHOP_PROTO_DATA,
+		P_S_VIP_PROTO_DATA,
+		P_S_SPAWNCONDITION_PROTO_DATA,
+		P_S_ITEMGROUP_DATA,
+		P_S_MAIL_LIST,
+		P_S_MAIL_GET,
+		P_S_MAIL_ADD,
+		P_S_STAMINA_UPDATE,
+		P_S_GOLD_CHARGE,
+		P_S_GOLD_10_CHARGE,
+		P_S_CASH_DATA,
+		P_S_GOLD_UPDATE,
+		P_S_PVPCOIN_UPDATE,
+		P_S_RAIDCOIN_UPDATE,
+		P_S_GUILDCOIN_UPDATE,
+		P_S_STARCOIN_UPDATE,
+		P_S_TOSTCOIN_UPDATE,
+		P_S_GUILD_LIST,
+		P_S_GUILD_CREATE,
+		P_S_GUILD_LEAVE,
+		P_S_GUILD_KICK,
+		P_S_GUILD_JOIN,
+		P_S_GUILD_APPLY,
+		P_S_GUILD_MASTER_CHANGE,
+		P_S_GUILD_SETTING,
+		P_S_GUILD_ACCEPT,
+		P_S_GUILD_INFO,
+		P_S_GUILD_APPLY_LIST,
+		P_S_GUILD_APPLY_CANCEL,
+		P_S_GAME_START,
+		P_S_GAME_END,
+		P_S_GAME_GIVEUP,
+		P_S_GAME_CONTINUE,
+		P_S_GAME_AUTOREPEAT,
+		P_S_GAME_EL_D_REFRESH,
+		P_S_LOAD_USERCHARSET,
+		P_S_USERCHARSET,
+		P_S_CHAR_UPGRADE,
+		P_S_CHAR_REP_CHANGE,
+		P_S_CHAR_EXP,
+		P_S_CHAR_ATT_DEF_UPDATE,
+		P_S_CHAR_SUMMON,
+		P_S_CHAR_DETAIL_INFO,
+		P_S_USER_EXP,
+		P_S_USER_NICKNAME,
+		P_S_USER_ABOUT,
+		P_S_USER_DETAIL_INFO,
+		P_S_LOBBY_CHANGE,
+		P_S_LOBBY_INFO_FOR_NEWMARK,
+		P_S_ITEM_LIST,
+		P_S_ITEM_ADD,
+		P_S_ITEM_DELETE,
+		P_S_ITEM_USE,
+		P_S_ITEM_EQUIP,
+		P_S_ITEM_UNEQUIP,
+		P_S_ITEM_ENCHANT,
+		P_S_ITEM_UPGRADE,
+		P_S_ITEM_UPDATE_COUNT,
+		P_S_ITEM_UPDATE_ENCHANT,
+		P_S_ITEM_UPDATE_UPGRADE,
+		P_S_ITEM_BUY,
+		P_S_ITEM_SELL,
+		P_S_ITEM_SELECT_SELL,
+		P_S_ITEM_USE_EXPPOTION,
+		P_S_ITEM_BUY_EXPPOTION,
+		P_S_ITEM_SOCKET_OPEN,
+		P_S_ITEM_RUNE_INSERT,
+		P_S_ITEM_RUNE_REMOVE,
+		P_S_ITEM_RUNE_UNJOIN,
+		P_S_ITEM_LOCK,
+		P_S_ITEM_UNLOCK,
+		P_S_STAGE_LOAD,
+		P_S_STAGE_UPDATE,
+		P_S_USER_CONFIG_LOAD,
+		P_S_USER_CONFIG_UPDATE,
+		P_S_INVEN_ASK_INC,
+		P_S_INVEN_INC,
+		P_S_PVP_MYINFO,
+		P_S_PVP_RANK,
+		P_S_PVP_OPPLIST,
+		P_S_PVP_REFRESH,
+		P_S_PVP_DEFENSE_CHAR,
+		P_S_PVP_START,
+		P_S_PVP_END,
+		P_S_PVP_GIVEUP,
+		P_S_PVP_CHARDATA,
+		P_S_PVP_REWARDLIST,
+		P_S_PVP_REWARDGET,
+		P_S_PVP_BUY_TICKET,
+		P_S_PVP_INIT_ATT_TIME,
+		P_S_SHOP_LIST,
+		P_S_SHOP_REFRESH,
+		P_S_SHOP_BUY,
+		P_S_LOTTERY_GET_INFO,
+		P_S_LOTTERY_GET_BOX,
+		P_S_SKILL_GET_POINT,
+		P_S_SKILL_LEVEL_UP,
+		P_S_SKILL_ADD,
+		P_S_SKILL_POINT_CHARGE_ASK,
+		P_S_SKILL_POINT_CHARGE,
+		P_S_QUEST_UPDATE,
+		P_S_QUEST_LIST_UPDATE,
+		P_S_QUEST_CLEAR,
+		P_S_QUEST_ADD,
+		P_S_QUEST_GETREWARD,
+		P_S_CHAT_SEND,
+		P_S_CHAT_UPDATETICK,
+		P_S_HEARTBEAT,
+		P_S_DAYREWARD_GET,
+		P_S_TUTORIAL_SAVE,
+		P_S_TUTORIAL_SUMMON,
+		P_S_TUTORIAL_WEAPON_SUMMON,
+		P_S_TOST_MYINFO,
+		P_S_TOST_OPPLIST,
+		P_S_TOST_BUFFSHOPLIST,
+		P_S_TOST_BUFF_BUY,
+		P_S_TOST_BOX_OPEN,
+		P_S_TOST_NEXTSTAGE,
+		P_S_TOST_RANK,
+		P_S_TOST_START,
+		P_S_TOST_END,
+		P_S_TOST_CHARDATA,
+		P_S_WS_MYINFO,
+		P_S_WS_DCREATE_START,
+		P_S_WS_D_GET,
+		P_S_WS_D_GET_INSTANT,
+		P_S_WS_D_STOP,
+		P_S_WS_A_START,
+		P_S_WS_A_GET,
+		P_S_WS_A_GET_INSTANT,
+		P_S_WS_A_STOP,
+		P_S_WS_CHAR_LIST,
+		P_S_PLUNDER_INFO,
+		P_S_PLUNDER_OPP,
+		P_S_PLUNDER_OPP_REFRESH,
+		P_S_PLUNDER_START,
+		P_S_PLUNDER_END,
+		P_S_PLUNDER_GIVEUP,
+		P_S_PLUNDER_LOG,
+		P_S_PLUNDER_LOG_DETAIL_INFO,
+		P_S_PLUNDER_REBATTLE,
+		P_S_PLUNDER_CHARDATA,
+		P_S_PLUNDER_INIT_ATT_TIME,
+		P_S_PLUNDER_BUY_TICKET,
+		P_S_BILL_CHECKTOSERVER,
+		P_S_ADMIN_CREATEITEM,
+		P_S_SYNC_USER_IN,
+		P_S_SYNC_USER_OUT,
+		P_S_SYNC_USER_MOVE,
+		P_S_CHAR_SUMMON_BY_CARD,
+		/// <summary>
+		/// P_S_MAX sits one past the last real reply code and is only valid as a bound or table
+		/// size, never as a message.
+		/// </summary>
+		P_S_MAX
+	}
+
+	/// <summary>
+	/// MAX is one past the last real spawn type, unlike the inclusive MAX in STAGE_DEF and
+	/// DEF_WEALTH.
+	/// </summary>
+	public enum SPAWN_TYPE : byte
+	{
+		NONE,
+		TIMER,
+		DEATH_RATE,
+		HP_RATE,
+		MAX
+	}
+
+	public enum STAGE_CLEAR_STATUS : byte
+	{
+		NotYet,
+		Clear,
+		Current
+	}
+
+	/// <summary>
+	/// MAX_STAGE_TYPE equals PVP_STAGE, so it marks the highest valid stage type inclusively.
+	/// </summary>
+	public enum STAGE_DEF : byte
+	{
+		STAGE_NONE = 0,
+		WORLD_STAGE = 1,
+		WORLD_STAGE_ELITE = 2,
+		WORLD_STAGE_PARTY = 3,
+		DAILY_STAGE = 4,
+		GOBLIN_STAGE = 5,
+		TOWERALIVE_STAGE = 6,
+		FORGE_STAGE = 7,
+		PVP_STAGE = 8,
+		MAX_STAGE_TYPE = 8
+	}
+
+	public enum _P_STAMINA_RESULT : byte
+	{
+		RESULT_SUCCESS = 1,
+		RESULT_FAIL = 2,
+		RESULT_DBERROR = 3,
+		RESULT_NO_STAMINA = 4
+	}
+
+	public enum _USERDATALOAD_RESULT : byte
+	{
+		RESULT_SUCCESS = 1,
+		RESULT_FAIL = 2,
+		RESULT_DBERROR = 3
+	}
+}

@@ -1,0 +1,5 @@
+public enum SPAWN_POSITION_TYPE
+{
+	NORMAL,
+	SEPERATE
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using Protocol;
+
+public class SScDrawing
+{
+    /// <summary>
+    /// Starts empty rather than null, so a draw with no items still serializes as an empty list.
+    /// </summary>
+    public List<SAddedItem> Items = new List<SAddedItem>();
+    public SScDrawing() { }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using Protocol;
+
+public class SScTowerReset
+{
+    /// <summary>
+    /// MinValue means no reset yet; TowerInfo starts empty.
+    /// </summary>
+    public DateTime ResetTime = DateTime.MinValue;
+    public List<STowerMonsterMaster> TowerInfo = new List<STowerMonsterMaster>();
+    public SScTowerReset() { }
+}

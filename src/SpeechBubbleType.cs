@@ -1,0 +1,10 @@
+public enum SpeechBubbleType
+{
+	/// <summary>
+	/// Max stays last as the count.
+	/// </summary>
+	Normal,
+	Damage,
+	Death,
+	Max
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// MAX stays last as the count.
+/// </summary>
+public enum TALK_TYPE
+{
+	IDLE,
+	DAMAGE,
+	DEATH,
+	APPEAR,
+	MOVE,
+	SKILL,
+	MAX
+}

@@ -1,0 +1,14 @@
+public enum TREASURE_TYPE
+{
+	/// <summary>
+	/// MAX stays last as the count.
+	/// </summary>
+	NONE,
+	NORMALTREASURE1,
+	RARETREASURE1,
+	NORMALTREASURE10,
+	RARETREASURE10,
+	RAREFIXREWARD9,
+	RAREFIXREWARD10,
+	MAX
+}

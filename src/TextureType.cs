@@ -1,0 +1,16 @@
+public enum TextureType
+{
+	/// <summary>
+	/// None is 0, the default.
+	/// </summary>
+	None,
+	Item,
+	Shop,
+	ItemEffect,
+	Skill,
+	LargeChar,
+	WorldMapBG,
+	Boss,
+	Heroine,
+	Etc
+}

@@ -1,0 +1,20 @@
+public enum VIP_COUNT_TYPE
+{
+	/// <summary>
+	/// MAX stays last as the count.
+	/// </summary>
+	NONE,
+	STAMINA,
+	GOLD_EXCHANGE,
+	SKILL_POINT,
+	SKILL_POINT_CHARGE,
+	ELITE_STAGE_INIT,
+	ANNIHIL_COUNT,
+	PVP_COOLTIME,
+	PLUNDER_COOLTIME,
+	TOWER_RESET,
+	ATK_UPBUFF,
+	DEF_UPBUFF,
+	PHY_UPBUFF,
+	MAX
+}

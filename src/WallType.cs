@@ -1,0 +1,11 @@
+public enum WallType
+{
+	/// <summary>
+	/// Max equals 4, the wall count.
+	/// </summary>
+	Left,
+	Right,
+	Top,
+	Bottom,
+	Max
+}

@@ -1,0 +1,9 @@
+public enum eBUBBLE_TYPE
+{
+	/// <summary>
+	/// NONE is 0, the default.
+	/// </summary>
+	NONE,
+	NORMAL,
+	SHOUT
+}

@@ -1,0 +1,16 @@
+public enum eCMS_MAIL_NUM
+{
+	/// <summary>
+	/// NONE is 0, the default.
+	/// </summary>
+	NONE,
+	EQUIP_ITEM,
+	CARD_GACHA_ITEM,
+	CARD_GACHA_ITEM_GROUP,
+	FREE_CARD_GACHA_ITEM,
+	POINT_ITEM,
+	PACKAGE_ITEM,
+	COSTUME,
+	ITEM_GACHA,
+	ITEM_GACHA_GROUP
+}

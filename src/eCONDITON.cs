@@ -1,0 +1,15 @@
+public enum eCONDITON
+{
+	/// <summary>
+	/// NONE is 0, the default.
+	/// </summary>
+	NONE,
+	CHAPTER_CLEAR_COUNT,
+	CARD_UPGRADE,
+	DAY_MISSION_CLEAR_COUNT,
+	CARD_FIRE_GET,
+	CARD_WATER_GET,
+	CARD_GROUND_GET,
+	CARD_WIND_GET,
+	BOSS_MONSTER_KILL
+}

@@ -1,0 +1,10 @@
+public enum eMOVE_COURSE
+{
+	/// <summary>
+	/// NONE is 0, FRONT is 1 and BACK is 2.
+	/// </summary>
+	NONE,
+
+	FRONT,	// 앞으로
+	BACK,	// 뒤로
+}

@@ -1,0 +1,15 @@
+/// <summary>
+/// 추천 속성
+/// </summary>
+public enum eRECOMMEND_ELEMENT_TYPE
+{
+	/// <summary>
+	/// Same element order and numbers as eMOB_ELEMENTAL: FIRE 1 to WIND 4.
+	/// </summary>
+	NONE,
+
+	FIRE,
+	WATER,
+	GROUND,
+	WIND,
+}

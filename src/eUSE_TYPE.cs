@@ -1,0 +1,9 @@
+public enum eUSE_TYPE
+{
+	/// <summary>
+	/// POTION is 1.
+	/// </summary>
+	NONE,
+
+	POTION,
+}

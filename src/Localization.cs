@@ -1,0 +1,35 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Text by key in the player's language ("Language" in PlayerPrefs, "eng" by default), from the
+/// key/value table Localization/&lt;language&gt; under Resources: one "key&lt;tab&gt;text" a line.
+/// A key with no text comes back as it is.
+/// </summary>
+public static class Localization
+{
+	static Dictionary<string, string> mDictionary;
+
+	public static string Get(string key)
+	{
+		if (mDictionary == null)
+			mDictionary = LoadTable(PlayerPrefs.GetString("Language", "eng"));
+		string text;
+		return key != null && mDictionary.TryGetValue(key, out text) ? text : key;
+	}
+
+	static Dictionary<string, string> LoadTable(string language)
+	{
+		Dictionary<string, string> table = new Dictionary<string, string>();
+		TextAsset asset = Resources.Load<TextAsset>("Localization/" + language);
+		if (asset == null)
+			return table;
+		foreach (string line in asset.text.Split('\n'))
+		{
+			int tab = line.IndexOf('\t');
+			if (tab > 0)
+				table[line.Substring(0, tab)] = line.Substring(tab + 1).TrimEnd('\r');
+		}
+		return table;
+	}
+}

@@ -1,0 +1,12 @@
+// Stand-in for Unity's colliders: no physics runs; they hold their settings.
+namespace UnityEngine
+{
+	public class Collider : Component
+	{
+		public bool enabled = true;
+	}
+
+	public class BoxCollider : Collider
+	{
+	}
+}

@@ -1,0 +1,100 @@
+// Stand-in for Unity's Vector3.
+using System;
+
+namespace UnityEngine
+{
+	[Serializable]
+	public struct Vector3
+	{
+		public float x;
+		public float y;
+		public float z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public static Vector3 zero { get { return new Vector3(0f, 0f, 0f); } }
+		public static Vector3 one { get { return new Vector3(1f, 1f, 1f); } }
+
+		public float magnitude
+		{
+			get { return (float)Math.Sqrt(x * x + y * y + z * z); }
+		}
+
+		public static float Distance(Vector3 a, Vector3 b)
+		{
+			return (a - b).magnitude;
+		}
+
+		public static Vector3 Scale(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x * b.x, a.y * b.y, a.z * b.z);
+		}
+
+		public static Vector3 Cross(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.y * b.z - a.z * b.y, a.z * b.x - a.x * b.z, a.x * b.y - a.y * b.x);
+		}
+
+		public static Vector3 operator +(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a, Vector3 b)
+		{
+			return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z);
+		}
+
+		public static Vector3 operator -(Vector3 a)
+		{
+			return new Vector3(-a.x, -a.y, -a.z);
+		}
+
+		public static Vector3 operator *(Vector3 a, float d)
+		{
+			return new Vector3(a.x * d, a.y * d, a.z * d);
+		}
+
+		public static Vector3 operator *(float d, Vector3 a)
+		{
+			return a * d;
+		}
+
+		public static Vector3 operator /(Vector3 a, float d)
+		{
+			return new Vector3(a.x / d, a.y / d, a.z / d);
+		}
+
+		/// <summary>Equal when closer than 1e-5, as Unity compares.</summary>
+		public static bool operator ==(Vector3 a, Vector3 b)
+		{
+			Vector3 d = a - b;
+			return d.x * d.x + d.y * d.y + d.z * d.z < 9.9999994E-11f;
+		}
+
+		public static bool operator !=(Vector3 a, Vector3 b)
+		{
+			return !(a == b);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Vector3 && x.Equals(((Vector3)other).x) && y.Equals(((Vector3)other).y) && z.Equals(((Vector3)other).z);
+		}
+
+		public override int GetHashCode()
+		{
+			return x.GetHashCode() ^ (y.GetHashCode() << 2) ^ (z.GetHashCode() >> 2);
+		}
+
+		public override string ToString()
+		{
+			return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
+		}
+	}
+}

@@ -10,10 +10,16 @@ public static class Localization
 {
 	static Dictionary<string, string> mDictionary;
 
+	/// <summary>Reads the table again, in the language chosen now.</summary>
+	public static void SecondLoadTable()
+	{
+		mDictionary = LoadTable(PlayerPrefs.GetString("Language", "eng"));
+	}
+
 	public static string Get(string key)
 	{
 		if (mDictionary == null)
-			mDictionary = LoadTable(PlayerPrefs.GetString("Language", "eng"));
+			SecondLoadTable();
 		string text;
 		return key != null && mDictionary.TryGetValue(key, out text) ? text : key;
 	}

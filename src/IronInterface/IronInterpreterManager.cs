@@ -322,7 +322,12 @@ namespace IronInterface
         /// <summary>
         /// Last member; new handler types go after this to keep existing values stable.
         /// </summary>
-        LobbyScene_ReinforceStone_NoEntry
+        LobbyScene_ReinforceStone_NoEntry,
+
+        /// <summary>
+        /// A handler that has not been given its type.
+        /// </summary>
+        INVALID = -1
     }
 
 

@@ -13,6 +13,7 @@ namespace UnityEngine
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
 		public static bool runInBackground;
 		public static int targetFrameRate = -1;
+		public static SystemLanguage systemLanguage = SystemLanguage.English;
 
 		public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
@@ -56,6 +57,13 @@ namespace UnityEngine
 		IPhonePlayer = 8,
 		Android = 11,
 		LinuxPlayer = 13
+	}
+
+	public enum SystemLanguage
+	{
+		English = 10,
+		Japanese = 22,
+		Korean = 23
 	}
 
 	public enum LogType

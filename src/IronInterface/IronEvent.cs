@@ -1,0 +1,14 @@
+namespace IronInterface
+{
+	/// <summary>
+	/// What a UI event is about.
+	/// </summary>
+	public enum IronEvent
+	{
+		NONE,
+		SHOW_MESSAGE_BOX,
+		SHOW_WAIT_MARK,
+		HIDE_WAIT_MARK,
+		SYSTEM_LOGIN_READY
+	}
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+
+namespace IronInterface
+{
+	/// <summary>
+	/// The stack of open windows. Each is told its place when the stack changes, and told when it is
+	/// taken off; the Escape key goes to the top one.
+	/// </summary>
+	public static class IronLayer
+	{
+		private static List<Layer> s_layers = new List<Layer>();
+
+		public static int Count
+		{
+			get
+			{
+				s_layers.RemoveAll(layer => layer == null || (layer is UnityEngine.Object && (UnityEngine.Object)layer == null));
+				return s_layers.Count;
+			}
+		}
+
+		public static Layer TopLayer
+		{
+			get { return Count > 0 ? s_layers[s_layers.Count - 1] : null; }
+		}
+
+		public static void InsertLayer(Layer p_layer)
+		{
+			s_layers.Remove(p_layer);
+			s_layers.Add(p_layer);
+			Renumber();
+		}
+
+		public static void DeleteLayer(Layer p_layer)
+		{
+			if (s_layers.Remove(p_layer))
+			{
+				p_layer.OnRemoveLayer();
+				Renumber();
+			}
+		}
+
+		public static void DeleteTopLayer()
+		{
+			Layer top = TopLayer;
+			if (top != null)
+				DeleteLayer(top);
+		}
+
+		static void Renumber()
+		{
+			for (int i = 0; i < s_layers.Count; i++)
+				s_layers[i].OnChangedLayerNumber(s_layers.Count - 1 - i);
+		}
+	}
+}

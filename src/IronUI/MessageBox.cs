@@ -1,0 +1,28 @@
+using IronInterface;
+
+namespace IronUI
+{
+	/// <summary>
+	/// The common message box: a text of the message table (by its number) with one or two
+	/// buttons; the feedback learns which button was pressed (true for OK).
+	/// </summary>
+	public static class MessageBox
+	{
+		public enum BtnType
+		{
+			Type_1Btn,
+			Type_2Btn
+		}
+
+		public delegate void ButtonClickFeedback(bool p_isOkButton);
+
+		public static void Show(int p_messageNumber, BtnType p_type, ButtonClickFeedback p_feedback)
+		{
+			IronEvent_Show_Message_Box pEvent = new IronEvent_Show_Message_Box();
+			pEvent.Contents = Localization.Get(p_messageNumber.ToString());
+			pEvent.ButtonType = p_type;
+			pEvent.Feedbacker = p_feedback;
+			pEvent.ShotEvent();
+		}
+	}
+}

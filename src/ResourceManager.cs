@@ -1,0 +1,88 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using UnityEngine;
+
+/// <summary>
+/// The game's tables. Each Res* table is a JSON array of rows, their public fields by name, in
+/// Table/&lt;row type&gt;.json, read through ResManager as the game reads its assets. A row starts
+/// from its Reset() values. A table is read once, when first asked for: InitFirst reads the tables
+/// of the start, InitSecond the rest that the start uses.
+/// </summary>
+public class ResourceManager
+{
+	private static ResourceManager _instance;
+	public static ResourceManager instance
+	{
+		get
+		{
+			if (_instance == null)
+				_instance = new ResourceManager();
+			return _instance;
+		}
+	}
+
+	Dictionary<Type, IList> m_tables = new Dictionary<Type, IList>();
+
+	public void InitFirst()
+	{
+		Table<ResSystem>();
+		Table<ResPlatform>();
+	}
+
+	public void InitSecond()
+	{
+		Table<ResSound>();
+	}
+
+	List<T> Table<T>() where T : new()
+	{
+		IList table;
+		if (!m_tables.TryGetValue(typeof(T), out table))
+		{
+			table = ReadTable<T>();
+			m_tables[typeof(T)] = table;
+		}
+		return (List<T>)table;
+	}
+
+	static List<T> ReadTable<T>() where T : new()
+	{
+		List<T> rows = new List<T>();
+		TextAsset asset = ResManager.Load<TextAsset>("Table", typeof(T).Name + ".json", true);
+		if (asset == null)
+		{
+			Debug.LogError("not found a table. " + typeof(T).Name);
+			return rows;
+		}
+		MethodInfo reset = typeof(T).GetMethod("Reset", Type.EmptyTypes);
+		foreach (JToken data in JArray.Parse(asset.text))
+		{
+			T row = new T();
+			if (reset != null)
+				reset.Invoke(row, null);
+			JsonConvert.PopulateObject(data.ToString(), row);
+			rows.Add(row);
+		}
+		Debug.Log(string.Format("table {0} : {1} rows", typeof(T).Name, rows.Count), GameLogType.LoadTable);
+		return rows;
+	}
+
+	public ResSystem GetResSystem(int p_index)
+	{
+		return Table<ResSystem>().Find(row => row.Index == p_index);
+	}
+
+	public ResPlatform GetResPlatform(int p_index)
+	{
+		return Table<ResPlatform>().Find(row => row.Index == p_index);
+	}
+
+	public ResSound GetResSound(int p_index)
+	{
+		return Table<ResSound>().Find(row => row.Index == p_index);
+	}
+}

@@ -123,6 +123,7 @@ public enum LanguageKindof
 public enum MATERIAL_TYPE
 {
     NONE,
+    DEFAULT = NONE,
     SHADOW,
     SHIELD,
     BERSERK,
@@ -659,6 +660,7 @@ public enum SCORE_TYPE
 
 public enum SHADER_TYPE
 {
+    NONE = -1,
     PC_BASE = 0, 			//PC
     MONSTER_BASE,			//몬스터
 
@@ -1143,6 +1145,7 @@ public enum PARTS_TYPE
     EXTRA2,			//어깨(장비)
     COSTUME,			//코스튬
     COUNT,
+    MAX = COUNT,
 }
 
 public enum PATH

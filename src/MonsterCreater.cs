@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using IronLibrary;
 
 public class MonsterCreater : MonoBehaviour
 {

@@ -1,4 +1,3 @@
-using Network.Thread;
 using UnityEngine;
 
 public class MonsterCtrlState_Down_Death : CharCtrlState_Down_Death

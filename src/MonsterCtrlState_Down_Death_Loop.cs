@@ -1,4 +1,3 @@
-using Network.Thread;
 using UnityEngine;
 
 /// <summary>

@@ -1,4 +1,3 @@
-using Network.Thread;
 using UnityEngine;
 
 public class MonsterCtrlState_Run : CharCtrlState_Run

@@ -1,4 +1,3 @@
-using Network.Thread;
 using System;
 using UnityEngine;
 

@@ -2,9 +2,6 @@ using UnityEngine;
 using System;
 using System.Linq;
 
-using Classification;
-using ProtocolBuffers;
-using Vector2D;
 
 /// <summary>
 /// 몬스터 유닛.

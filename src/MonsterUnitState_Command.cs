@@ -1,5 +1,4 @@
 using UnityEngine;
-using Network.Thread;
 
 public class MonsterUnitState_Command : CharUnitState_Command
 {

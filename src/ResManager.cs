@@ -20,7 +20,7 @@ public class ResManager : MonoSingletonWithCreateDontDestory<ResManager>
 		Debug.Log("ResManager bundle mode " + IsBundleMode, GameLogType.ResManager);
 	}
 
-	static string ResourcePath(string p_path, string p_file)
+	public static string ResourcePath(string p_path, string p_file)
 	{
 		string name = Path.GetFileNameWithoutExtension(p_file);
 		return string.IsNullOrEmpty(p_path) ? name : p_path.TrimEnd('/') + "/" + name;
@@ -44,5 +44,27 @@ public class ResManager : MonoSingletonWithCreateDontDestory<ResManager>
 			prefab.transform.rotation = p_rot;
 		}
 		return prefab;
+	}
+
+	public static GameObject LoadAndInstantiate(string p_path, string p_file, bool p_isLocal = false)
+	{
+		GameObject prefab = Load<GameObject>(p_path, p_file, p_isLocal);
+		return prefab == null ? null : Object.Instantiate(prefab) as GameObject;
+	}
+
+	/// <summary>Destroys an object that came from LoadAndInstantiate.</summary>
+	public static void Destroy(GameObject p_obj)
+	{
+		Object.Destroy(p_obj);
+	}
+
+	/// <summary>
+	/// Starts loading the asset. Without bundles it is there at once and comes back straight
+	/// away, with no request.
+	/// </summary>
+	public static Object LoadAsync(string p_path, string p_file, ref AssetBundleRequest p_request, System.Type p_type)
+	{
+		p_request = null;
+		return Resources.Load(ResourcePath(p_path, p_file), p_type);
 	}
 }

@@ -85,4 +85,73 @@ public class ResourceManager
 	{
 		return Table<ResSound>().Find(row => row.Index == p_index);
 	}
+
+	public ResResource GetResResource(int p_index)
+	{
+		return Table<ResResource>().Find(row => row.Index == p_index);
+	}
+
+	public ResPrefab GetResPrefab(int p_index)
+	{
+		return Table<ResPrefab>().Find(row => row.Index == p_index);
+	}
+
+	public ResMaterial GetResMaterial(int p_index)
+	{
+		return Table<ResMaterial>().Find(row => row.Index == p_index);
+	}
+
+	public ResSpecies GetResSpecies(SPECIES_TYPE p_species)
+	{
+		return Table<ResSpecies>().Find(row => row.Type == p_species);
+	}
+
+	public ResHero GetResHero(byte p_hpid)
+	{
+		return Table<ResHero>().Find(row => row.HPID == p_hpid);
+	}
+
+	public ResMonster GetResMonster(int p_index)
+	{
+		return Table<ResMonster>().Find(row => row.Index == p_index);
+	}
+
+	public ResSkill GetResSkill(int p_index)
+	{
+		return Table<ResSkill>().Find(row => row.Index == p_index);
+	}
+
+	public ResItem GetResItem(int p_index)
+	{
+		return Table<ResItem>().Find(row => row.Index == p_index);
+	}
+
+	public ResSlow GetResSlow(int p_index)
+	{
+		return Table<ResSlow>().Find(row => row.Index == p_index);
+	}
+
+	public ResMovie GetResMovie(int p_index)
+	{
+		return Table<ResMovie>().Find(row => row.Index == p_index);
+	}
+
+	public int GetResUserDataMaxStamina(byte p_level)
+	{
+		ResUserLevelExp row = Table<ResUserLevelExp>().Find(r => r.Level == p_level);
+		return row == null ? 0 : row.StaminaMax;
+	}
+
+	public int GetVipExp(int p_vipLevel)
+	{
+		ResVipLevel row = Table<ResVipLevel>().Find(r => r.Level == p_vipLevel);
+		return row == null ? 0 : row.NeedExp;
+	}
+
+	/// <summary>The daily dungeon row of today's day of the week, by the server's clock.</summary>
+	public ResDailyDungeon GetToDay()
+	{
+		int day = (int)MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.Now.DayOfWeek;
+		return Table<ResDailyDungeon>().Find(row => row.DayOfWeek == day);
+	}
 }

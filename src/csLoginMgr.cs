@@ -1,7 +1,5 @@
 using UnityEngine;
 using IronInterface;
-using Obfuscator;
-using Login;
 
 public class csLoginMgr : MonoBehaviour
 {

@@ -313,10 +313,10 @@ public class csPartsInfo : MonoBehaviour
         if (res_table.PartsType == PARTS_TYPE.UNDERWEAR &&
             csFileMgr.instance.GetOptionInfo().Protect == 1)
         {
-            ResResource res = ResourceManager.instance.GetResResource(10000);
-            res_table.strPackID = res.PackID;
-            res_table.strPath = res.Path;
-            res_table.strName = res.Name;
+            ResResource resProtect = ResourceManager.instance.GetResResource(10000);
+            res_table.strPackID = resProtect.PackID;
+            res_table.strPath = resProtect.Path;
+            res_table.strName = resProtect.Name;
         }
 
         PartsInfo info = new PartsInfo(res_table.PartsType, index);
@@ -856,7 +856,7 @@ public class csPartsInfo : MonoBehaviour
 	/// A part with a status shader is switched back to the base shader before it is hidden. Parts
 	/// already broken are ignored.
 	/// </summary>
-	public void RemoveParts(PARTS_TYPE eParts, bool bDestroy, bool bSendSync = true)
+	public void RemoveParts(PARTS_TYPE eParts, bool bDestroy = true, bool bSendSync = true)
 	{
 		if(m_ListParts.ContainsKey(eParts) == false) 	return;
 		if(m_ListParts[eParts].bDestroy) 				return;

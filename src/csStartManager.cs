@@ -7,8 +7,6 @@ using UnityEngine;
 using Utility;
 
 using IronUI;
-using WELTAREL_Assembly;
-using SampleClassLibrary;
 
 public class csStartManager : MonoBehaviour
 {

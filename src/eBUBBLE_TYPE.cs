@@ -1,4 +1,4 @@
-public enum eBUBBLE_TYPE
+public enum BUBBLE_TYPE
 {
 	/// <summary>
 	/// NONE is 0, the default.

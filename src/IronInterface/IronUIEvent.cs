@@ -17,5 +17,10 @@ namespace IronInterface
 		{
 			Collector.Current.OnCatchEvent(this);
 		}
+
+		public static void ShotEvent(IronEvent p_type)
+		{
+			new IronUIEvent(p_type).ShotEvent();
+		}
 	}
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace Utility
@@ -22,6 +23,29 @@ namespace Utility
 			else if (Application.systemLanguage == SystemLanguage.Japanese)
 				language = "jpn";
 			PlayerPrefs.SetString("Language", language);
+		}
+
+		/// <summary>
+		/// Hiding turns off each object under the root that has a T and is on, and lists it;
+		/// showing turns the listed objects back on.
+		/// </summary>
+		public static void SetActiveChildComponent<T>(Transform p_root, bool p_active, ref List<GameObject> p_changed) where T : Component
+		{
+			if (p_active)
+			{
+				foreach (GameObject go in p_changed)
+					if (go != null)
+						go.SetActive(true);
+				return;
+			}
+			foreach (T component in p_root.GetComponentsInChildren<T>())
+			{
+				if (component.gameObject != p_root.gameObject && component.gameObject.activeSelf)
+				{
+					component.gameObject.SetActive(false);
+					p_changed.Add(component.gameObject);
+				}
+			}
 		}
 	}
 }

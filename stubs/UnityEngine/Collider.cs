@@ -4,6 +4,7 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
+		public Bounds bounds;
 	}
 
 	public class BoxCollider : Collider

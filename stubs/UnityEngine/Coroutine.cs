@@ -52,4 +52,11 @@ namespace UnityEngine
 	public sealed class WaitForFixedUpdate : YieldInstruction
 	{
 	}
+
+	/// <summary>An asset being loaded from a bundle.</summary>
+	public class AssetBundleRequest : YieldInstruction
+	{
+		public bool isDone { get; internal set; }
+		public Object asset { get; internal set; }
+	}
 }

@@ -18,6 +18,26 @@ namespace UnityEngine
 			return a > b ? a : b;
 		}
 
+		public static float Abs(float f)
+		{
+			return Math.Abs(f);
+		}
+
+		public static float Clamp(float value, float min, float max)
+		{
+			return value < min ? min : value > max ? max : value;
+		}
+
+		public static float Clamp01(float value)
+		{
+			return Clamp(value, 0f, 1f);
+		}
+
+		public static float Sin(float f)
+		{
+			return (float)Math.Sin(f);
+		}
+
 		public static float Tan(float f)
 		{
 			return (float)Math.Tan(f);

@@ -1,0 +1,8 @@
+/// <summary>
+/// How a unit plays by itself.
+/// </summary>
+public enum AutoModeType
+{
+	None,
+	AutoSkill
+}

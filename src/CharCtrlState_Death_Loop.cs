@@ -1,0 +1,32 @@
+using UnityEngine;
+
+/// <summary>
+/// A dead character lies until it is taken away (OnDestroy, every frame).
+/// </summary>
+public class CharCtrlState_Death_Loop : CharCtrlState
+{
+	protected CharUnitSkin OwnerSkin
+	{
+		get { return Owner.Skin; }
+	}
+
+	/// <summary>The material it had before it began to disappear.</summary>
+	protected Material OriginalMat { get; private set; }
+
+	public override void OnEnter()
+	{
+		base.OnEnter();
+		OriginalMat = OwnerSkin != null ? OwnerSkin.GetMaterial() : null;
+	}
+
+	public override void OnUpdate()
+	{
+		base.OnUpdate();
+		OnDestroy();
+	}
+
+	protected virtual void OnDestroy()
+	{
+		MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Remove(Owner);
+	}
+}

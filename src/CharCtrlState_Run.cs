@@ -1,0 +1,37 @@
+using UnityEngine;
+
+/// <summary>
+/// A character runs the way its input says, at its walk speed, until the input stops.
+/// </summary>
+public class CharCtrlState_Run : CharCtrlState
+{
+	public override void OnEnter()
+	{
+		base.OnEnter();
+		RunStateCommand("GO (1)", true);
+	}
+
+	public override void OnUpdate()
+	{
+		base.OnUpdate();
+		if (!IsMove())
+		{
+			SetNextState(typeof(CharCtrlState_Ready));
+			return;
+		}
+		Vector3 dir = GetMoveDir();
+		Owner.SetPosition(Owner.GetPosition() + dir * Owner.GetWalkSpeed() * Time.deltaTime);
+		if (dir.x != 0f)
+			Owner.SetDir(dir.x < 0f ? MOVE_TYPE.LEFT : MOVE_TYPE.RIGHT);
+	}
+
+	public virtual bool IsMove()
+	{
+		return false;
+	}
+
+	protected virtual Vector3 GetMoveDir()
+	{
+		return Vector3.zero;
+	}
+}

@@ -1,0 +1,46 @@
+/// <summary>
+/// The numbers of a character unit: its id and table row, level and star, its stats and the hit
+/// points it has left.
+/// </summary>
+public class CharStatus
+{
+	public GameUnit Owner { get; private set; }
+	public string ID { get; private set; }
+	public int TableIndex { get; private set; }
+	public int Level { get; set; }
+	public int Star { get; set; }
+	public GameUnitStatPackage Stats { get; set; }
+	public float CurHp { get; set; }
+
+	public CharStatus()
+	{
+		Stats = new GameUnitStatPackage();
+	}
+
+	public virtual void InitStatus(GameUnit unit)
+	{
+		Owner = unit;
+	}
+
+	public void SetID(string p_id)
+	{
+		ID = p_id;
+	}
+
+	public void SetTable(int p_index)
+	{
+		TableIndex = p_index;
+	}
+
+	/// <summary>1 when full; a unit with no hit points at all counts as full.</summary>
+	public float GetHpRatio()
+	{
+		float max = Stats.Hp.Value;
+		return max <= 0f ? 1f : CurHp / max;
+	}
+
+	/// <summary>Takes the level, star and basic stats of another unit.</summary>
+	public virtual void CopyBasicStats(GameUnit owner)
+	{
+	}
+}

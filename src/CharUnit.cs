@@ -1,0 +1,378 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// A character of the battle. Its play runs on state machines that update each frame: the
+/// control state (one at a time: spawn, ready, run, skill, death, ...), the AI states that drive
+/// it when it plays by itself, its unit states (commands) and, when networked, its network
+/// states. Each kind of unit maps the generic state types to its own.
+/// </summary>
+public class CharUnit : GameUnit
+{
+	public MultiFiniteStateMachine<GameUnit> CtrlFSM { get; private set; }
+	public MultiFiniteStateMachine<GameUnit> AIFSM { get; private set; }
+	public MultiFiniteStateMachine<GameUnit> UnitFSM { get; private set; }
+	public MultiFiniteStateMachine<GameUnit> NetFSM { get; private set; }
+
+	public CharUnitSkin Skin { get; set; }
+	public SkillManager SkillMng { get; private set; }
+	public ReactionManager ReactionMng { get; private set; }
+	public ResSpecies Species { get; private set; }
+	public AniData CurAniData { get; private set; }
+	public Animator CurAnimator { get; private set; }
+	public CharacterController CharacterCtrl { get; private set; }
+
+	public GameUnitType UnitType { get; set; }
+	public GameUnitType EnemyFlags { get; set; }
+	public int OriginLayer { get; set; }
+
+	public bool IsInput { get; set; }
+	public bool IsAuto { get; set; }
+	public bool IsConstrainX { get; set; }
+	public CharUnit Target { get; private set; }
+
+	private Vector3 m_InterpolationFrom;
+	private Vector3 m_InterpolationTo;
+	private float m_fInterpolationTime;
+	private float m_fInterpolationDuration;
+	private bool m_bCache;
+
+	protected override void Awake()
+	{
+		base.Awake();
+		CtrlFSM = new MultiFiniteStateMachine<GameUnit>(this);
+		AIFSM = new MultiFiniteStateMachine<GameUnit>(this);
+		UnitFSM = new MultiFiniteStateMachine<GameUnit>(this);
+		SkillMng = new SkillManager();
+		ReactionMng = new ReactionManager();
+		CharacterCtrl = GetComponent<CharacterController>();
+		if (CharacterCtrl == null)
+			CharacterCtrl = gameObject.AddComponent<CharacterController>();
+	}
+
+	protected virtual void Update()
+	{
+		UnitFSM.Update();
+		AIFSM.Update();
+		CtrlFSM.Update();
+		EventFSM.Update();
+		if (NetFSM != null)
+			NetFSM.Update();
+		UpdateInterpolation();
+	}
+
+	protected virtual void LateUpdate()
+	{
+		CtrlFSM.LateUpdate();
+	}
+
+	#region Setup
+	public virtual void SetType()
+	{
+	}
+
+	public virtual void SetStatus()
+	{
+		if (Status != null)
+			Status.InitStatus(this);
+	}
+
+	public virtual void PostSetStatus(bool _async)
+	{
+		InitLayer();
+		InitMove();
+		if (Status != null)
+			Status.CurHp = Status.Stats.Hp.Value;
+	}
+
+	public virtual void SetSkin(bool _async)
+	{
+		if (Skin == null)
+			return;
+		Skin.InitSkin(this, _async);
+		Skin.SetEquipment(this);
+	}
+
+	protected virtual void InitLayer()
+	{
+		OriginLayer = gameObject.layer;
+	}
+
+	protected virtual void InitMove()
+	{
+		CharacterCtrl.radius = Radius;
+		CharacterCtrl.height = Height;
+	}
+
+	public void SetSpecies(SPECIES_TYPE p_species)
+	{
+		Species = ResourceManager.instance.GetResSpecies(p_species);
+	}
+
+	public void SetAnimator()
+	{
+		CurAnimator = GetComponentInChildren<Animator>();
+	}
+
+	/// <summary>The animation data of this unit's animation set, when there is one.</summary>
+	public void SetAniData()
+	{
+		CurAniData = AniData.Load(GetAniDataIndex());
+	}
+
+	public virtual int GetAniDataIndex()
+	{
+		return 0;
+	}
+
+	public void InitNetwork()
+	{
+		if (NetFSM == null)
+			NetFSM = new MultiFiniteStateMachine<GameUnit>(this);
+	}
+
+	protected virtual void DestroyNetwork()
+	{
+		if (NetFSM != null)
+			NetFSM.Clear();
+	}
+
+	public virtual bool IsNetwork()
+	{
+		return NetFSM != null && NetFSM.CurrentStates.Count > 0;
+	}
+
+	public void ChangeLayer(int p_layer, bool p_children)
+	{
+		if (p_children)
+			GameUtility.SetLayer(gameObject, p_layer);
+		else
+			gameObject.layer = p_layer;
+	}
+
+	public void SetVisible(bool p_visible)
+	{
+		if (Skin != null)
+			Skin.SetVisible(p_visible);
+	}
+
+	public bool IsCacheUnit()
+	{
+		return m_bCache;
+	}
+
+	public void SetCache(bool p_cache)
+	{
+		m_bCache = p_cache;
+	}
+	#endregion
+
+	#region Place
+	public void SetPosition(Vector3 p_pos)
+	{
+		transform.position = p_pos;
+	}
+
+	public Vector3 GetPosition()
+	{
+		return transform.position;
+	}
+
+	public void SetRotation(Quaternion p_rot)
+	{
+		transform.rotation = p_rot;
+	}
+
+	/// <summary>Right faces along +x, left the other way.</summary>
+	public void SetDir(MOVE_TYPE p_dir)
+	{
+		SetRotation(Quaternion.Euler(0f, p_dir == MOVE_TYPE.LEFT ? 270f : 90f, 0f));
+	}
+
+	public float GetRadius()
+	{
+		return CharacterCtrl.radius;
+	}
+
+	/// <summary>Moves the unit to the position over the duration, after the delay.</summary>
+	public virtual void SetInterpolation(Vector3 pos, float duration = 0.1f, float startDelay = 0.0f)
+	{
+		m_InterpolationFrom = GetPosition();
+		m_InterpolationTo = pos;
+		m_fInterpolationDuration = Mathf.Max(duration, 0.0001f);
+		m_fInterpolationTime = -startDelay;
+	}
+
+	void UpdateInterpolation()
+	{
+		if (m_fInterpolationDuration <= 0f)
+			return;
+		m_fInterpolationTime += Time.deltaTime;
+		float t = Mathf.Clamp01(m_fInterpolationTime / m_fInterpolationDuration);
+		if (m_fInterpolationTime >= 0f)
+			SetPosition(Vector3.Lerp(m_InterpolationFrom, m_InterpolationTo, t));
+		if (t >= 1f)
+			m_fInterpolationDuration = 0f;
+	}
+
+	public virtual Vector3 GetGaugePosition()
+	{
+		return GetPosition() + Vector3.up * Height;
+	}
+
+	public virtual Vector3 GetNameTagPosition()
+	{
+		return GetGaugePosition();
+	}
+
+	public virtual Vector3 GetBubblePosition()
+	{
+		return GetNameTagPosition();
+	}
+
+	protected virtual void ResetTagPosition()
+	{
+	}
+	#endregion
+
+	#region States
+	public virtual Type GetMappingCtrlState(Type type, params object[] nextParams)
+	{
+		return type;
+	}
+
+	public virtual Type GetMappingAIState(Type type, params object[] nextParams)
+	{
+		return type;
+	}
+
+	public virtual Type GetMappingUnitState(Type type, params object[] nextParams)
+	{
+		return type;
+	}
+
+	/// <summary>The control state the unit goes to next, in place of the one it is in.</summary>
+	public FiniteState<GameUnit> SetCtrlState(Type type, params object[] nextParams)
+	{
+		foreach (FiniteState<GameUnit> state in CtrlFSM.CurrentStates.ToArray())
+			CtrlFSM.SetRemoveState(state, false);
+		return CtrlFSM.SetNextState(GetMappingCtrlState(type, nextParams), nextParams);
+	}
+
+	public CharCtrlState GetCurrentState()
+	{
+		return GetCurrentCtrlState() as CharCtrlState;
+	}
+
+	public FiniteState<GameUnit> GetCurrentCtrlState()
+	{
+		return CtrlFSM.CurrentStates.Count > 0 ? CtrlFSM.CurrentStates[CtrlFSM.CurrentStates.Count - 1] : null;
+	}
+
+	public bool IsCurrentCtrlState(Type type)
+	{
+		return CtrlFSM.IsCurrentState(GetMappingCtrlState(type));
+	}
+
+	/// <summary>The AI state the unit goes to next, in place of the ones it is in.</summary>
+	public FiniteState<GameUnit> AddAIState(Type type, object[] nextParams)
+	{
+		foreach (FiniteState<GameUnit> state in AIFSM.CurrentStates.ToArray())
+			AIFSM.SetRemoveState(state, false);
+		return AIFSM.SetNextState(GetMappingAIState(type, nextParams), nextParams);
+	}
+
+	public FiniteState<GameUnit> AddAIStateImmediately(Type type, object[] nextParams)
+	{
+		foreach (FiniteState<GameUnit> state in AIFSM.CurrentStates.ToArray())
+			AIFSM.SetRemoveStateImmediately(state);
+		return AIFSM.SetNextStateImmediately(GetMappingAIState(type, nextParams), nextParams);
+	}
+
+	public FiniteState<GameUnit> AddEvent(Type type, object[] nextParams)
+	{
+		return EventFSM.SetNextState(type, nextParams);
+	}
+
+	public void RemoveEvent(Type type)
+	{
+		EventFSM.SetRemoveState(type, false);
+	}
+
+	public void RemoveSubclassEvent(Type type)
+	{
+		EventFSM.SetRemoveSubclassState(type, false);
+	}
+
+	/// <summary>A message for the unit; it is done with it unless told to keep it.</summary>
+	public virtual void OnEvent(EventMessage msg, bool autoRemove = true)
+	{
+		if (autoRemove)
+			msg.Remove();
+	}
+	#endregion
+
+	#region Play
+	public void SetAuto(AutoModeType p_mode)
+	{
+		IsAuto = p_mode != AutoModeType.None;
+	}
+
+	public bool IsDied()
+	{
+		return Status != null && Status.CurHp <= 0f;
+	}
+
+	public void SetTarget(CharUnit p_target)
+	{
+		Target = p_target;
+	}
+
+	/// <summary>The nearest living enemy.</summary>
+	public CharUnit GetAggler()
+	{
+		CharUnit nearest = null;
+		float best = float.MaxValue;
+		foreach (CharUnit unit in FindObjectsOfType<CharUnit>())
+		{
+			if ((unit.UnitType & EnemyFlags) == 0 || unit.IsDied())
+				continue;
+			float d = Vector3.Distance(unit.GetPosition(), GetPosition());
+			if (d < best)
+			{
+				best = d;
+				nearest = unit;
+			}
+		}
+		return nearest;
+	}
+
+	/// <summary>Whether the animation playing now has ended (or looped, when asked).</summary>
+	public bool IsCompletedAnim(bool p_loop)
+	{
+		return CurAnimator == null || CurAnimator.GetCurrentAnimatorStateInfo(0).normalizedTime >= 1f;
+	}
+
+	public virtual float GetWalkSpeed()
+	{
+		return 1f;
+	}
+
+	public virtual float GetDashSpeed()
+	{
+		return GetWalkSpeed() * 2f;
+	}
+
+	public ParticleEffectGripper AddParticle(int p_effectID, BONE_TYPE p_bone, bool p_autoRemove, bool p_local = false)
+	{
+		Transform node = p_bone == BONE_TYPE.ROOT || p_bone == BONE_TYPE.NONE ? transform : FindTransform(p_bone.ToString(), true) ?? transform;
+		MOVE_TYPE dir = transform.eulerAngles.y > 180f ? MOVE_TYPE.LEFT : MOVE_TYPE.RIGHT;
+		return ParticleEffectContainer.StaticAttach(p_effectID, node.position, node, dir, !p_autoRemove, p_local);
+	}
+
+	public SoundGripper AddSound(int p_soundID, bool p_autoRemove = true)
+	{
+		return SoundContainer.StaticSFX(p_soundID, 0f, transform, !p_autoRemove, false);
+	}
+	#endregion
+}

@@ -1,0 +1,63 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// A unit of the battle: an object of the world with its numbers, its size, and the events that
+/// act on it.
+/// </summary>
+public class GameUnit : MonoBehaviour
+{
+	public CharStatus Status { get; set; }
+
+	public float Radius { get; private set; }
+	public float Height { get; private set; }
+
+	/// <summary>The events on the unit (buffs, timers, ...), each a state that ends itself.</summary>
+	public MultiFiniteStateMachine<GameUnit> EventFSM { get; private set; }
+
+	protected virtual void Awake()
+	{
+		EventFSM = new MultiFiniteStateMachine<GameUnit>(this);
+	}
+
+	public void SetExtends(float p_radius, float p_height)
+	{
+		Radius = p_radius;
+		Height = p_height;
+	}
+
+	public Quaternion GetRotation()
+	{
+		return transform.rotation;
+	}
+
+	/// <summary>A child of the unit by name, at any depth when deep is set.</summary>
+	public Transform FindTransform(string p_name, bool p_deep)
+	{
+		if (!p_deep)
+			return transform.Find(p_name);
+		foreach (Transform child in GetComponentsInChildren<Transform>(true))
+			if (child.name == p_name)
+				return child;
+		return null;
+	}
+
+	public FiniteState<GameUnit> GetCurrentEvent(Type p_type)
+	{
+		return EventFSM.GetCurrState(p_type);
+	}
+
+	public FiniteState<GameUnit> AddEventImmediately(Type p_type, params object[] p_params)
+	{
+		return EventFSM.SetNextStateImmediately(p_type, p_params);
+	}
+
+	/// <summary>Ends any event of that type, then starts it again with the new values.</summary>
+	public FiniteState<GameUnit> RemoveAddEventImmediately(Type p_type, params object[] p_params)
+	{
+		FiniteState<GameUnit> current = GetCurrentEvent(p_type);
+		if (current != null)
+			EventFSM.SetRemoveStateImmediately(current);
+		return AddEventImmediately(p_type, p_params);
+	}
+}

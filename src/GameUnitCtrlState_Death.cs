@@ -1,0 +1,6 @@
+/// <summary>
+/// A unit dies.
+/// </summary>
+public class GameUnitCtrlState_Death : CharCtrlState
+{
+}

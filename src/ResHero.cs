@@ -1,0 +1,35 @@
+/// <summary>
+/// Hero row: the hero's species id and the resource ids of its default look and weapons.
+/// </summary>
+[System.Serializable]
+public class ResHero
+{
+	public byte		bHPID;
+	public int		nMainWeapon;
+	public int		nSubWeapon;
+	public int		nBody;
+	public int		nHair;
+	public int		nFace;
+	public int		nUnderwear;
+
+	public ResHero() {}
+
+	public byte		HPID		{ get { return bHPID; }			}
+	public int		MainWeapon	{ get { return nMainWeapon; }	}
+	public int		SubWeapon	{ get { return nSubWeapon; }	}
+	public int		Body		{ get { return nBody; }			}
+	public int		Hair		{ get { return nHair; }			}
+	public int		Face		{ get { return nFace; }			}
+	public int		Underwear	{ get { return nUnderwear; }	}
+
+	public void Reset()
+	{
+		bHPID		= 0;
+		nMainWeapon	= 0;
+		nSubWeapon	= 0;
+		nBody		= 0;
+		nHair		= 0;
+		nFace		= 0;
+		nUnderwear	= 0;
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// The items that monsters drop.
+/// </summary>
+public class csDropMgr : MonoBehaviour
+{
+}

@@ -1,0 +1,33 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The base of each scene's game manager: the stage it plays, its background objects and where
+/// units come in.
+/// </summary>
+public class csGameManager_Root : MonoBehaviour
+{
+	public List<GameObject> m_listBgObject = new List<GameObject>();
+	public NAVI_DATA m_objDefaultSpawnPoint;
+	public ResStage m_ownResStage = new ResStage();
+
+	/// <summary>
+	/// A place at the sector's point, the radius away on the side lr (1 right, -1 left), on the
+	/// ground and within the x range when there is one.
+	/// </summary>
+	public Vector3 GetSectorPos(NAVI_DATA p_sector, float p_lr, float p_radius, float p_minX, float p_maxX)
+	{
+		Vector3 pos = p_sector.transform.position;
+		pos.x += p_lr * p_radius;
+		if (p_minX < p_maxX)
+			pos.x = Mathf.Clamp(pos.x, p_minX, p_maxX);
+		pos.y = 0f;
+		return pos;
+	}
+
+	/// <summary>Every monster of the stage dies, as when its boss dies.</summary>
+	public void AllDeathMonster()
+	{
+		MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.AllDeathMonster();
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the stage movies.
+/// </summary>
+public class csMovieMgr : MonoBehaviour
+{
+}

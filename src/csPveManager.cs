@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// The game manager of a dungeon: it brings in the monsters.
+/// </summary>
+public class csPveManager : csGameManager_Root
+{
+	private static csPveManager _instance;
+	public static csPveManager instance
+	{
+		get
+		{
+			if (_instance == null)
+				_instance = FindObjectOfType(typeof(csPveManager)) as csPveManager;
+			return _instance;
+		}
+	}
+
+	public GameObject CreateMonster(ResMonster p_monster, Vector3 p_pos, AVATAR_CLASS p_avatar, int p_level)
+	{
+		GameObject monster = csAvatarMgr.instance.CreateDungeonMonster(p_monster.Index, p_level, p_pos, p_avatar);
+		if (monster != null)
+			monster.transform.position = p_pos;
+		return monster;
+	}
+}

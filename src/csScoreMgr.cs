@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Keeps the score of a battle.
+/// </summary>
+public class csScoreMgr : MonoBehaviour
+{
+}

@@ -1,22 +1,96 @@
-// The host: plays Unity's part. It registers the game's scenes, loads scene 0 and runs the frame
-// loop for the number of frames given on its command line (300 by default), while the game's own
-// log lines are printed as they come.
+// The host: plays Unity's part. It registers the game's scenes (each with the root objects it
+// holds), loads scene 0, runs the frame loop and passes the player's input, while the game's log
+// lines are printed as they come.
+//
+//   dotnet run --project example -- [frames] [--press FRAME:KEY] [--click FRAME:OBJECT] ...
+//
+// The server addresses are the start scene's settings: GAME_SERVER_URL, CHAT_SERVER_IP/PORT and
+// SYNC_SERVER_IP/PORT, all on this machine unless set.
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
-static class Program
+public static class Program
 {
 	static int Main(string[] args)
 	{
-		int frames = args.Length > 0 ? int.Parse(args[0]) : 300;
+		int frames = 300;
+		List<KeyValuePair<int, Action>> inputs = new List<KeyValuePair<int, Action>>();
+		for (int i = 0; i < args.Length; i++)
+		{
+			if (args[i] == "--press" || args[i] == "--click")
+			{
+				string[] step = args[++i].Split(':', 2);
+				string target = step[1];
+				Action input = args[i - 1] == "--press"
+					? () => Input.PressKey(Enum.Parse<KeyCode>(target))
+					: () => Click(target);
+				inputs.Add(new KeyValuePair<int, Action>(int.Parse(step[0]), input));
+			}
+			else
+			{
+				frames = int.Parse(args[i]);
+			}
+		}
 
-		// Scene 0 will hold csStartManager; until it is built the scene is empty.
-		SceneManager.AddScene("Start", () => { });
-
+		AddScenes();
 		SceneManager.LoadScene(0);
-		Engine.Run(frames);
+		for (int frame = 1; frame <= frames && !Engine.HasQuit; frame++)
+		{
+			foreach (KeyValuePair<int, Action> input in inputs)
+				if (input.Key == frame)
+					input.Value();
+			Engine.Step();
+			if (inputs.Exists(input => input.Key == frame))
+				PrintScreen();
+		}
 		Console.WriteLine(Engine.HasQuit ? "Quit at frame " + Time.frameCount : "Ran " + Time.frameCount + " frames");
 		return 0;
+	}
+
+	/// <summary>The game's scenes in build order, as the scene files would hold them.</summary>
+	public static void AddScenes()
+	{
+		SceneManager.AddScene("Start", () =>
+		{
+			GameObject root = new GameObject("StartManager");
+			root.SetActive(false);
+			csStartManager start = root.AddComponent<csStartManager>();
+			start.ServerURL = Setting("GAME_SERVER_URL", "http://127.0.0.1:4200/api/Game");
+			start.ChattingServerIP = Setting("CHAT_SERVER_IP", "127.0.0.1");
+			start.ChattingServerPort = Setting("CHAT_SERVER_PORT", "3999");
+			start.SyncServerIP = Setting("SYNC_SERVER_IP", "127.0.0.1");
+			start.SyncServerPort = Setting("SYNC_SERVER_PORT", "3998");
+			root.SetActive(true);
+		});
+		SceneManager.AddScene("Login", () =>
+		{
+			new GameObject("LoginManager").AddComponent<csLoginMgr>();
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
+		});
+	}
+
+	static string Setting(string name, string fallback)
+	{
+		return Environment.GetEnvironmentVariable(name) ?? fallback;
+	}
+
+	/// <summary>A touch on the first active object of that name, as NGUI hands it on.</summary>
+	static void Click(string name)
+	{
+		GameObject target = GameObject.Find(name);
+		if (target == null)
+			Console.WriteLine("(nothing called " + name + " to click)");
+		else
+			UICamera.Notify(target, "OnClick", null);
+	}
+
+	/// <summary>What the player sees: the texts on screen.</summary>
+	static void PrintScreen()
+	{
+		foreach (UILabel label in UnityEngine.Object.FindObjectsOfType<UILabel>())
+			if (label.text.Length > 0)
+				Console.WriteLine("[screen] " + label.name + ": " + label.text);
 	}
 }

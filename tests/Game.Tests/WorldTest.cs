@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -6,12 +9,40 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>Each test starts from a clean world.</summary>
-	public abstract class WorldTest
+	/// <summary>Each test starts from a clean world, with its own folder for the files the game keeps.</summary>
+	public abstract class WorldTest : IDisposable
 	{
+		protected readonly string Folder = Path.Combine(Path.GetTempPath(), "game-test-" + Guid.NewGuid().ToString("N"));
+
+		/// <summary>The lines logged during the test.</summary>
+		protected readonly List<string> Log = new List<string>();
+
 		protected WorldTest()
 		{
 			Engine.Reset();
+			Directory.CreateDirectory(Folder);
+			Application.dataPath = Path.Combine(Folder, "Game_Data");
+			Application.persistentDataPath = Folder;
+			Application.logMessageReceived += OnLog;
+		}
+
+		void OnLog(string p_condition, string p_stackTrace, LogType p_type)
+		{
+			Log.Add(p_condition);
+		}
+
+		/// <summary>Runs the program from scene 0 until the login scene is on.</summary>
+		protected void StartToLogin()
+		{
+			Program.AddScenes();
+			UnityEngine.SceneManagement.SceneManager.LoadScene(0);
+			Engine.Run(3);
+		}
+
+		public void Dispose()
+		{
+			Application.logMessageReceived -= OnLog;
+			Directory.Delete(Folder, true);
 		}
 	}
 }

@@ -1,10 +1,5 @@
 using UnityEngine;
-using LitJson;
-using Beebyte.Obfuscator;
 
-using PROTOCOL.GAME;
-using PROTOCOL.GAME.ENUM;
-using ProtocolBuffers;
 using Com.Google.Android.Gms.Games.Stats;
 using Com.Google.Android.Gms.Common.Api;
 

@@ -21,5 +21,11 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		ChatPort = p_chatPort;
 		SyncIP = p_syncIP;
 		SyncPort = p_syncPort;
+		Net.CNetManager.Instance.Connect(SyncIP + ":" + SyncPort);
+	}
+
+	private void Update()
+	{
+		Net.CNetManager.Instance.Update();
 	}
 }

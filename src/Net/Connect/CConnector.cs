@@ -1,5 +1,7 @@
 using UnityEngine;
 
+using System;
+using System.IO;
 using System.Net.Sockets;
 
 using Net.Common.Utility;
@@ -11,24 +13,44 @@ namespace Net.Connect
 {
     public class CConnector
     {
+        private string m_Host;
+        private int m_Port;
+        private TcpClient m_Client;
+        private NetworkStream m_Stream;
+
         public CConnector()
         {
         }
 
+        /// <summary>
+        /// The server's address is "host:port"; its packets travel over a TCP socket.
+        /// </summary>
         public void SetHTTPConnect(string sAddress)
         {
+            SetTCPConnect(sAddress);
         }
 
         private void SetTCPConnect(string sAddress)
         {
+            Close();
+            int nColon = sAddress.LastIndexOf(':');
+            m_Host = sAddress.Substring(0, nColon);
+            m_Port = int.Parse(sAddress.Substring(nColon + 1));
         }
 
         private void Connect_Core()
         {
+            m_Client = new TcpClient();
+            m_Client.Connect(m_Host, m_Port);
+            m_Stream = m_Client.GetStream();
         }
 
         private void Close()
         {
+            if (m_Client != null)
+                m_Client.Close();
+            m_Client = null;
+            m_Stream = null;
         }
 
         #region 스레드 프로그램
@@ -45,9 +67,28 @@ namespace Net.Connect
 
 
         #region Private
+        /// <summary>
+        /// Connects on first use. When the server cannot be reached or closes the connection, the
+        /// packet gets no reply (null) and the next one connects again.
+        /// </summary>
         private CPacket_Recv Send_Core(CPacket_Send kPacket)
         {
-            return null;
+            try
+            {
+                if (m_Client == null)
+                    Connect_Core();
+                kPacket.WriteTo(m_Stream);
+                CPacket_Recv kRecv = CPacket_Recv.ReadFrom(m_Stream);
+                if (kRecv == null)
+                    Close();
+                return kRecv;
+            }
+            catch (Exception e) when (e is IOException || e is SocketException)
+            {
+                Debug.LogWarning("Packet " + kPacket.PacketNo + " got no reply: " + e.Message);
+                Close();
+                return null;
+            }
         }
         #endregion
         #endregion

@@ -1,4 +1,3 @@
-using Net.Common.Define;
 using Net.Common.Packet;
 using System.Collections.Generic;
 using System.Threading;
@@ -14,8 +13,8 @@ namespace Net.Connect
 
         private readonly object m_SendBuffLock = new object();
         private readonly object m_RecvBuffLock = new object();
-        private static Queue<CPacket_Send> m_SendPacket = new Queue<CPacket_Send>();
-        private static Queue<CPacket_Recv> m_RecvPacket = new Queue<CPacket_Recv>();
+        private Queue<CPacket_Send> m_SendPacket = new Queue<CPacket_Send>();
+        private Queue<CPacket_Recv> m_RecvPacket = new Queue<CPacket_Recv>();
 
 #region 스레드 시작
         public CNetThread(CConnector kConnector)
@@ -24,6 +23,7 @@ namespace Net.Connect
 
             // A Thread can be started only once, so a second ThreadStart throws.
             m_Thread            = new Thread( ThreadLoop );
+            m_Thread.IsBackground = true;   // it ends with the program
         }
 
         public void ThreadStart()

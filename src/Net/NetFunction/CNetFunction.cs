@@ -783,7 +783,7 @@ namespace Net.NetFunction
 
         public void UserConfigUpdate_Pvp(int nPvpRanking)
         {
-            CNetManager.Instance.User.UserConfig.PVP_RANK = nPvpRanking;
+            CNetManager.Instance.User.UserConfig.PVP_Rank = nPvpRanking;
 
             UserConfigUpdate();
         }
@@ -817,7 +817,7 @@ namespace Net.NetFunction
             kTransfer.T_SPID = CNetManager.Instance.User.UserConfig.T_SPID;
             kTransfer.Day_Chapter = CNetManager.Instance.User.UserConfig.Day_Chapter;
             kTransfer.Day_SPID = CNetManager.Instance.User.UserConfig.Day_SPID;
-            kTransfer.PVP_Rank = CNetManager.Instance.User.UserConfig.PVP_RANK;
+            kTransfer.PVP_Rank = CNetManager.Instance.User.UserConfig.PVP_Rank;
     
             kTransfer.ToBuffer(ref kSend);
     

@@ -162,7 +162,18 @@ namespace Net.Common.Global
 		QUEST,
 		ETC,
 		POINT,
-		ITEM_TYPE_MAX = 19
+		ITEM_TYPE_MAX = 19,
+		// The item kinds of the proto records (CItemProto_Ext): four are kinds above, the rest
+		// follow the last one.
+		IT_WEAPON = WEAPON,
+		IT_ARMOR = ARMOR,
+		IT_ACCESSORY = ACCESSORY,
+		IT_ETC = ETC,
+		IT_CASH_ARMOR = 20,
+		IT_SCROLL,
+		IT_RUNE,
+		IT_MAINTENANCE,
+		IT_EXP_UP
 	}
 
 	/// <summary>

@@ -1,6 +1,5 @@
 using System;
 
-using Net.Common.Interface;
 using Net.Common.Packet;
 using Net.Common.Data.Interface;
 
@@ -27,10 +26,26 @@ namespace Net.Common.Data.PacketData.Shop
 
         public void FromBuffer(ref CPacket_Recv kBuff)
         {
+            GoodsID = kBuff.GetInt();
+            Slot = kBuff.GetByte();
+            ShopType = kBuff.GetByte();
+            IPID = kBuff.GetInt();
+            ItemCount = kBuff.GetShort();
+            Wealth_Type = kBuff.GetByte();
+            SellPrice = kBuff.GetInt();
+            SoldOut = kBuff.GetByte();
         }
 
         public void ToBuffer(ref CPacket_Send kBuff)
         {
+            kBuff.AddInt(GoodsID);
+            kBuff.AddByte(Slot);
+            kBuff.AddByte(ShopType);
+            kBuff.AddInt(IPID);
+            kBuff.AddShort(ItemCount);
+            kBuff.AddByte(Wealth_Type);
+            kBuff.AddInt(SellPrice);
+            kBuff.AddByte(SoldOut);
         }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Net.Common.Interface;
 using Net.Common.Packet;
 using Net.Common.Data.Interface;
 

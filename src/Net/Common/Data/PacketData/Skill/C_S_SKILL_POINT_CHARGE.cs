@@ -1,4 +1,3 @@
-using Net.Common.Interface;
 using Net.Common.Packet;
 using Net.Common.Data.Interface;
 

@@ -1,5 +1,4 @@
 using System;
-using Net.Common.Interface;
 using Net.Common.Packet;
 using Net.Common.Data.Interface;
 

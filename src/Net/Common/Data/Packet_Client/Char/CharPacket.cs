@@ -4,8 +4,6 @@ using System;
 using Net.Common.Packet;
 using Net.Common.Data.Interface;
 using Net.Common.Data;
-using Net.Common.Table;
-using Net.Common.Config;
 
 namespace Net.Common.Data.Packet_Client.Char
 {

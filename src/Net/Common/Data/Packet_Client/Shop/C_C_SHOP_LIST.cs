@@ -1,5 +1,3 @@
-using Net.Phrase;
-using Net.Phrase.Net;
 using Net.Common.Packet;
 using Net.Common.Data.Interface;
 

@@ -1,0 +1,29 @@
+using Net.Common.Data.Interface;
+using Net.Common.Packet;
+
+namespace Net.Common.Data.Packet_Client.Item
+{
+    public class C_C_ITEM_RUNE_INSERT : IPacketData
+    {
+        public C_USERINFO UserInfo = new C_USERINFO();
+        public long IUID;
+        public long Rune_IUID;
+        public byte Slot;
+
+        public void FromBuffer(ref CPacket_Recv kBuff)
+        {
+            UserInfo.FromBuffer(ref kBuff);
+            IUID = kBuff.GetInt64();
+            Rune_IUID = kBuff.GetInt64();
+            Slot = kBuff.GetByte();
+        }
+
+        public void ToBuffer(ref CPacket_Send kBuff)
+        {
+            UserInfo.ToBuffer(ref kBuff);
+            kBuff.AddInt64(IUID);
+            kBuff.AddInt64(Rune_IUID);
+            kBuff.AddByte(Slot);
+        }
+    }
+}

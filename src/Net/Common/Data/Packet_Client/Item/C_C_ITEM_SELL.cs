@@ -1,0 +1,26 @@
+using Net.Common.Data.Interface;
+using Net.Common.Packet;
+
+namespace Net.Common.Data.Packet_Client.Item
+{
+    public class C_C_ITEM_SELL : IPacketData
+    {
+        public C_USERINFO UserInfo = new C_USERINFO();
+        public long IUID;
+        public short ItemCount;
+
+        public void FromBuffer(ref CPacket_Recv kBuff)
+        {
+            UserInfo.FromBuffer(ref kBuff);
+            IUID = kBuff.GetInt64();
+            ItemCount = kBuff.GetShort();
+        }
+
+        public void ToBuffer(ref CPacket_Send kBuff)
+        {
+            UserInfo.ToBuffer(ref kBuff);
+            kBuff.AddInt64(IUID);
+            kBuff.AddShort(ItemCount);
+        }
+    }
+}

@@ -73,9 +73,7 @@ public class PacketPlayer
 	/// <summary>The table files it serves, by hash type: a table it does not serve is never out of date.</summary>
 	public readonly Dictionary<byte, byte[]> Tables = new Dictionary<byte, byte[]>();
 
-	/// <summary>What the player owns, by DEF_WEALTH.</summary>
-	public readonly int[] Wealth = new int[(int)DEF_WEALTH.MAX + 1];
-
+	readonly int[] wealth = new int[(int)DEF_WEALTH.MAX + 1];   // by DEF_WEALTH
 	long nextId = 1;
 	string nick = "";
 	string about = "";
@@ -110,8 +108,8 @@ public class PacketPlayer
 	/// <summary>A new player: some cash and gold, two goods in shop 1, two buffs on sale.</summary>
 	public PacketPlayer()
 	{
-		Wealth[(int)DEF_WEALTH.CASH] = 1000;
-		Wealth[(int)DEF_WEALTH.GOLD] = 10000;
+		wealth[(int)DEF_WEALTH.CASH] = 1000;
+		wealth[(int)DEF_WEALTH.GOLD] = 10000;
 		goods.Add(new C_SUB_SHOP_LIST_DATA { GoodsID = 1, Slot = 0, ShopType = 1, IPID = 1001, ItemCount = 1, Wealth_Type = (byte)DEF_WEALTH.GOLD, SellPrice = 500 });
 		goods.Add(new C_SUB_SHOP_LIST_DATA { GoodsID = 2, Slot = 1, ShopType = 1, IPID = 2001, ItemCount = 5, Wealth_Type = (byte)DEF_WEALTH.CASH, SellPrice = 100 });
 		tostShop.Add(new C_SUB_TOST_BUFFSHOPDATA { BuffID = 1, BuffValue = 10, Price = 3 });
@@ -333,7 +331,7 @@ public class PacketPlayer
 						item.SoldOut = 1;
 						AddMail(item.IPID, item.ItemCount);
 					}
-					bought.MyCoin = Wealth[item.Wealth_Type];
+					bought.MyCoin = wealth[item.Wealth_Type];
 				}
 				return bought;
 			}
@@ -359,7 +357,7 @@ public class PacketPlayer
 				}
 				reply.SkillLevel = level;
 				reply.SkillPoint = skillPoint;
-				reply.MyGold = Wealth[(int)DEF_WEALTH.GOLD];
+				reply.MyGold = wealth[(int)DEF_WEALTH.GOLD];
 				return reply;
 			}
 			case P_C_DEF.P_C_SKILL_CHARGE_ASK:
@@ -475,7 +473,7 @@ public class PacketPlayer
 					reply.Point_Add = 10 * end.ClearStar;
 					reply.Star_Add = end.ClearStar;
 					tostPoint += reply.Point_Add;
-					Wealth[(int)DEF_WEALTH.BUFF_STAR] += end.ClearStar;
+					wealth[(int)DEF_WEALTH.BUFF_STAR] += end.ClearStar;
 				}
 				reply.Point = (short)tostPoint;
 				return reply;
@@ -597,11 +595,11 @@ public class PacketPlayer
 		return null;
 	}
 
-	bool Pay(DEF_WEALTH wealth, int price)
+	bool Pay(DEF_WEALTH kind, int price)
 	{
-		if (Wealth[(int)wealth] < price)
+		if (wealth[(int)kind] < price)
 			return false;
-		Wealth[(int)wealth] -= price;
+		wealth[(int)kind] -= price;
 		return true;
 	}
 

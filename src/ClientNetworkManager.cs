@@ -40,6 +40,12 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		ChatPort = p_chatPort;
 		SyncIP = p_syncIP;
 		SyncPort = p_syncPort;
+		Net.CNetManager.Instance.Connect(SyncIP + ":" + SyncPort);
+	}
+
+	private void Update()
+	{
+		Net.CNetManager.Instance.Update();
 	}
 
 	/// <summary>Whoever reads the replies to a message id.</summary>

@@ -73,7 +73,7 @@ public class csWebviewMgr : MonoBehaviour {
 	public void Inactive()
 	{
 		bActive = false;
-		GameObject.Destroy(webViewObject);
+		GameObject.Destroy(webViewObject.gameObject);
 		webViewObject = null;
 	}
 	#endregion

@@ -67,6 +67,7 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		p_request.SetVersion(JalmeRia.Protocol.Version.DefaultInstance);
 		if (!string.IsNullOrEmpty(SessionID))
 			p_request.SetSessionId(SessionID);
+		NetworkExceptionHandler.Instance.AddPendingMsg();
 		StartCoroutine(Post(p_msgID, p_request.Build().ToByteArray(), p_waitTime));
 	}
 
@@ -88,6 +89,7 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		}
 		if (isWaiting)
 			IronUI.Wait.Hide(waitTag);
+		NetworkExceptionHandler.Instance.RemovePendingMsg();
 
 		if (reply.IsFaulted)
 		{

@@ -1,0 +1,6 @@
+/// <summary>
+/// The developer console's dungeon cheats.
+/// </summary>
+public class CheatDungeon : CheatBase
+{
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// The developer console's other cheats.
+/// </summary>
+public class CheatEtc : CheatBase
+{
+}

@@ -17,19 +17,27 @@ public class CharAIState_Chase : CharAIState
 	public override void OnUpdate()
 	{
 		base.OnUpdate();
-		if (Owner.Target == null || Owner.Target.IsDied() || Vector3.Distance(Owner.Target.GetPosition(), Owner.GetPosition()) <= m_fRange || !CheckStay())
+		if (Owner.Target == null || Owner.Target.IsDied() || Vector3.Distance(Owner.Target.GetPosition(), Owner.GetPosition()) <= m_fRange)
 		{
 			SetNextState(typeof(CharAIState_SelectBehavior));
 			return;
 		}
+		CheckStay();
+		if (Owner.AIFSM.IsNextState(typeof(CharAIState_WaitTime)))
+			return;
 		Vector3 dir = Owner.Target.GetPosition() - Owner.GetPosition();
 		dir.y = 0f;
 		Owner.SetPosition(Owner.GetPosition() + dir.normalized * Owner.GetDashSpeed() * Time.deltaTime);
 	}
 
-	/// <summary>Whether it goes on chasing.</summary>
-	protected virtual bool CheckStay()
+	/// <summary>A target outside the map's bounds is not chased: the AI waits a moment instead.</summary>
+	protected virtual void CheckStay()
 	{
-		return true;
+		if (csTriggerMgr.instance == null)
+			return;
+		Bounds rect = csTriggerMgr.instance.MapRect;
+		float x = Owner.Target.GetPosition().x;
+		if (rect.size.x > 0f && (x < rect.min.x || x > rect.max.x))
+			SetNextState(typeof(CharAIState_WaitTime), 1f);
 	}
 }

@@ -18,6 +18,14 @@ public class CharCtrlState : FiniteState<GameUnit>
 	/// <summary>Whether the rest of the animation may be cut short.</summary>
 	public bool IsSkipAnimation { get; protected set; }
 
+	/// <summary>The parameter at the index into value, when it is there; value stays as it is otherwise.</summary>
+	public void GetParam<P>(int index, ref P value)
+	{
+		P param;
+		if (GetParam(index, out param))
+			value = param;
+	}
+
 	public override FiniteState<GameUnit> SetNextState(Type type, params object[] nextParams)
 	{
 		return Owner.SetCtrlState(type, nextParams);

@@ -29,7 +29,21 @@ public class CharUnit : GameUnit
 	public bool IsInput { get; set; }
 	public bool IsAuto { get; set; }
 	public bool IsConstrainX { get; set; }
+	public bool IsLog { get; set; }
 	public CharUnit Target { get; private set; }
+
+	/// <summary>The unit the player plays: the hero that takes the input.</summary>
+	public bool IsAvatar
+	{
+		get { return IsInput && UnitType == GameUnitType.Player; }
+	}
+
+	/// <summary>Whether hits leave the unit's play alone, and who asked for it.</summary>
+	public bool IsSuperArmor
+	{
+		get { return m_SuperArmors.Count > 0; }
+	}
+	private System.Collections.Generic.HashSet<string> m_SuperArmors = new System.Collections.Generic.HashSet<string>();
 
 	private Vector3 m_InterpolationFrom;
 	private Vector3 m_InterpolationTo;
@@ -52,9 +66,12 @@ public class CharUnit : GameUnit
 
 	protected virtual void Update()
 	{
-		UnitFSM.Update();
-		AIFSM.Update();
-		CtrlFSM.Update();
+		if (TimeScale > 0f)
+		{
+			UnitFSM.Update();
+			AIFSM.Update();
+			CtrlFSM.Update();
+		}
 		EventFSM.Update();
 		if (NetFSM != null)
 			NetFSM.Update();
@@ -102,6 +119,12 @@ public class CharUnit : GameUnit
 	{
 		CharacterCtrl.radius = Radius;
 		CharacterCtrl.height = Height;
+	}
+
+	/// <summary>Keeps the unit within the map that is on, when there is one.</summary>
+	public virtual void InitPathFind()
+	{
+		IsConstrainX = csTriggerMgr.instance != null;
 	}
 
 	public void SetSpecies(SPECIES_TYPE p_species)
@@ -168,8 +191,11 @@ public class CharUnit : GameUnit
 	#endregion
 
 	#region Place
+	/// <summary>A unit kept within the map stays within its bounds along x.</summary>
 	public void SetPosition(Vector3 p_pos)
 	{
+		if (IsConstrainX && csTriggerMgr.instance != null && csTriggerMgr.instance.MapRect.size.x > 0f)
+			p_pos.x = Mathf.Clamp(p_pos.x, csTriggerMgr.instance.MapRect.min.x, csTriggerMgr.instance.MapRect.max.x);
 		transform.position = p_pos;
 	}
 
@@ -335,7 +361,7 @@ public class CharUnit : GameUnit
 		float best = float.MaxValue;
 		foreach (CharUnit unit in FindObjectsOfType<CharUnit>())
 		{
-			if ((unit.UnitType & EnemyFlags) == 0 || unit.IsDied())
+			if (unit == this || (unit.UnitType & EnemyFlags) == 0 || unit.IsDied())
 				continue;
 			float d = Vector3.Distance(unit.GetPosition(), GetPosition());
 			if (d < best)
@@ -368,6 +394,21 @@ public class CharUnit : GameUnit
 		Transform node = p_bone == BONE_TYPE.ROOT || p_bone == BONE_TYPE.NONE ? transform : FindTransform(p_bone.ToString(), true) ?? transform;
 		MOVE_TYPE dir = transform.eulerAngles.y > 180f ? MOVE_TYPE.LEFT : MOVE_TYPE.RIGHT;
 		return ParticleEffectContainer.StaticAttach(p_effectID, node.position, node, dir, !p_autoRemove, p_local);
+	}
+
+	public override void SetTimeScale(float p_scale)
+	{
+		base.SetTimeScale(p_scale);
+		if (CurAnimator != null)
+			CurAnimator.speed = p_scale;
+	}
+
+	public void SetSuperArmor(bool p_on, string p_who)
+	{
+		if (p_on)
+			m_SuperArmors.Add(p_who);
+		else
+			m_SuperArmors.Remove(p_who);
 	}
 
 	public SoundGripper AddSound(int p_soundID, bool p_autoRemove = true)

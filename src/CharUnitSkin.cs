@@ -155,6 +155,24 @@ public class CharUnitSkin
 			renderer.enabled = visible;
 	}
 
+	public virtual void SetRenderQueue(int order)
+	{
+		foreach (Renderer renderer in Rendereres)
+			renderer.material.renderQueue = order;
+	}
+
+	public virtual void SetSortingLayer(string name)
+	{
+		foreach (Renderer renderer in Rendereres)
+			renderer.sortingLayerName = name;
+	}
+
+	public virtual void SetSortingOrder(int order)
+	{
+		foreach (Renderer renderer in Rendereres)
+			renderer.sortingOrder = order;
+	}
+
 	public void SetShaderFloat(string name, float value)
 	{
 		foreach (Renderer renderer in Rendereres)

@@ -9,6 +9,9 @@ public class GameUnit : MonoBehaviour
 {
 	public CharStatus Status { get; set; }
 
+	/// <summary>How fast the unit's own play runs: 0 holds it (its events still run).</summary>
+	public float TimeScale { get; private set; }
+
 	public float Radius { get; private set; }
 	public float Height { get; private set; }
 
@@ -18,6 +21,12 @@ public class GameUnit : MonoBehaviour
 	protected virtual void Awake()
 	{
 		EventFSM = new MultiFiniteStateMachine<GameUnit>(this);
+		TimeScale = 1f;
+	}
+
+	public virtual void SetTimeScale(float p_scale)
+	{
+		TimeScale = p_scale;
 	}
 
 	public void SetExtends(float p_radius, float p_height)

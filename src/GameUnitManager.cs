@@ -51,6 +51,22 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
 		return unit;
 	}
 
+	/// <summary>A background object of the prop row at the place; null when the row is missing.</summary>
+	public EnvUnit CreateEnv<K>(int p_uid, int p_id, Vector3 p_pos)
+	{
+		ResPROP table = ResourceManager.instance.GetResBGObject(p_id);
+		if (table == null)
+		{
+			Debug.LogError("not found a prop. " + p_id);
+			return null;
+		}
+		EnvUnit unit = new GameObject("BG_" + p_id + "_" + p_uid).AddComponent<EnvUnit>();
+		unit.transform.position = p_pos;
+		unit.SetEnvInfo(table);
+		m_Units.Add(unit);
+		return unit;
+	}
+
 	public void Remove(GameUnit p_unit)
 	{
 		if (p_unit == null)

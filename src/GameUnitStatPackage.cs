@@ -1,6 +1,6 @@
 /// <summary>
-/// All the numbers of a unit: its primary stats, attack, defence, and how much shorter status
-/// effects last on it.
+/// All the numbers of a unit: its primary stats, attack, defence, how much shorter status
+/// effects last on it and its chances to shrug them off.
 /// </summary>
 public class GameUnitStatPackage
 {
@@ -55,6 +55,39 @@ public class GameUnitStatPackage
 		public UnitStat Sub_Silen_Time_Per = new UnitStat();
 	}
 
+	/// <summary>A chance, out of 1000, to shrug off an effect.</summary>
+	public class ImmuneStat : UnitStat
+	{
+		/// <summary>Whether the roll (1..1000) falls within the chance.</summary>
+		public bool IsRoulette(int p_roll)
+		{
+			return p_roll <= Value;
+		}
+
+		public float GetRoulette()
+		{
+			return Value;
+		}
+	}
+
+	public class Immune
+	{
+		public ImmuneStat ImmuneAll = new ImmuneStat();
+		public ImmuneStat ImmuneBlood = new ImmuneStat();
+		public ImmuneStat ImmuneFire = new ImmuneStat();
+		public ImmuneStat ImmuneElectric = new ImmuneStat();
+		public ImmuneStat ImmunePoision = new ImmuneStat();
+		public ImmuneStat ImmuneFreeze = new ImmuneStat();
+		public ImmuneStat ImmuneStun = new ImmuneStat();
+		public ImmuneStat ImmuneSleep = new ImmuneStat();
+		public ImmuneStat ImmuneStone = new ImmuneStat();
+		public ImmuneStat ImmuneFear = new ImmuneStat();
+		public ImmuneStat ImmuneChaos = new ImmuneStat();
+		public ImmuneStat ImmuneBlind = new ImmuneStat();
+		public ImmuneStat ImmuneSilence = new ImmuneStat();
+		public ImmuneStat ImmuneSlowMoving = new ImmuneStat();
+	}
+
 	public UnitStat Str = new UnitStat();
 	public UnitStat Dex = new UnitStat();
 	public UnitStat Int = new UnitStat();
@@ -63,8 +96,11 @@ public class GameUnitStatPackage
 	public UnitStat P_Atk_Spd_Per = new UnitStat();
 	public UnitStat M_Time_Sub_Per = new UnitStat();
 	public UnitStat Mov_Spd_Per = new UnitStat();
+	/// <summary>How much likelier the unit's status effects take hold, in percent.</summary>
+	public UnitStat Status_Error_Add_Per = new UnitStat();
 
 	public Attack AttackStats = new Attack();
 	public Defense DefenseStats = new Defense();
 	public Sub SubStats = new Sub();
+	public Immune ImmuneStats = new Immune();
 }

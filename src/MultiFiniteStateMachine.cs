@@ -305,10 +305,11 @@ public class MultiFiniteStateMachine<T> : FiniteStateMachine<T> where T : UnityE
 		if (finiteState != null)
 		{
 			// The instance goes back to the pool so the next lookup finds it as the newest entry
-			// and enters it with OnEnter turned off.
+			// and enters it with OnEnter turned off, for this entry only.
 			finiteState.IsOnEnter = false;
 			this.StoredStates.Add(finiteState);
 			FiniteState<T> finiteState2 = this.InternalSetNextStateImmediately(type, nextParams);
+			finiteState.IsOnEnter = true;
 			if (finiteState2 != finiteState)
 			{
 				Debug.LogError(string.Format("Error : Not equal state. = {0}", type.ToString()));

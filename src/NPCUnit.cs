@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 
 using Classification;
-using ProtocolBuffers;
-using Vector2D;
 
 /// <summary>
 /// NPC 유닛.

@@ -5,10 +5,7 @@ using System.Linq;
 
 using System.IO;
 
-using Boomlagoon.JSON;
 using Classification;
-using ProtocolBuffers;
-using Vector2D;
 
 /// <summary>
 /// NPC Skin

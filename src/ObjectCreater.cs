@@ -1,5 +1,4 @@
 using UnityEngine;
-using IronLibrary;
 
 public class ObjectCreater : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 
 using Classification;
-using ProtocolBuffers;
 /// <summary>
 /// 액션명령를 실행중인 캐릭터 상태.
 /// 기존 Skill Command 수행과 동일해야 하지만 Action에 필요한 정보가 다를수 있으므로 상속하지 않았다.

@@ -154,4 +154,25 @@ public class ResourceManager
 		int day = (int)MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.Now.DayOfWeek;
 		return Table<ResDailyDungeon>().Find(row => row.DayOfWeek == day);
 	}
+
+	public ResPROP GetResBGObject(int p_index)
+	{
+		return Table<ResPROP>().Find(row => row.Index == p_index);
+	}
+
+	/// <summary>The steps of the action command of the species, in order.</summary>
+	public List<ResActionCommand> GetResActionCommand(SPECIES_TYPE p_species)
+	{
+		return Table<ResActionCommand>().FindAll(row => row.Species == p_species);
+	}
+
+	public Classification.Table_AI_INFO GetTableAIInfo(int p_id)
+	{
+		return Table<Classification.Table_AI_INFO>().Find(row => row.id == p_id);
+	}
+
+	public List<ResSkill> GetResSkillsOfClass(SPECIES_TYPE p_class)
+	{
+		return Table<ResSkill>().FindAll(row => row.Class == p_class);
+	}
 }

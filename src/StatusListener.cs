@@ -1,4 +1,3 @@
-using HellTide;
 
 /// <summary>
 /// Receives a skill's cooldown, icon, use and disable updates.

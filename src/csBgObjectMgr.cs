@@ -120,6 +120,7 @@ public class csBgObjectMgr : MonoBehaviour
                                     eDir = MOVE_TYPE.LEFT;
 
                                 string[] strStage = bg_obj.name.Split('_');
+                                csDropMgr.instance.DropSoulStone(bg_obj.transform.position, eDir);
                             }
                         }
                         csSceneMgr.instance.GetGameManager().m_listBgObject[i] = null;

@@ -61,7 +61,7 @@ public class csSoulStone : MonoBehaviour {
         Vector3[] path = new Vector3[2];
         path[0] = new Vector3(Trans.transform.position.x + x, Trans.transform.position.y + 0.2f, Trans.transform.position.z);
         // The path ends at y = 0, the ground.
-        path[1] = new Vector3(Trans.transform.position.x + z, 0, Trans.transform.position.z);
+        path[1] = new Vector3(Trans.transform.position.x + x, 0, Trans.transform.position.z + z);
 
         iTween.MoveTo(Trans, iTween.Hash("path", path, "time", DropTime, "easetype", iTween.EaseType.linear));
         // Three full turns (1080 degrees) over the 0.6 s before the rise starts.

@@ -22,5 +22,20 @@ namespace IronInterface
 		{
 			new IronUIEvent(p_type).ShotEvent();
 		}
+
+		private object[] m_InParams = new object[0];
+
+		/// <summary>The event with what it carries, by position.</summary>
+		public static void ShotEventEx(IronEvent p_type, params object[] p_params)
+		{
+			IronUIEvent pEvent = new IronUIEvent(p_type);
+			pEvent.m_InParams = p_params;
+			pEvent.ShotEvent();
+		}
+
+		public T GetInParam<T>(int p_index)
+		{
+			return p_index < m_InParams.Length && m_InParams[p_index] is T ? (T)m_InParams[p_index] : default(T);
+		}
 	}
 }

@@ -24,5 +24,11 @@ namespace IronUI
 			pEvent.Feedbacker = p_feedback;
 			pEvent.ShotEvent();
 		}
+
+		/// <summary>A line of the message table over the battle.</summary>
+		public static void ShowBattleMessage(int p_messageNumber)
+		{
+			IronEvent_Show_Battle_Message.Shot(Localization.Get(p_messageNumber.ToString()));
+		}
 	}
 }

@@ -22,6 +22,7 @@ namespace UnityEngine
 	{
 		public RuntimeAnimatorController runtimeAnimatorController;
 		public AnimatorCullingMode cullingMode;
+		public float speed = 1f;
 
 		/// <summary>The state played last.</summary>
 		public string CurrentState { get; private set; }

@@ -38,5 +38,14 @@ namespace UnityEngine
 		{
 			get { return m_center + m_extents; }
 		}
+
+		/// <summary>Grows the box to hold the point.</summary>
+		public void Encapsulate(Vector3 point)
+		{
+			Vector3 lo = Vector3.Min(min, point);
+			Vector3 hi = Vector3.Max(max, point);
+			m_center = (lo + hi) * 0.5f;
+			m_extents = (hi - lo) * 0.5f;
+		}
 	}
 }

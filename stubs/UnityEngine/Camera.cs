@@ -5,6 +5,7 @@ namespace UnityEngine
 	public class Camera : Behaviour
 	{
 		public float fieldOfView = 60f;
+		public float farClipPlane = 1000f;
 
 		/// <summary>The first enabled camera tagged "MainCamera".</summary>
 		public static Camera main

@@ -5,6 +5,7 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public Bounds bounds;
+		public bool isTrigger;
 	}
 
 	public class BoxCollider : Collider

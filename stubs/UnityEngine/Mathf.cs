@@ -42,5 +42,25 @@ namespace UnityEngine
 		{
 			return (float)Math.Tan(f);
 		}
+
+		public static float Cos(float f)
+		{
+			return (float)Math.Cos(f);
+		}
+
+		public static float Sign(float f)
+		{
+			return f >= 0f ? 1f : -1f;
+		}
+
+		public static int Min(int a, int b)
+		{
+			return Math.Min(a, b);
+		}
+
+		public static int Max(int a, int b)
+		{
+			return Math.Max(a, b);
+		}
 	}
 }

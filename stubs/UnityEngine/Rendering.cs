@@ -83,6 +83,8 @@ namespace UnityEngine
 		public bool enabled = true;
 		public Material[] materials = new Material[0];
 		public Bounds bounds;
+		public string sortingLayerName = "Default";
+		public int sortingOrder;
 
 		public Material material
 		{

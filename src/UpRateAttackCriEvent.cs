@@ -1,0 +1,10 @@
+/// <summary>
+/// Raises the unit's critical chance by the skill's value, in percent.
+/// </summary>
+public class UpRateAttackCriEvent : AffectEvent
+{
+	protected override UnitStat GetStat()
+	{
+		return Owner.Status.Stats.AttackStats.P_Atk_Cri_Per;
+	}
+}

@@ -69,6 +69,69 @@ public static class Program
 			new GameObject("LoginManager").AddComponent<csLoginMgr>();
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
 		});
+		SceneManager.AddScene("Dungeon", AddDungeon);
+	}
+
+	/// <summary>
+	/// The dungeon: its map (the walls, and the navigation with a respawn point and a move point),
+	/// the camera, the map's trigger manager, the game manager, a monster spawner and a prop.
+	/// </summary>
+	static void AddDungeon()
+	{
+		GameObject map = new GameObject("Map");
+		map.SetActive(false);
+		GameObject navi = new GameObject("Navigation");
+		navi.transform.SetParent(map.transform, false);
+		NAVI_DATA spawn = NaviPoint(navi, NAVI_SRC_TYPE.RESPAWN_POINT, new Vector3(0f, 0f, 0f));
+		NaviPoint(navi, NAVI_SRC_TYPE.MOVE_POINT, new Vector3(12f, 0f, 0f));
+		Wall(map, new Vector3(-8f, 0f, 0f), new Vector3(0.5f, 2f, 10f));
+		Wall(map, new Vector3(20f, 0f, 0f), new Vector3(0.5f, 2f, 10f));
+		Wall(map, new Vector3(6f, 0f, 3f), new Vector3(30f, 2f, 0.5f));
+		Wall(map, new Vector3(6f, 0f, -3f), new Vector3(30f, 2f, 0.5f));
+		map.AddComponent<WorldUtil>().m_ownNavigation = navi.AddComponent<Navigation>();
+
+		GameObject camera = new GameObject("Main Camera");
+		camera.tag = "MainCamera";
+		camera.transform.position = new Vector3(6f, 2f, -12f);
+		camera.AddComponent<Camera>();
+		camera.AddComponent<CustomCamera>();
+
+		new GameObject("TriggerMgr").AddComponent<csTriggerMgr>().m_Navigation = navi.GetComponent<Navigation>();
+		new GameObject("PveManager").AddComponent<csPveManager>().m_objDefaultSpawnPoint = spawn;
+		map.SetActive(true);
+
+		GameObject spawner = new GameObject("MonsterCreater");
+		spawner.transform.position = new Vector3(6f, 0f, 0f);
+		spawner.AddComponent<BoxCollider>().bounds = new Bounds(spawner.transform.position, new Vector3(2f, 1f, 2f));
+		MonsterCreater creater = spawner.AddComponent<MonsterCreater>();
+		creater.m_nMonsterID = 1001;
+		creater.m_eAvatar = AVATAR_CLASS.MONSTER;
+		creater.m_bActive = true;
+
+		GameObject prop = new GameObject("ObjectCreater");
+		prop.transform.position = new Vector3(3f, 0f, 1f);
+		ObjectCreater objects = prop.AddComponent<ObjectCreater>();
+		objects.m_nObjectID = new int[] { 1 };
+		objects.m_bActive = true;
+	}
+
+	static NAVI_DATA NaviPoint(GameObject p_navi, NAVI_SRC_TYPE p_type, Vector3 p_pos)
+	{
+		GameObject point = new GameObject(p_type.ToString());
+		point.transform.SetParent(p_navi.transform, false);
+		point.transform.position = p_pos;
+		NAVI_DATA data = point.AddComponent<NAVI_DATA>();
+		data.eType = p_type;
+		data.nID = 1;
+		return data;
+	}
+
+	static void Wall(GameObject p_map, Vector3 p_pos, Vector3 p_size)
+	{
+		GameObject wall = new GameObject("Wall");
+		wall.transform.SetParent(p_map.transform, false);
+		wall.transform.position = p_pos;
+		wall.AddComponent<BoxCollider>().bounds = new Bounds(p_pos, p_size);
 	}
 
 	static string Setting(string name, string fallback)

@@ -1,8 +1,9 @@
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
 /// The AI chooses what to do: wait when there is no one to fight, attack a target within its
-/// range, or chase it.
+/// range with one of its combos, or chase it.
 /// </summary>
 public class CharAIState_SelectBehavior : CharAIState
 {
@@ -24,9 +25,16 @@ public class CharAIState_SelectBehavior : CharAIState
 			SetNextState(typeof(CharAIState_Chase), Owner.SkillMng.TargetRange);
 	}
 
+	/// <summary>One of the unit's combos, at random, and then the attack.</summary>
 	protected virtual void SetCombo()
 	{
-		Owner.SetCtrlState(typeof(CharCtrlState_Combo));
-		SetNextState(typeof(CharAIState_WaitTime), 1f);
+		int count = Owner.SkillMng.ComboList.Count;
+		if (count == 0)
+		{
+			SetNextState(typeof(CharAIState_WaitTime), 1f);
+			return;
+		}
+		Owner.SkillMng.SetCombo(Owner.SkillMng.ComboList.ElementAt(RandomGenerator.GetRandomNumber(0, count - 1)).Value);
+		SetNextState(typeof(CharAIState_CombatReady));
 	}
 }

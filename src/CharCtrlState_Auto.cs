@@ -4,6 +4,14 @@
 /// </summary>
 public class CharCtrlState_Auto : CharCtrlState
 {
+	/// <summary>An AI that has nothing to do yet starts by choosing.</summary>
+	public override void OnEnter()
+	{
+		base.OnEnter();
+		if (Owner.AIFSM.CurrentStates.Count == 0 && Owner.AIFSM.NextStates.Count == 0)
+			Owner.AddAIState(typeof(CharAIState_SelectBehavior), new object[0]);
+	}
+
 	public override void OnUpdate()
 	{
 		base.OnUpdate();

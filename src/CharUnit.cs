@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -66,16 +67,17 @@ public class CharUnit : GameUnit
 
 	protected virtual void Update()
 	{
+		EventFSM.Update();
 		if (TimeScale > 0f)
 		{
 			UnitFSM.Update();
 			AIFSM.Update();
 			CtrlFSM.Update();
 		}
-		EventFSM.Update();
 		if (NetFSM != null)
 			NetFSM.Update();
 		UpdateInterpolation();
+		SetTimeScale(1f);
 	}
 
 	protected virtual void LateUpdate()
@@ -280,7 +282,7 @@ public class CharUnit : GameUnit
 	/// <summary>The control state the unit goes to next, in place of the one it is in.</summary>
 	public FiniteState<GameUnit> SetCtrlState(Type type, params object[] nextParams)
 	{
-		foreach (FiniteState<GameUnit> state in CtrlFSM.CurrentStates.ToArray())
+		foreach (FiniteState<GameUnit> state in CtrlFSM.CurrentStates.Concat(CtrlFSM.NextStates).ToArray())
 			CtrlFSM.SetRemoveState(state, false);
 		return CtrlFSM.SetNextState(GetMappingCtrlState(type, nextParams), nextParams);
 	}
@@ -295,23 +297,33 @@ public class CharUnit : GameUnit
 		return CtrlFSM.CurrentStates.Count > 0 ? CtrlFSM.CurrentStates[CtrlFSM.CurrentStates.Count - 1] : null;
 	}
 
+	/// <summary>Whether the control state the unit is in, or is going to, is of the type (or a kind of it).</summary>
 	public bool IsCurrentCtrlState(Type type)
 	{
-		return CtrlFSM.IsCurrentState(GetMappingCtrlState(type));
+		FiniteState<GameUnit> state = CtrlFSM.NextStates.Count > 0 ? CtrlFSM.NextStates[CtrlFSM.NextStates.Count - 1] : GetCurrentCtrlState();
+		return state != null && GameUtility.IsSameOrSubclass(GetMappingCtrlState(type), state.GetType());
 	}
 
-	/// <summary>The AI state the unit goes to next, in place of the ones it is in.</summary>
+	/// <summary>
+	/// The AI state the unit goes to next, in place of the ones it is in; asking for the one it is
+	/// in or going to keeps that one.
+	/// </summary>
 	public FiniteState<GameUnit> AddAIState(Type type, object[] nextParams)
 	{
-		foreach (FiniteState<GameUnit> state in AIFSM.CurrentStates.ToArray())
+		Type mapped = GetMappingAIState(type, nextParams);
+		if (AIFSM.IsCurrentState(mapped) || AIFSM.IsNextState(mapped))
+			return AIFSM.GetCurrState(mapped);
+		foreach (FiniteState<GameUnit> state in AIFSM.CurrentStates.Concat(AIFSM.NextStates).ToArray())
 			AIFSM.SetRemoveState(state, false);
-		return AIFSM.SetNextState(GetMappingAIState(type, nextParams), nextParams);
+		return AIFSM.SetNextState(mapped, nextParams);
 	}
 
 	public FiniteState<GameUnit> AddAIStateImmediately(Type type, object[] nextParams)
 	{
 		foreach (FiniteState<GameUnit> state in AIFSM.CurrentStates.ToArray())
 			AIFSM.SetRemoveStateImmediately(state);
+		foreach (FiniteState<GameUnit> state in AIFSM.NextStates.ToArray())
+			AIFSM.SetRemoveState(state, false);
 		return AIFSM.SetNextStateImmediately(GetMappingAIState(type, nextParams), nextParams);
 	}
 

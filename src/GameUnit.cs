@@ -9,7 +9,10 @@ public class GameUnit : MonoBehaviour
 {
 	public CharStatus Status { get; set; }
 
-	/// <summary>How fast the unit's own play runs: 0 holds it (its events still run).</summary>
+	/// <summary>
+	/// How fast the unit's own play runs this frame: 0 holds it (its events still run). An event
+	/// that holds the unit sets it again each frame.
+	/// </summary>
 	public float TimeScale { get; private set; }
 
 	public float Radius { get; private set; }

@@ -1,6 +1,11 @@
 /// <summary>
-/// A unit dies.
+/// A unit dies: its AI stops.
 /// </summary>
 public class GameUnitCtrlState_Death : CharCtrlState
 {
+	public override void OnEnter()
+	{
+		base.OnEnter();
+		Owner.AIFSM.Clear();
+	}
 }

@@ -35,6 +35,20 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
 		return unit;
 	}
 
+	/// <summary>A lobby NPC of its row, set up in full; it comes in through its spawn state.</summary>
+	public NPCUnit CreateNPC(int p_uid, ResLobbyNpc p_table, bool p_async)
+	{
+		NPCUnit unit = new GameObject("NPC_" + p_uid).AddComponent<NPCUnit>();
+		unit.SetType();
+		unit.SetStatus();
+		unit.SetMonsterInfo(p_uid.ToString(), p_table);
+		unit.SetSkin(p_async);
+		unit.PostSetStatus(p_async);
+		unit.SetCtrlState(typeof(CharCtrlState_Spawn));
+		m_Units.Add(unit);
+		return unit;
+	}
+
 	/// <summary>A hero unit of the heroine, named and scaled; sub marks a hero that is not the leader.</summary>
 	public PlayerUnit CreatePlayer(string p_name, QuaroRo.Heroine p_heroine, GameUnitType p_type, bool p_sub, float p_scale)
 	{

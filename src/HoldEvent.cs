@@ -1,5 +1,6 @@
 /// <summary>
-/// A status effect that holds the unit where it is: its play stops until the effect ends.
+/// A status effect that holds the unit where it is: its play stops each frame until the effect
+/// ends.
 /// </summary>
 public class HoldEvent : CrowdControlEvent
 {
@@ -8,8 +9,9 @@ public class HoldEvent : CrowdControlEvent
 		Owner.SetTimeScale(0f);
 	}
 
-	protected override void Revert()
+	public override void OnUpdate()
 	{
-		Owner.SetTimeScale(1f);
+		Owner.SetTimeScale(0f);
+		base.OnUpdate();
 	}
 }

@@ -13,7 +13,7 @@ public class MonsterCreater : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-
+        m_ownResMonster = ResourceManager.instance.GetResMonster(m_nMonsterID);
 
     }
 

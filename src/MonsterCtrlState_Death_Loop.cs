@@ -111,6 +111,6 @@ public class MonsterCtrlState_Death_Loop : CharCtrlState_Death_Loop
 
     public static float GetDelayTime()
     {
-        return 0.0f;
+        return 2.0f;
     }
 }

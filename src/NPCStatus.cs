@@ -25,6 +25,7 @@ public class NPCStatus : CharStatus
 		SkillInfoList.Clear();
 		
 		TableInfo = table;
+		AISetInfo = ResourceManager.instance.GetTableAIInfo(((CharUnit)Owner).Species.AI);
 	}
 
 	/// <summary>

@@ -32,4 +32,43 @@ public class PlayerUnit : CharUnit
 		if (p_heroine.m_ownResHero != null)
 			SetSpecies((SPECIES_TYPE)p_heroine.m_ownResHero.HPID);
 	}
+
+	/// <summary>The hero fights with the skills of its class.</summary>
+	public override void PostSetStatus(bool _async)
+	{
+		base.PostSetStatus(_async);
+		SetAnimator();
+		if (Species != null)
+			SkillMng.Init(Species.Type, this);
+		ReactionMng.Init(this);
+	}
+
+	public override System.Type GetMappingCtrlState(System.Type type, params object[] nextParams)
+	{
+		if (typeof(CharCtrlState_Action) == type)
+			return typeof(PlayerCtrlState_Action);
+		return base.GetMappingCtrlState(type, nextParams);
+	}
+
+	public override System.Type GetMappingAIState(System.Type type, params object[] nextParams)
+	{
+		if (typeof(CharAIState_SelectBehavior) == type)
+			return typeof(PlayerAIState_SelectBehavior);
+		if (typeof(CharAIState_Chase) == type)
+			return typeof(PlayerAIState_Chase);
+		if (typeof(CharAIState_Action) == type)
+			return typeof(PlayerAIState_Action);
+		if (typeof(CharAIState_RunAway) == type)
+			return typeof(PlayerAIState_RunAway);
+		if (typeof(CharAIState_MovePlace) == type)
+			return typeof(PlayerAIState_MovePlace);
+		return base.GetMappingAIState(type, nextParams);
+	}
+
+	public override System.Type GetMappingUnitState(System.Type type, params object[] nextParams)
+	{
+		if (typeof(CharUnitState_Command) == type)
+			return typeof(PlayerUnitState_Command);
+		return base.GetMappingUnitState(type, nextParams);
+	}
 }

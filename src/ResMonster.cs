@@ -135,6 +135,7 @@ public class ResMonster
 			temp.nSkillID[i] = SkillID[i];
 
 		temp.nAniStates			= AniStates;
+		temp.nLevel				= nLevel;
 
 		return temp;
 	}

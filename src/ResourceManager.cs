@@ -175,4 +175,9 @@ public class ResourceManager
 	{
 		return Table<ResSkill>().FindAll(row => row.Class == p_class);
 	}
+
+	public ResLobbyNpc GetLobbyNpc(int p_index)
+	{
+		return Table<ResLobbyNpc>().Find(row => row.Index == p_index);
+	}
 }

@@ -16,6 +16,11 @@ public class csPveManager : csGameManager_Root
 		}
 	}
 
+	void Start()
+	{
+		csSceneMgr.instance.SetSceneType(GAME_SCENE_TYPE.DUNGEON);
+	}
+
 	public GameObject CreateMonster(ResMonster p_monster, Vector3 p_pos, AVATAR_CLASS p_avatar, int p_level)
 	{
 		GameObject monster = csAvatarMgr.instance.CreateDungeonMonster(p_monster.Index, p_level, p_pos, p_avatar);

@@ -20,7 +20,8 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		public RuntimeAnimatorController runtimeAnimatorController;
+		/// <summary>The controller asset the animator was made with: a blank placeholder.</summary>
+		public RuntimeAnimatorController runtimeAnimatorController = new RuntimeAnimatorController();
 		public AnimatorCullingMode cullingMode;
 		public float speed = 1f;
 

@@ -1,5 +1,6 @@
 // Stand-in for the iTween tweening plugin: MoveTo moves an object along a path of points and
-// RotateAdd turns it about y, each over its time with its ease, frame by frame.
+// RotateAdd turns it about y, each over its time with its ease, frame by frame. A new move of an
+// object takes the place of the one it was making.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -31,6 +32,13 @@ public class iTween : MonoBehaviour
 	/// <summary>Moves the object through the points of "path" (from the first) in "time" seconds.</summary>
 	public static void MoveTo(GameObject target, Hashtable args)
 	{
+		foreach (iTween running in target.GetComponents<iTween>())
+		{
+			if (running.m_Path == null)
+				continue;
+			running.enabled = false;
+			Destroy(running);
+		}
 		iTween tween = Begin(target, args);
 		tween.m_Path = (Vector3[])args["path"];
 		tween.Step();

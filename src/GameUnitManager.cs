@@ -35,6 +35,20 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
 		return unit;
 	}
 
+	/// <summary>A lobby NPC of its row, set up in full; it comes in through its spawn state.</summary>
+	public NPCUnit CreateNPC(int p_uid, ResLobbyNpc p_table, bool p_async)
+	{
+		NPCUnit unit = new GameObject("NPC_" + p_uid).AddComponent<NPCUnit>();
+		unit.SetType();
+		unit.SetStatus();
+		unit.SetMonsterInfo(p_uid.ToString(), p_table);
+		unit.SetSkin(p_async);
+		unit.PostSetStatus(p_async);
+		unit.SetCtrlState(typeof(CharCtrlState_Spawn));
+		m_Units.Add(unit);
+		return unit;
+	}
+
 	/// <summary>A hero unit of the heroine, named and scaled; sub marks a hero that is not the leader.</summary>
 	public PlayerUnit CreatePlayer(string p_name, QuaroRo.Heroine p_heroine, GameUnitType p_type, bool p_sub, float p_scale)
 	{
@@ -47,6 +61,22 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
 		unit.SetPlayerInfo(p_name, p_heroine);
 		unit.SetSkin(false);
 		unit.PostSetStatus(false);
+		m_Units.Add(unit);
+		return unit;
+	}
+
+	/// <summary>A background object of the prop row at the place; null when the row is missing.</summary>
+	public EnvUnit CreateEnv<K>(int p_uid, int p_id, Vector3 p_pos)
+	{
+		ResPROP table = ResourceManager.instance.GetResBGObject(p_id);
+		if (table == null)
+		{
+			Debug.LogError("not found a prop. " + p_id);
+			return null;
+		}
+		EnvUnit unit = new GameObject("BG_" + p_id + "_" + p_uid).AddComponent<EnvUnit>();
+		unit.transform.position = p_pos;
+		unit.SetEnvInfo(table);
 		m_Units.Add(unit);
 		return unit;
 	}

@@ -1,3 +1,7 @@
+using System.Collections.Generic;
+using QuaroRo;
+using UnityEngine;
+
 /// <summary>
 /// The game's contents: the player's data, reached statically, and the state of the game's
 /// flow on its one instance (ToolSingleton&lt;IContents&gt;.ByInstance).
@@ -5,11 +9,144 @@
 public class IContents
 {
 	/// <summary>The signed-in account.</summary>
-	public static QuaroRo.AccountInfor Account = new QuaroRo.AccountInfor();
+	public static AccountInfor Account = new AccountInfor();
 
 	/// <summary>A super account plays without the daily limits.</summary>
 	public static bool IsSuper;
+	public static bool IsTutorialTranscendence;
+	public static eTutorialStep TutorialStep;
+	/// <summary>Which team the player is making now (the forge's, PvP's, ...).</summary>
+	public static TeamSlotKindof TeamSlotType;
+
+	public static MyInventory MyInven = new MyInventory();
+	public static MyHeroine MyHero = new MyHeroine();
+	public static MyGuild GuildInfor = new MyGuild();
+	public static MyMail MyPost = new MyMail();
+	public static MyQuest QuestInfor = new MyQuest();
+	public static MyDungeon MyDungeonInfor = new MyDungeon();
+	public static MyForge MyForge = new MyForge();
+	public static MyPvP MyPvPInfor = new MyPvP();
+	public static IronMercenaryList MyMercenary = new IronMercenaryList();
+	public static MyAnnihilate AnnihilateInfor = new MyAnnihilate();
+	public static MyAttendanceInfor MyAttendanceInfor = new MyAttendanceInfor();
+	public static MyAttendance MyAttendance = new MyAttendance();
+	public static MyChapterReward MyChapterReward = new MyChapterReward();
+	public static MyCraftInfor MyCraftInfor = new MyCraftInfor();
+	public static MyDrawing MyDrawing = new MyDrawing();
+	public static AllPvPRank AllPvPRank = new AllPvPRank();
+	public static AllTowerRank AllTowerRank = new AllTowerRank();
+	public static AllPvPReward AllPvPReward = new AllPvPReward();
+	public static AtlasDataManager AtlasManager = new AtlasDataManager();
+
+	/// <summary>The class whose items a hero of that species uses.</summary>
+	public static ITEM_USE_CLASS_TYPE GetClass(SPECIES_TYPE p_species)
+	{
+		if (p_species >= SPECIES_TYPE.GLADIATOR && p_species <= SPECIES_TYPE.RANGER)
+			return (ITEM_USE_CLASS_TYPE)p_species;
+		return ITEM_USE_CLASS_TYPE.NONE;
+	}
+
+	/// <summary>Forgets the player's data (a new sign-in starts from nothing).</summary>
+	public static void ClearData()
+	{
+		Account = new AccountInfor();
+		IsSuper = false;
+		IsTutorialTranscendence = false;
+		TutorialStep = eTutorialStep.None;
+		TeamSlotType = TeamSlotKindof.Team_Dungeon;
+		MyInven = new MyInventory();
+		MyHero = new MyHeroine();
+		GuildInfor = new MyGuild();
+		MyPost = new MyMail();
+		QuestInfor = new MyQuest();
+		MyDungeonInfor = new MyDungeon();
+		MyForge = new MyForge();
+		MyPvPInfor = new MyPvP();
+		MyMercenary = new IronMercenaryList();
+		AnnihilateInfor = new MyAnnihilate();
+		MyAttendanceInfor = new MyAttendanceInfor();
+		MyAttendance = new MyAttendance();
+		MyChapterReward = new MyChapterReward();
+		MyCraftInfor = new MyCraftInfor();
+		MyDrawing = new MyDrawing();
+		AllPvPRank = new AllPvPRank();
+		AllTowerRank = new AllTowerRank();
+		AllPvPReward = new AllPvPReward();
+		AtlasManager = new AtlasDataManager();
+		ToolSingleton<IContents>.ByInstance.ClearFlow();
+	}
 
 	/// <summary>Whether the player is choosing the first character.</summary>
 	public bool IsCharacterSelectStep { get; set; }
+
+	/// <summary>The lobby has to show the player's data again.</summary>
+	public bool IsLobbyUpdate { get; set; }
+	/// <summary>A draw (or upgrade) is on its way: its result shows when it comes.</summary>
+	public bool DrawSequenceProcessingNow { get; set; }
+	/// <summary>The stage a quest's shortcut opens the world map at.</summary>
+	public int ShortcutStageIndex { get; set; }
+
+	// What the item popups show: one item, or a list of them, what it cost and where it came from.
+	public bool GetOneItemisGold { get; set; }
+	public int GetOneItemIndex { get; set; }
+	public int GetOneItemCount { get; set; }
+	public int GetOneItemCost { get; set; }
+	public IronInterface.IronPopupGetItem1.BOX_TYPE GetOneItemBoxType { get; set; }
+	public bool GetMultiItemisGold { get; set; }
+	public IList<JalmeRia.Protocol.VirtualItem> GetMultiItemDrawingList { get; set; }
+	public int GetMultiItemCost { get; set; }
+	/// <summary>How many mails "receive all" takes (0 when the player takes one).</summary>
+	public int MailAllRecieveMaxCount { get; set; }
+	public IList<JalmeRia.Protocol.VirtualItem> MailAllRecieveItemList { get; set; }
+
+	/// <summary>The window asked last by its path (CallUI_Common).</summary>
+	public string LastCallUI { get; private set; }
+
+	private CommandText m_pCommandText;
+
+	void ClearFlow()
+	{
+		IsLobbyUpdate = false;
+		DrawSequenceProcessingNow = false;
+		ShortcutStageIndex = 0;
+		MailAllRecieveMaxCount = 0;
+		LastCallUI = null;
+	}
+
+	/// <summary>
+	/// Opens a window of the lobby by its path under UI/ (made from its view, once) and hands it
+	/// the event that fills it.
+	/// </summary>
+	public void CallUI_Common(string p_path, IronEvent p_event, bool p_isHideLobby = false, bool p_isStack = false)
+	{
+		LastCallUI = p_path;
+		string name = System.IO.Path.GetFileName(p_path);
+		if (GameObject.Find(name) == null)
+		{
+			GameObject view = Resources.Load<GameObject>("UI/" + p_path);
+			if (view != null)
+				Object.Instantiate(view).name = name;
+		}
+		IronUI.UIEvent.Send(p_event);
+	}
+
+	/// <summary>Opens the world map at the stage a quest's shortcut names (ShortcutStageIndex).</summary>
+	public void CallUI_CertainStage_AtLobby()
+	{
+		IronUI.UIEvent.Send(IronEvent.SHOW_DETAIL_MAP);
+	}
+
+	/// <summary>There are not crystals enough: the popup that offers to buy some.</summary>
+	public void AllAction_CrystalShortage()
+	{
+		IronUI.UIEvent.Send(IronEvent.SHOW_POPUP_BUYCASHERRORWINDOW_CRISTAL);
+	}
+
+	/// <summary>A cheat command line, split into words; true when it names a known command.</summary>
+	public bool SendCommand(string[] p_command)
+	{
+		if (m_pCommandText == null)
+			m_pCommandText = new CommandText();
+		return m_pCommandText.InputCommand(p_command);
+	}
 }

@@ -1,10 +1,12 @@
 /// <summary>
-/// Hero row: the hero's species id and the resource ids of its default look and weapons.
+/// Hero row: the hero's species id, its grade (1 to 5) and the resource ids of its default look
+/// and weapons.
 /// </summary>
 [System.Serializable]
 public class ResHero
 {
 	public byte		bHPID;
+	public byte		bGrade;
 	public int		nMainWeapon;
 	public int		nSubWeapon;
 	public int		nBody;
@@ -15,6 +17,7 @@ public class ResHero
 	public ResHero() {}
 
 	public byte		HPID		{ get { return bHPID; }			}
+	public byte		Grade		{ get { return bGrade; }		}
 	public int		MainWeapon	{ get { return nMainWeapon; }	}
 	public int		SubWeapon	{ get { return nSubWeapon; }	}
 	public int		Body		{ get { return nBody; }			}
@@ -25,6 +28,7 @@ public class ResHero
 	public void Reset()
 	{
 		bHPID		= 0;
+		bGrade		= 1;
 		nMainWeapon	= 0;
 		nSubWeapon	= 0;
 		nBody		= 0;

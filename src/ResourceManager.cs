@@ -26,6 +26,7 @@ public class ResourceManager
 	}
 
 	Dictionary<Type, IList> m_tables = new Dictionary<Type, IList>();
+	Dictionary<int, ItemTableBase> m_items = new Dictionary<int, ItemTableBase>();
 
 	public void InitFirst()
 	{
@@ -124,6 +125,93 @@ public class ResourceManager
 	public ResItem GetResItem(int p_index)
 	{
 		return Table<ResItem>().Find(row => row.Index == p_index);
+	}
+
+	/// <summary>
+	/// The item of the item table under that number, else the package of that package-box group;
+	/// null when neither has it. Each is built once.
+	/// </summary>
+	public ItemTableBase FindItem(int p_index)
+	{
+		ItemTableBase found;
+		if (m_items.TryGetValue(p_index, out found))
+			return found;
+		ResItem row = GetResItem(p_index);
+		if (row != null)
+		{
+			found = new ItemTableInfor(row);
+		}
+		else
+		{
+			List<ResPackagebox> bundles = Table<ResPackagebox>().FindAll(box => box.GroupID == p_index);
+			if (bundles.Count > 0)
+				found = new PackageTableInfor(p_index, bundles);
+		}
+		if (found != null)
+			m_items[p_index] = found;
+		return found;
+	}
+
+	public ResItemUpgrade GetResItemUpgrade(item_type p_type, eEQUIP_TYPE p_equipType, ITEM_GRADE p_grade)
+	{
+		return Table<ResItemUpgrade>().Find(row => row.ItemType == p_type && row.EquipType == p_equipType && row.Grade == p_grade);
+	}
+
+	public ResStage GetResStage(int p_spid)
+	{
+		return Table<ResStage>().Find(row => row.SPID == p_spid);
+	}
+
+	public ResInterfaceAtlas GetResInterfaceAtlas(int p_index)
+	{
+		return Table<ResInterfaceAtlas>().Find(row => row.Index == p_index);
+	}
+
+	public ResQuest GetResQuest(int p_index)
+	{
+		return Table<ResQuest>().Find(row => row.Index == p_index);
+	}
+
+	public ResQuestGroup GetResQuestGroup(int p_index)
+	{
+		return Table<ResQuestGroup>().Find(row => row.Index == p_index);
+	}
+
+	public List<ResQuestGroup> GetResQuestGroupList()
+	{
+		return Table<ResQuestGroup>();
+	}
+
+	public ResTreasureBox GetResTreasureBox(int p_index)
+	{
+		return Table<ResTreasureBox>().Find(row => row.Index == p_index);
+	}
+
+	/// <summary>
+	/// What the count-th purchase of that kind costs, from the VIP cost row of that count (the
+	/// last row past the end of the table); 0 when there is no row.
+	/// </summary>
+	public int GetVipCost(VIP_COST_TYPE p_type, int p_count)
+	{
+		List<ResVipCountCost> rows = Table<ResVipCountCost>();
+		ResVipCountCost row = rows.Find(r => r.Count == p_count);
+		if (row == null && rows.Count > 0 && p_count > rows[rows.Count - 1].Count)
+			row = rows[rows.Count - 1];
+		if (row == null)
+			return 0;
+		switch (p_type)
+		{
+			case VIP_COST_TYPE.STAMINA:				return row.ActionPointExchangeCountCost;
+			case VIP_COST_TYPE.GOLD_EXCHANGE:		return row.GoldExchangeCountCost;
+			case VIP_COST_TYPE.SKILL_POINT:			return row.SkillPointResettimeCost;
+			case VIP_COST_TYPE.ELITE_STAGE_INIT:	return row.EliteDungeonResetCost;
+			case VIP_COST_TYPE.PVP_TICKET:			return row.PVPTicketCost;
+			case VIP_COST_TYPE.PVP_REFRESH:			return row.PVPCounterpartResetCost;
+			case VIP_COST_TYPE.SHOP_RESET:			return row.StorelistResetCost;
+			case VIP_COST_TYPE.PLUNDER_TICKET:		return row.PlunderTicketCost;
+			case VIP_COST_TYPE.PLUNDER_REFRESH:		return row.PlunderResetCost;
+			default:								return 0;
+		}
 	}
 
 	public ResSlow GetResSlow(int p_index)

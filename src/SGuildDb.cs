@@ -1,5 +1,4 @@
 using System;
-using Protocol;
 
 /// <summary>
 /// Adds server-side owner and size fields on top of the shared guild core.

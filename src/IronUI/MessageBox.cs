@@ -4,7 +4,8 @@ namespace IronUI
 {
 	/// <summary>
 	/// The common message box: a text of the message table (by its number) with one or two
-	/// buttons; the feedback learns which button was pressed (true for OK).
+	/// buttons; the feedback learns which button was pressed (true for OK). A system message is a
+	/// short text with no buttons.
 	/// </summary>
 	public static class MessageBox
 	{
@@ -23,6 +24,18 @@ namespace IronUI
 			pEvent.ButtonType = p_type;
 			pEvent.Feedbacker = p_feedback;
 			pEvent.ShotEvent();
+		}
+
+		/// <summary>A short system message: the text of the message table under that number.</summary>
+		public static void ShowSystemMessage(int p_messageNumber)
+		{
+			ShowSystemMessage(Localization.Get(p_messageNumber.ToString()), false);
+		}
+
+		/// <summary>A short system message; the flag picks its colour (red or yellow).</summary>
+		public static void ShowSystemMessage(string p_contents, bool p_color)
+		{
+			IronEvent_Show_System_Message.Shot(p_contents, p_color);
 		}
 	}
 }

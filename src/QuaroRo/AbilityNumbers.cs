@@ -3,13 +3,23 @@ namespace QuaroRo
 	/// <summary>
 	/// A hero's ability numbers, and the rules that turn a monster's primary stats (Str, Dex, Int,
 	/// Con) into its battle numbers. The game's balance tables are not part of this code: each rule
-	/// here is a plain linear one on the primary stats.
+	/// here is a plain linear one on the primary stats. An item's numbers also hold its grade and
+	/// enchant level.
 	/// </summary>
 	public class AbilityNumbers
 	{
 		public int HP;
 		public int P_ATK;
 		public int P_DEF;
+		public int Grade;
+		public int EnchantLevel;
+
+		/// <summary>A transcendence: one grade up, and the enchanting starts again from 0.</summary>
+		public void TransAction()
+		{
+			Grade++;
+			EnchantLevel = 0;
+		}
 
 		/// <summary>What each star above the first adds to every primary stat per level.</summary>
 		public static float GetMonsterStarStatAdd(int p_star)

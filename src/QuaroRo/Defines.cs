@@ -25,7 +25,7 @@ namespace QuaroRo
     public enum EquipSlotDefine
     {
         /// <summary>
-        /// NONE is 0, so real slots run 1 to 12 and MAX is 13.
+        /// NONE is 0, so real slots run 1 to 13 and MAX is 14.
         /// </summary>
         NONE,
         HELMET,         // CLIENT_EU_EQUIPITEM_HELMET투구
@@ -40,6 +40,7 @@ namespace QuaroRo
         RING,           // 반지
         L_SUMMON,       // 소환수
         R_SUMMON,       // 소환수
+        PANTS,          // 바지 (the skin's part name for the leg piece)
         MAX
     };
 }

@@ -3,7 +3,7 @@ namespace QuaroRo
 	/// <summary>
 	/// An item that a hero wears, and the slot it is worn in.
 	/// </summary>
-	public class EquipmentItem : Item
+	public class EquipmentItem : InventoryItem
 	{
 		public EquipSlotDefine EquipSlot { get; private set; }
 

@@ -294,6 +294,8 @@ namespace QuaroRo
             m_pGuildVisualMemberList.Clear();
             GuildMember pGuildMember = new GuildMember(p_memberDB.RepChar.CharCode);
             pGuildMember.BuildInfor();
+            // Who the member is: FindMember(long) and the member rows look for it.
+            pGuildMember.SetMemberInfor(p_memberDB);
 
             // Entries without Joined are treated as pending requests rather than members.
             if (p_memberDB.Joined)

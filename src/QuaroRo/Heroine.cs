@@ -1,26 +1,71 @@
 namespace QuaroRo
 {
 	/// <summary>
-	/// One of the player's heroes: its table row, what it wears and its ability numbers.
+	/// A hero: its row of the hero table (its number is its species), its grade and level, what it
+	/// wears and its ability numbers, the teams it stands in, and whose it is when it is another
+	/// player's (a mercenary, a guild member).
 	/// </summary>
-	public class Heroine
+	public class Heroine : IronInterface.UIData
 	{
 		public ResHero m_ownResHero;
 		public Equipment Equip = new Equipment();
 		public AbilityNumbers Ability = new AbilityNumbers();
+		public int m_heroLevel = 1;
 
 		public int TableNumber { get; private set; }
+		public int Grade { get; set; }
+
+		/// <summary>The account the hero belongs to, when it is not the player's.</summary>
+		public long AccountMasterKey { get; set; }
+		public string AccountName { get; set; }
+
+		/// <summary>Whether what the hero wears is known (another player's hero is fetched later).</summary>
+		public bool IsEquipInfor { get; set; }
+
+		/// <summary>The slot (from 1) the hero holds in the current team, in the forge's doll and alchemy teams; 0 for none.</summary>
+		public int Team { get; set; }
+		public int DollTeamNumber { get; set; }
+		public int AlchemyTeamNumber { get; set; }
+
+		public SPECIES_TYPE Species
+		{
+			get { return (SPECIES_TYPE)TableNumber; }
+		}
 
 		public Heroine(int p_tableNumber)
 		{
 			TableNumber = p_tableNumber;
 		}
 
-		/// <summary>Reads the hero's row of the hero table.</summary>
+		public void BuildInfor()
+		{
+			BuildInfor(TableNumber);
+		}
+
+		/// <summary>Reads the hero's row of the hero table; the grade starts at the table's.</summary>
 		public void BuildInfor(int p_tableNumber)
 		{
 			TableNumber = p_tableNumber;
 			m_ownResHero = ResourceManager.instance.GetResHero((byte)p_tableNumber);
+			if (m_ownResHero != null)
+				Grade = m_ownResHero.Grade;
+		}
+
+		/// <summary>The hero as the server sends it: its grade (stars) and level.</summary>
+		public void SetServerData(JalmeRia.Protocol.Hero p_data)
+		{
+			if (p_data.HasStar)
+				Grade = p_data.Star;
+			if (p_data.HasLevel)
+				m_heroLevel = p_data.Level;
+		}
+
+		/// <summary>Takes the hero out of every team.</summary>
+		public void AllTeamRelease()
+		{
+			Team = 0;
+			DollTeamNumber = 0;
+			AlchemyTeamNumber = 0;
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Net.Common.Data.PacketData.DungeonPlay.Sub;
-using DebugProxy;
 
 
 namespace QuaroRo{
@@ -32,7 +31,7 @@ namespace QuaroRo{
 		public int GetAnnihilationTicketCnt()
 		{
 			// A missing ticket item counts as zero.
-			InventoryItem annihilateTicket =  QuaroRo.IContents.MyInven.FindItem(this.AnnihilationTableNum);
+			InventoryItem annihilateTicket =  IContents.MyInven.FindItem(this.AnnihilationTableNum);
 
 			if(annihilateTicket != null)
 			{
@@ -54,10 +53,10 @@ namespace QuaroRo{
 			Item newItem = new Item();
 			newItem.UpdateInfo_NewServerData(serverItem);
 
-			QuaroRo.IContents.MyInven.AddItem(newItem);
+			IContents.MyInven.AddItem(newItem);
 
 			// The lookup after AddItem is only used for logging.
-			InventoryItem annihilateTicket =  QuaroRo.IContents.MyInven.FindItem(this.AnnihilationTableNum);
+			InventoryItem annihilateTicket =  IContents.MyInven.FindItem(this.AnnihilationTableNum);
 
 			if(annihilateTicket != null)
 			{

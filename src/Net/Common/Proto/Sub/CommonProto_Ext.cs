@@ -1,10 +1,12 @@
 using UnityEngine;
-using Net.Common.Global;
 using Net.Common.Packet;
 using Net.Common.Proto.Sub;
 
 namespace Net.Common.Proto.Sub
 {
+    // Inside the namespace, so that its ITEM_TYPE wins over the model's global one.
+    using Net.Common.Global;
+
     /// <summary>
     /// Holds the type-specific extension record for one item. Only the member matching m_Type is
     /// used. Setting Type creates that member and leaves the other members as they were.

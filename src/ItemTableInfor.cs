@@ -1,0 +1,27 @@
+/// <summary>
+/// An item of the item table as the model reads it: its type, grade, class and slot, and the
+/// parts that show it.
+/// </summary>
+public class ItemTableInfor : ItemTableBase
+{
+	public ITEM_TYPE eType;
+	public ITEM_GRADE Grade;
+	public eEQUIP_TYPE EquipType;
+	public ITEM_USE_CLASS_TYPE NeedClass;
+	public ITEM_EQUIP_SLOT EquipSlotNumber;
+	public int PartsTableRinkNumber;
+	public int PartsTableRinkNumber2;
+
+	public ItemTableInfor(ResItem p_row)
+	{
+		TableType = Type.ItemType;
+		Index = p_row.Index;
+		eType = p_row.Type;
+		Grade = p_row.Grade;
+		EquipType = p_row.EquipType;
+		NeedClass = p_row.NeedClass;
+		EquipSlotNumber = p_row.EquipSlotNumber;
+		PartsTableRinkNumber = p_row.PartsTableRinkNumber;
+		PartsTableRinkNumber2 = p_row.PartsTableRinkNumber2;
+	}
+}

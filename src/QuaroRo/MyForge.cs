@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+namespace QuaroRo
+{
+	/// <summary>
+	/// The player's forge: the other players' heroes lent to it as mercenaries, each by its account
+	/// and hero number.
+	/// </summary>
+	public class MyForge
+	{
+		private List<KeyValuePair<long, int>> m_pMercenaryList = new List<KeyValuePair<long, int>>();
+
+		public void AddMercenary(long p_account, int p_tableNumber)
+		{
+			if (!CheckIn(p_account, p_tableNumber))
+				m_pMercenaryList.Add(new KeyValuePair<long, int>(p_account, p_tableNumber));
+		}
+
+		/// <summary>Whether that player's hero works in the forge.</summary>
+		public bool CheckIn(long p_account, int p_tableNumber)
+		{
+			return m_pMercenaryList.Contains(new KeyValuePair<long, int>(p_account, p_tableNumber));
+		}
+	}
+}

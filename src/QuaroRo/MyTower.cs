@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+
+namespace QuaroRo
+{
+	/// <summary>
+	/// The player's tower: the other players' heroes hired as mercenaries into its team, each by
+	/// its account and hero number.
+	/// </summary>
+	public class MyTower
+	{
+		private List<KeyValuePair<long, int>> m_pHiredList = new List<KeyValuePair<long, int>>();
+
+		/// <summary>Hires a mercenary: it leaves the list of candidates.</summary>
+		public void HireMercenary(Heroine p_mercenary)
+		{
+			if (CheckIn(p_mercenary.AccountMasterKey, p_mercenary.TableNumber))
+				return;
+			m_pHiredList.Add(new KeyValuePair<long, int>(p_mercenary.AccountMasterKey, p_mercenary.TableNumber));
+			IContents.MyMercenary.RemoveMercenary(p_mercenary.AccountMasterKey, p_mercenary.TableNumber);
+		}
+
+		/// <summary>Whether that player's hero is hired into the tower.</summary>
+		public bool CheckIn(long p_account, int p_tableNumber)
+		{
+			return m_pHiredList.Contains(new KeyValuePair<long, int>(p_account, p_tableNumber));
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace QuaroRo
+{
+	/// <summary>
+	/// An item known only by its table number: a reward, a draw's result, a material an upgrade
+	/// needs.
+	/// </summary>
+	public class TableItem : Item
+	{
+		public TableItem(int p_itemID)
+			: base(p_itemID)
+		{
+		}
+	}
+}

@@ -9,8 +9,9 @@ using UnityEngine;
 /// <summary>
 /// The game's connection to its servers: the game server's address, and those of the chat and
 /// sync servers, given by the start scene. The flags say what kind of build this is. Each request
-/// goes to the game server as the body of an HTTP POST; its reply is handed to the reader of its
-/// message id.
+/// goes to the game server as the body of an HTTP POST; its reply sets the server's clock and the
+/// account's currencies (when it carries them), then goes to the reader of its message id (the
+/// player's data reads them: ReplyReaders).
 /// </summary>
 public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNetworkManager>
 {
@@ -31,6 +32,9 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 	public string SessionID { get; set; }
 
 	private int m_nCmdSeq;
+
+	/// <summary>How many requests wait for their replies.</summary>
+	public int WaitingCount { get; private set; }
 	private Dictionary<MsgID, Action<Response>> m_pReaders = new Dictionary<MsgID, Action<Response>>();
 
 	public void Init(string p_url, string p_chatIP, string p_chatPort, string p_syncIP, string p_syncPort)
@@ -41,6 +45,12 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		SyncIP = p_syncIP;
 		SyncPort = p_syncPort;
 		Net.CNetManager.Instance.Connect(SyncIP + ":" + SyncPort);
+	}
+
+	protected override void Awake()
+	{
+		base.Awake();
+		ReplyReaders.Join(this);
 	}
 
 	private void Update()
@@ -72,6 +82,7 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 
 	IEnumerator Post(MsgID p_msgID, byte[] p_body, float p_waitTime)
 	{
+		WaitingCount++;
 		Task<byte[]> reply = PostAsync(p_body);
 		string waitTag = "Network" + m_nCmdSeq;
 		bool isWaiting = false;
@@ -88,6 +99,7 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		}
 		if (isWaiting)
 			IronUI.Wait.Hide(waitTag);
+		WaitingCount--;
 
 		if (reply.IsFaulted)
 		{
@@ -95,6 +107,10 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 			yield break;
 		}
 		Response response = Response.ParseFrom(reply.Result);
+		if (response.HasServerTime)
+			MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.SetTime(response.ServerTime);
+		if (response.HasUser)
+			IContents.Account.SetCoinsFromSvrData(response.User);
 		Action<Response> reader;
 		if (m_pReaders.TryGetValue(response.MsgId, out reader))
 			reader(response);

@@ -30,13 +30,20 @@ public class IContents
 	public static MyAnnihilate AnnihilateInfor = new MyAnnihilate();
 	public static MyAttendanceInfor MyAttendanceInfor = new MyAttendanceInfor();
 	public static MyAttendance MyAttendance = new MyAttendance();
-	public static MyChapterReward MyChapterReward = new MyChapterReward();
+	public static MyChapterReward MyChapterReward = NewChapterReward();
 	public static MyCraftInfor MyCraftInfor = new MyCraftInfor();
 	public static MyDrawing MyDrawing = new MyDrawing();
 	public static AllPvPRank AllPvPRank = new AllPvPRank();
 	public static AllTowerRank AllTowerRank = new AllTowerRank();
 	public static AllPvPReward AllPvPReward = new AllPvPReward();
 	public static AtlasDataManager AtlasManager = new AtlasDataManager();
+
+	static MyChapterReward NewChapterReward()
+	{
+		MyChapterReward reward = new MyChapterReward();
+		reward.ClearData();
+		return reward;
+	}
 
 	/// <summary>The class whose items a hero of that species uses.</summary>
 	public static ITEM_USE_CLASS_TYPE GetClass(SPECIES_TYPE p_species)
@@ -66,7 +73,7 @@ public class IContents
 		AnnihilateInfor = new MyAnnihilate();
 		MyAttendanceInfor = new MyAttendanceInfor();
 		MyAttendance = new MyAttendance();
-		MyChapterReward = new MyChapterReward();
+		MyChapterReward = NewChapterReward();
 		MyCraftInfor = new MyCraftInfor();
 		MyDrawing = new MyDrawing();
 		AllPvPRank = new AllPvPRank();

@@ -12,6 +12,14 @@ public class ItemTableInfor : ItemTableBase
 	public int PartsTableRinkNumber;
 	public int PartsTableRinkNumber2;
 
+	/// <summary>An item the item table does not hold (a package, or an unknown number): only its kind.</summary>
+	public ItemTableInfor(int p_index, ITEM_TYPE p_type)
+	{
+		TableType = Type.ItemType;
+		Index = p_index;
+		eType = p_type;
+	}
+
 	public ItemTableInfor(ResItem p_row)
 	{
 		TableType = Type.ItemType;

@@ -17,10 +17,8 @@ namespace QuaroRo
 		/// <summary>Enchanting stops at this level; an item the upgrade table leaves out has 0.</summary>
 		public int MaxInchantCount { get; private set; }
 
-		public int TableNumber
-		{
-			get { return ResItem == null ? 0 : ResItem.Index; }
-		}
+		/// <summary>Its number in the item table (or of the package it is).</summary>
+		public int TableNumber { get; private set; }
 
 		public int Grade
 		{
@@ -50,6 +48,7 @@ namespace QuaroRo
 
 		public void CopyFrom(Item p_source)
 		{
+			TableNumber = p_source.TableNumber;
 			Table = p_source.Table;
 			ResItem = p_source.ResItem;
 			UniqueNumber = p_source.UniqueNumber;
@@ -63,8 +62,12 @@ namespace QuaroRo
 		/// <summary>Reads the item's rows; the grade starts at the table's.</summary>
 		void SetTableNumber(int p_itemID)
 		{
+			TableNumber = p_itemID;
 			ResItem = ResourceManager.instance.GetResItem(p_itemID);
-			Table = ResourceManager.instance.FindItem(p_itemID) as ItemTableInfor;
+			ItemTableBase found = ResourceManager.instance.FindItem(p_itemID);
+			Table = found as ItemTableInfor;
+			if (Table == null)
+				Table = new ItemTableInfor(p_itemID, found == null ? ITEM_TYPE.NONE : ITEM_TYPE.PACKAGE);
 			Ability.Grade = ResItem == null ? 0 : (int)ResItem.Grade;
 			UpdateMaxInchantCount();
 		}
@@ -76,7 +79,7 @@ namespace QuaroRo
 		public void UpdateInfo_NewServerData(JalmeRia.Protocol.Item p_data)
 		{
 			UniqueNumber = p_data.ItemIdx;
-			if (ResItem == null || ResItem.Index != p_data.ItemId)
+			if (TableNumber != p_data.ItemId)
 				SetTableNumber(p_data.ItemId);
 			ItemCount = p_data.Amount;
 			Ability.EnchantLevel = p_data.Level;
@@ -87,7 +90,7 @@ namespace QuaroRo
 		public void UpdateMaxInchantCount()
 		{
 			ResItemUpgrade row = null;
-			if (Table != null)
+			if (ResItem != null)
 				row = ResourceManager.instance.GetResItemUpgrade((item_type)Table.eType, ResItem.EquipType, (ITEM_GRADE)Grade);
 			MaxInchantCount = row == null ? 0 : row.MaxEnchant;
 		}

@@ -5,7 +5,7 @@ namespace QuaroRo {
 
 		public int monthID;
 		public int checkCount;
-		public int state;
+		public byte state;
 		public bool isNew;
 
 		public MyAttendanceInfor(){}
@@ -26,7 +26,8 @@ namespace QuaroRo {
 			
 			monthID = res.Attendance.AttendanceId; 
 			checkCount = res.Attendance.Count; 
-			state = res.Attendance.State; 
+			// The window reads the state as a byte: 2 or more is the reward (and its VIP double) taken.
+			state = (byte)res.Attendance.State; 
 			isNew = res.Attendance.IsNew;
 		}
 	}

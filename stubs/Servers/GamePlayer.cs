@@ -1,10 +1,19 @@
-// Stand-in for the game server's player data: one player's currencies, levels, heroes, items and
-// mail, kept in memory and changed as each request's fields say.
+// Stand-in for the game server's player data: one player's currencies, levels, heroes, items,
+// mail, attendance, chapters, PvP and tower standing, forge and draws, and the other players the
+// server knows (rankings, tower mercenaries, plunder targets), kept in memory and changed as each
+// request's fields say. The rules' numbers (prices, rewards) are fields, set to the game's tables.
+using System;
 using System.Collections.Generic;
+using System.Linq;
 using JalmeRia.Protocol;
 
 public class GamePlayer
 {
+	public const int GoldItem = 1;
+	public const int CrystalItem = 2;
+
+	public long UserIdx = 1;
+	public string Nickname = "player";
 	public int Crystal;
 	public int Gold;
 	public int ActionPoint;
@@ -15,11 +24,68 @@ public class GamePlayer
 	public int VipLevel;
 	public int BagSize;
 
+	/// <summary>The server's clock (tests move it).</summary>
+	public Func<DateTime> Clock = () => DateTime.UtcNow;
+
+	// Draws: the free ones of each box, their prices, and what each box gives, in turn.
+	public int NormalBoxOpenCount;
+	public long NormalBoxOpenTick;
+	public int RareBoxOpenCount;
+	public int NormalFreeCount = 5;
+	public int NormalFreeSeconds = 600;
+	public int RareFreeCount = 1;
+	public int NormalPrice = 1000;
+	public int Normal10Price = 9000;
+	public int RarePrice = 100;
+	public int Rare10Price = 900;
+	public readonly List<int> NormalBoxItems = new List<int>();
+	public readonly List<int> RareBoxItems = new List<int>();
+	int drawCount;
+
+	// Attendance: the month's days checked, and the day's reward.
+	public int AttendanceCount;
+	public int AttendanceState;
+	public DateTime LastAttendance = DateTime.MinValue;
+	public int AttendanceRewardItem = CrystalItem;
+	public int AttendanceRewardAmount = 10;
+
+	// PvP and tower standing, and the rewards of PvP (taken or not).
+	public int RankingPoint;
+	public int TowerFloor;
+	public readonly List<bool> DayRewards = new List<bool> { false, false, false };
+	public readonly List<bool> FirstRewards = new List<bool> { false, false };
+	public readonly List<OpponentInfo.Builder> Others = new List<OpponentInfo.Builder>();
+
+	// Chapters: their stars and the star rewards taken; the stars each reward needs.
+	public readonly List<int> ChapterRewardStars = new List<int> { 5, 10, 15 };
+
+	// Sweep: the ticket it uses, and the gold each run gives.
+	public int SweepTicketItem = 1000005;
+	public int SweepGold = 10;
+
+	// Transcendence: what it costs.
+	public int UpgradeGold = 1000;
+	public int UpgradeMaterialItem = 4000001;
+	public int UpgradeMaterialCount = 2;
+
+	// The forge: what each craft makes, and the plunder's rules.
+	public int DollProductItem = 4000001;
+	public int AlchemyProductItem = 1000005;
+	public int InstantCompleteCost = 50;
+	public int PlunderTicket;
+	public int PlunderResearchCost = 10;
+	public int PlunderWinCrystal = 20;
+	public readonly List<OpponentInfo.Builder> PlunderHistory = new List<OpponentInfo.Builder>();
+	readonly CraftInfo.Builder craft = CraftInfo.CreateBuilder();
+	int plunderSearchCount;
+
 	readonly Dictionary<int, Hero.Builder> heroes = new Dictionary<int, Hero.Builder>();
 	readonly List<Item.Builder> items = new List<Item.Builder>();
 	readonly List<Mail.Builder> mails = new List<Mail.Builder>();
+	readonly Dictionary<int, Chapter.Builder> chapters = new Dictionary<int, Chapter.Builder>();
+	long nextMailIdx = 1;
 
-	/// <summary>The answer to one request: the same message id, OK, and what it changed.</summary>
+	/// <summary>The answer to one request: the same message id, OK or what went wrong, and what it changed.</summary>
 	public Response Answer(Request request)
 	{
 		Response.Builder reply = Response.CreateBuilder();
@@ -27,6 +93,7 @@ public class GamePlayer
 		reply.SetErrorCode(ErrorCode.OK);
 		switch (request.MsgId)
 		{
+			case MsgID.Msg_Login: Login(reply); break;
 			case MsgID.Msg_CheatCrystal: Crystal += request.Amount; break;
 			case MsgID.Msg_CheatGold: Gold += request.Amount; break;
 			case MsgID.Msg_CheatPVPCoin: PvpCoin += request.Amount; break;
@@ -36,6 +103,7 @@ public class GamePlayer
 			case MsgID.Msg_CheatFullBag: BagSize = request.Value; break;
 			case MsgID.Msg_CheatUserLevel: UserLevel = request.Value; break;
 			case MsgID.Msg_CheatVipLevel: VipLevel = request.Value; break;
+			case MsgID.Msg_CheatPlunderTicket: PlunderTicket += request.Amount; break;
 			case MsgID.Msg_CheatHeroLevel: reply.AddHeroes(HeroOf(request.HeroId).SetLevel(request.Value).Build()); break;
 			case MsgID.Msg_CheatHeroStar: reply.AddHeroes(HeroOf(request.HeroId).SetStar(request.Star).Build()); break;
 			case MsgID.Msg_CheatItem:
@@ -51,13 +119,448 @@ public class GamePlayer
 					reply.AddItems(found.SetLevel(request.Value).Build());
 				break;
 			case MsgID.Msg_CheatMail:
-				Mail.Builder mail = Mail.CreateBuilder().SetMailIdx(mails.Count + 1).SetStringId(request.StringId).SetItemId(request.ItemId);
+				Mail.Builder mail = Mail.CreateBuilder().SetMailIdx(nextMailIdx++).SetStringId(request.StringId).SetItemId(request.ItemId)
+					.SetDeleteTimeTick(Clock().AddDays(7).Ticks);
 				mails.Add(mail);
 				reply.AddMails(mail.Build());
 				break;
+			case MsgID.Msg_GetMailList: foreach (Mail.Builder each in mails) reply.AddMails(each.Build()); break;
+			case MsgID.Msg_ReceiveMailItem: ReceiveMail(request, reply); break;
+			case MsgID.Msg_ReceiveAttendanceReward: ReceiveAttendance(reply); break;
+			case MsgID.Msg_GetPVPInfo: reply.SetPvpInfo(PvpInfo()); break;
+			case MsgID.Msg_GetMyLeagueTopRankers: Rankers(reply, o => o.RankingPoint); break;
+			case MsgID.Msg_GetTowerTopRanker: Rankers(reply, o => (int)o.TowerFloor); break;
+			case MsgID.Msg_ReceivePVPDayReward: PvpReward(DayRewards, request.Index, reply); break;
+			case MsgID.Msg_ReceivePVPRankingReward: PvpReward(FirstRewards, request.Index, reply); break;
+			case MsgID.Msg_GetTowerInfo: TowerInfo(reply); break;
+			case MsgID.Msg_GetChapterReward: ChapterReward(request, reply); break;
+			case MsgID.Msg_PassAdventure: Sweep(request, reply); break;
+			case MsgID.Msg_UpgradeItem: Upgrade(request, reply); break;
+			case MsgID.Msg_GetCraftInfo: break;
+			case MsgID.Msg_StartCraft: StartCraft(request, reply); break;
+			case MsgID.Msg_StopCraft: StopCraft((CraftType)request.CraftType); break;
+			case MsgID.Msg_CompleteCraft: CompleteCraft((CraftType)request.CraftType, false, reply); break;
+			case MsgID.Msg_CompleteImmediatelyCraft: CompleteCraft((CraftType)request.CraftType, true, reply); break;
+			case MsgID.Msg_SearchPlunderTarget: SearchPlunder(false, reply); break;
+			case MsgID.Msg_ReSearchPlunderTarget: SearchPlunder(true, reply); break;
+			case MsgID.Msg_GetPlunderHistory: foreach (OpponentInfo.Builder each in PlunderHistory) reply.AddOpponents(each.Build()); break;
+			case MsgID.Msg_GetPlunderUserInfo:
+				craft.ClearPlunderHeroes().AddRangePlunderHeroes(request.SelectedHeroesList);
+				reply.SetTargetInfo(craft.PlunderTarget);
+				break;
+			case MsgID.Msg_StartRevenge: StartRevenge(request, reply); break;
+			case MsgID.Msg_EndPlunder: EndPlunder(request.IsWin, reply); break;
+			case MsgID.Msg_EndRevenge: EndRevenge(request.IsWin); break;
+			case MsgID.Msg_BuyTreasureBox: Draw(false, request, reply); break;
+			case MsgID.Msg_BuyRareTreasureBox: Draw(true, request, reply); break;
 		}
-		reply.SetUser(User.CreateBuilder().SetCrystal(Crystal).SetGold(Gold).SetActionPoint(ActionPoint).SetPvpCoin(PvpCoin).SetTowerCoin(TowerCoin));
+		if (IsCraftMessage(request.MsgId) && reply.ErrorCode == ErrorCode.OK)
+			reply.SetCraftInfo(craft.SetPlunderTicket(PlunderTicket).Clone().Build());
+		reply.SetUser(User.CreateBuilder().SetCrystal(Crystal).SetGold(Gold).SetActionPoint(ActionPoint).SetPvpCoin(PvpCoin).SetTowerCoin(TowerCoin)
+			.SetNormalBoxOpenCount(NormalBoxOpenCount).SetNormalBoxOpenTick(NormalBoxOpenTick).SetRareBoxOpenCount(RareBoxOpenCount));
+		reply.SetServerTime(Clock().Ticks);
 		return reply.Build();
+	}
+
+	static bool IsCraftMessage(MsgID id)
+	{
+		return id == MsgID.Msg_Login || (id >= MsgID.Msg_GetCraftInfo && id <= MsgID.Msg_EndRevenge);
+	}
+
+	/// <summary>A chapter's stars (three a stage): they decide the star rewards it may give.</summary>
+	public void SetChapterStars(int chapterId, params int[] stars)
+	{
+		Chapter.Builder chapter = ChapterOf(chapterId);
+		chapter.ClearNormalStar().AddRangeNormalStar(stars);
+	}
+
+	/// <summary>How many of that item the player holds.</summary>
+	public int ItemAmount(int itemId)
+	{
+		return items.Where(i => i.ItemId == itemId).Sum(i => i.Amount);
+	}
+
+	void Login(Response.Builder reply)
+	{
+		foreach (Item.Builder item in items)
+			reply.AddItems(item.Build());
+		foreach (Hero.Builder hero in heroes.Values)
+			reply.AddHeroes(hero.Build());
+		foreach (Mail.Builder mail in mails)
+			reply.AddMails(mail.Build());
+		foreach (Chapter.Builder chapter in chapters.Values)
+			reply.AddChapters(chapter.Build());
+
+		// The day's attendance is checked at the first sign-in of the day, and gives its reward.
+		bool isNew = LastAttendance.Date != Clock().Date;
+		if (isNew)
+		{
+			if (LastAttendance.Month != Clock().Month || LastAttendance.Year != Clock().Year)
+				AttendanceCount = 0;
+			LastAttendance = Clock();
+			AttendanceCount++;
+			AttendanceState = 1;
+			Gain(AttendanceRewardItem, AttendanceRewardAmount, reply);
+		}
+		reply.SetAttendance(Attendance(isNew));
+	}
+
+	Attendance.Builder Attendance(bool isNew)
+	{
+		return JalmeRia.Protocol.Attendance.CreateBuilder().SetAttendanceId(Clock().Month).SetCount(AttendanceCount).SetState(AttendanceState).SetIsNew(isNew);
+	}
+
+	/// <summary>A VIP takes the day's reward a second time.</summary>
+	void ReceiveAttendance(Response.Builder reply)
+	{
+		if (AttendanceState != 1 || VipLevel < 1)
+		{
+			reply.SetErrorCode(AttendanceState >= 2 ? ErrorCode.AlreadyGet : ErrorCode.InsufficientCondition);
+			return;
+		}
+		AttendanceState = 2;
+		Gain(AttendanceRewardItem, AttendanceRewardAmount, reply);
+		reply.SetAttendance(Attendance(false));
+	}
+
+	void ReceiveMail(Request request, Response.Builder reply)
+	{
+		Mail.Builder mail = mails.Find(m => m.MailIdx == request.MailIdx);
+		if (mail == null)
+		{
+			reply.SetErrorCode(ErrorCode.NotExistMail);
+			return;
+		}
+		mails.Remove(mail);
+		reply.AddReceivedMails(mail.MailIdx);
+		Gain(mail.ItemId, 1, reply);
+	}
+
+	PVPInfo.Builder PvpInfo()
+	{
+		return PVPInfo.CreateBuilder().SetRankingPoint(RankingPoint).SetMyRanking(Ranking(o => o.RankingPoint))
+			.AddRangeDayReward(DayRewards).AddRangeFirstReward(FirstRewards);
+	}
+
+	/// <summary>The player and the others, best first, each with its place.</summary>
+	List<OpponentInfo.Builder> Standing(Func<OpponentInfo.Builder, int> score)
+	{
+		OpponentInfo.Builder me = OpponentInfo.CreateBuilder().SetUserIdx(UserIdx).SetNickname(Nickname).SetUserLevel(UserLevel)
+			.SetRankingPoint(RankingPoint).SetTowerFloor(TowerFloor);
+		List<OpponentInfo.Builder> all = new List<OpponentInfo.Builder>(Others) { me };
+		all = all.OrderByDescending(score).ToList();
+		for (int i = 0; i < all.Count; i++)
+			all[i] = all[i].Clone().SetRanking(i + 1);
+		return all;
+	}
+
+	int Ranking(Func<OpponentInfo.Builder, int> score)
+	{
+		return Standing(score).FindIndex(o => o.UserIdx == UserIdx) + 1;
+	}
+
+	void Rankers(Response.Builder reply, Func<OpponentInfo.Builder, int> score)
+	{
+		foreach (OpponentInfo.Builder ranker in Standing(score))
+			reply.AddRankers(ranker.Build());
+	}
+
+	/// <summary>A PvP reward (of the day, or of the first week-end): once each, crystals by its order.</summary>
+	void PvpReward(List<bool> rewards, int index, Response.Builder reply)
+	{
+		if (index < 0 || index >= rewards.Count)
+		{
+			reply.SetErrorCode(ErrorCode.BadRequest);
+			return;
+		}
+		if (rewards[index])
+		{
+			reply.SetErrorCode(ErrorCode.AlreadyGet);
+			return;
+		}
+		rewards[index] = true;
+		Gain(CrystalItem, 10 * (index + 1), reply);
+		reply.SetPvpInfo(PvpInfo());
+	}
+
+	void TowerInfo(Response.Builder reply)
+	{
+		JalmeRia.Protocol.TowerInfo.Builder tower = JalmeRia.Protocol.TowerInfo.CreateBuilder().SetFloor(TowerFloor).SetMyRanking(Ranking(o => (int)o.TowerFloor));
+		foreach (OpponentInfo.Builder other in Others)
+			tower.AddOpponents(other.Build());
+		reply.SetTowerInfo(tower);
+	}
+
+	/// <summary>A star reward of a chapter (Index: the chapter, RewardId: which reward).</summary>
+	void ChapterReward(Request request, Response.Builder reply)
+	{
+		Chapter.Builder chapter;
+		int rewardId = request.RewardId;
+		if (!chapters.TryGetValue(request.Index, out chapter) || rewardId < 0 || rewardId >= ChapterRewardStars.Count)
+		{
+			reply.SetErrorCode(ErrorCode.BadRequest);
+			return;
+		}
+		if (chapter.NormalStarList.Sum() < ChapterRewardStars[rewardId])
+		{
+			reply.SetErrorCode(ErrorCode.InsufficientCondition);
+			return;
+		}
+		while (chapter.NormalRewardCount < ChapterRewardStars.Count)
+			chapter.AddNormalReward(0);
+		if (chapter.GetNormalReward(rewardId) != 0)
+		{
+			reply.SetErrorCode(ErrorCode.AlreadyGet);
+			return;
+		}
+		chapter.SetNormalReward(rewardId, 1);
+		Gain(CrystalItem, 10 * (rewardId + 1), reply);
+		reply.AddChapters(chapter.Build());
+	}
+
+	/// <summary>A sweep: a ticket and a run for each pass asked, each run giving its gold.</summary>
+	void Sweep(Request request, Response.Builder reply)
+	{
+		int passes = request.AdventureInfo.PassNum;
+		Item.Builder ticket = items.Find(i => i.ItemId == SweepTicketItem);
+		if (passes <= 0 || ticket == null || ticket.Amount < passes)
+		{
+			reply.SetErrorCode(ErrorCode.ShortMaterial);
+			return;
+		}
+		ticket.SetAmount(ticket.Amount - passes);
+		reply.SetResultItem(ticket.Build());
+		for (int i = 0; i < passes; i++)
+		{
+			Gold += SweepGold;
+			reply.AddVirtualItems(VirtualItem.CreateBuilder().SetItemId(GoldItem).SetAmount(SweepGold));
+		}
+	}
+
+	/// <summary>A transcendence: gold and the material, and the item's enchanting starts again.</summary>
+	void Upgrade(Request request, Response.Builder reply)
+	{
+		Item.Builder target = items.Find(i => i.ItemIdx == request.ItemIdx);
+		Item.Builder material = items.Find(i => i.ItemId == UpgradeMaterialItem);
+		if (target == null)
+			reply.SetErrorCode(ErrorCode.NotExistItem);
+		else if (Gold < UpgradeGold)
+			reply.SetErrorCode(ErrorCode.ShortGold);
+		else if (material == null || material.Amount < UpgradeMaterialCount)
+			reply.SetErrorCode(ErrorCode.ShortMaterial);
+		if (reply.ErrorCode != ErrorCode.OK)
+			return;
+		Gold -= UpgradeGold;
+		material.SetAmount(material.Amount - UpgradeMaterialCount);
+		target.SetLevel(0);
+		reply.AddItems(target.Build());
+		reply.AddItems(material.Build());
+	}
+
+	void StartCraft(Request request, Response.Builder reply)
+	{
+		long end = Clock().AddSeconds(request.CraftTime).Ticks;
+		switch ((CraftType)request.CraftType)
+		{
+			case CraftType.Doll:
+				if (craft.DollEndTick != 0)
+					break;
+				craft.SetDollCraftTime(request.CraftTime).SetDollEndTick(end).ClearDollHeroes().AddRangeDollHeroes(request.SelectedHeroesList);
+				return;
+			case CraftType.Alchemy:
+				if (craft.AlchemyEndTick != 0)
+					break;
+				craft.SetAlchemyCraftTime(request.CraftTime).SetAlchemyEndTick(end).ClearAlchemyHeroes().AddRangeAlchemyHeroes(request.SelectedHeroesList);
+				return;
+		}
+		reply.SetErrorCode(ErrorCode.CanNot);
+	}
+
+	void StopCraft(CraftType type)
+	{
+		if (type == CraftType.Doll)
+			craft.SetDollCraftTime(0).SetDollEndTick(0).ClearDollHeroes();
+		else if (type == CraftType.Alchemy)
+			craft.SetAlchemyCraftTime(0).SetAlchemyEndTick(0).ClearAlchemyHeroes();
+	}
+
+	/// <summary>A craft that is done (or paid to be done at once) gives what it makes.</summary>
+	void CompleteCraft(CraftType type, bool isImmediately, Response.Builder reply)
+	{
+		long end = type == CraftType.Doll ? craft.DollEndTick : craft.AlchemyEndTick;
+		if (end == 0)
+			reply.SetErrorCode(ErrorCode.CanNot);
+		else if (!isImmediately && end > Clock().Ticks)
+			reply.SetErrorCode(ErrorCode.WaitingTime);
+		else if (isImmediately && Crystal < InstantCompleteCost)
+			reply.SetErrorCode(ErrorCode.ShortCrystal);
+		if (reply.ErrorCode != ErrorCode.OK)
+			return;
+		if (isImmediately)
+			Crystal -= InstantCompleteCost;
+		StopCraft(type);
+		Gain(type == CraftType.Doll ? DollProductItem : AlchemyProductItem, 1, reply);
+	}
+
+	/// <summary>
+	/// A plunder target: the others in turn. A first search takes a ticket; a search again costs
+	/// crystals, more each time.
+	/// </summary>
+	void SearchPlunder(bool isAgain, Response.Builder reply)
+	{
+		int cost = PlunderResearchCost * (craft.PlunderResearchCount + 1);
+		if (Others.Count == 0)
+			reply.SetErrorCode(ErrorCode.BadTarget);
+		else if (!isAgain && PlunderTicket < 1)
+			reply.SetErrorCode(ErrorCode.ShortTryCount);
+		else if (isAgain && Crystal < cost)
+			reply.SetErrorCode(ErrorCode.ShortCrystal);
+		if (reply.ErrorCode != ErrorCode.OK)
+			return;
+		if (isAgain)
+		{
+			Crystal -= cost;
+			craft.SetPlunderResearchCount(craft.PlunderResearchCount + 1);
+		}
+		else
+		{
+			PlunderTicket--;
+		}
+		OpponentInfo.Builder target = Others[plunderSearchCount++ % Others.Count];
+		craft.SetPlunderTarget(target.Clone().SetPlunderIdx(plunderSearchCount).Build());
+	}
+
+	void EndPlunder(bool isWin, Response.Builder reply)
+	{
+		if (isWin)
+		{
+			Crystal += PlunderWinCrystal;
+			reply.SetAmount(PlunderWinCrystal);
+		}
+		craft.ClearPlunderTarget().ClearPlunderHeroes().SetPlunderResearchCount(0);
+	}
+
+	void StartRevenge(Request request, Response.Builder reply)
+	{
+		OpponentInfo.Builder plunderer = PlunderHistory.Find(o => o.PlunderIdx == request.PlunderIdx);
+		if (plunderer == null)
+		{
+			reply.SetErrorCode(ErrorCode.BadTarget);
+			return;
+		}
+		craft.SetRevengePlunderIdx(plunderer.PlunderIdx);
+		reply.SetTargetInfo(plunderer.Build());
+	}
+
+	void EndRevenge(bool isWin)
+	{
+		OpponentInfo.Builder plunderer = PlunderHistory.Find(o => o.PlunderIdx == craft.RevengePlunderIdx);
+		if (plunderer != null)
+			plunderer.SetPlunderState(isWin ? PlunderState.RevengeSuccess : PlunderState.RevengeFail);
+		craft.SetRevengePlunderIdx(0).SetIsWin(isWin);
+	}
+
+	/// <summary>
+	/// A draw of a box: free while the box's free draws last (the normal box's one each
+	/// NormalFreeSeconds), else paid in gold (normal) or crystals (rare); ten at once is never
+	/// free. The box gives its items in turn.
+	/// </summary>
+	void Draw(bool isRare, Request request, Response.Builder reply)
+	{
+		List<int> box = isRare ? RareBoxItems : NormalBoxItems;
+		int count = request.IsOnce ? 1 : 10;
+		if (box.Count == 0)
+		{
+			reply.SetErrorCode(ErrorCode.NotSupported);
+			return;
+		}
+		if (request.IsFree)
+		{
+			bool isFree = request.IsOnce && (isRare ? RareBoxOpenCount < RareFreeCount
+				: NormalBoxOpenCount < NormalFreeCount && NormalBoxOpenTick <= Clock().Ticks);
+			if (!isFree)
+			{
+				reply.SetErrorCode(ErrorCode.WaitingTime);
+				return;
+			}
+			if (isRare)
+			{
+				RareBoxOpenCount++;
+			}
+			else
+			{
+				NormalBoxOpenCount++;
+				NormalBoxOpenTick = Clock().AddSeconds(NormalFreeSeconds).Ticks;
+			}
+		}
+		else if (isRare)
+		{
+			int price = request.IsOnce ? RarePrice : Rare10Price;
+			if (Crystal < price)
+			{
+				reply.SetErrorCode(ErrorCode.ShortCrystal);
+				return;
+			}
+			Crystal -= price;
+		}
+		else
+		{
+			int price = request.IsOnce ? NormalPrice : Normal10Price;
+			if (Gold < price)
+			{
+				reply.SetErrorCode(ErrorCode.ShortGold);
+				return;
+			}
+			Gold -= price;
+		}
+		for (int i = 0; i < count; i++)
+			Gain(box[drawCount++ % box.Count], 1, reply);
+	}
+
+	/// <summary>
+	/// The player gets items: gold and crystals add to the currencies, any other item to the one
+	/// held of that number (or a new one). The reply carries each and the item as it is now.
+	/// </summary>
+	void Gain(int itemId, int amount, Response.Builder reply)
+	{
+		reply.AddVirtualItems(VirtualItem.CreateBuilder().SetItemId(itemId).SetAmount(amount));
+		if (itemId == GoldItem)
+		{
+			Gold += amount;
+			return;
+		}
+		if (itemId == CrystalItem)
+		{
+			Crystal += amount;
+			return;
+		}
+		Item.Builder item = items.Find(i => i.ItemId == itemId);
+		if (item == null)
+		{
+			item = Item.CreateBuilder().SetItemIdx(items.Count + 1).SetItemId(itemId).SetAmount(0);
+			items.Add(item);
+		}
+		item.SetAmount(item.Amount + amount);
+		for (int i = 0; i < reply.ItemsCount; i++)
+		{
+			if (reply.GetItems(i).ItemIdx == item.ItemIdx)
+			{
+				reply.SetItems(i, item.Build());
+				return;
+			}
+		}
+		reply.AddItems(item.Build());
+	}
+
+	Chapter.Builder ChapterOf(int chapterId)
+	{
+		Chapter.Builder chapter;
+		if (!chapters.TryGetValue(chapterId, out chapter))
+		{
+			chapter = Chapter.CreateBuilder().SetChapterId(chapterId);
+			chapters[chapterId] = chapter;
+		}
+		return chapter;
 	}
 
 	Hero.Builder HeroOf(int heroId)

@@ -26,6 +26,7 @@ public class IContents
 	public static MyDungeon MyDungeonInfor = new MyDungeon();
 	public static MyForge MyForge = new MyForge();
 	public static MyPvP MyPvPInfor = new MyPvP();
+	public static MyShop MyShopInfor = new MyShop();
 	public static IronMercenaryList MyMercenary = new IronMercenaryList();
 	public static MyAnnihilate AnnihilateInfor = new MyAnnihilate();
 	public static MyAttendanceInfor MyAttendanceInfor = new MyAttendanceInfor();
@@ -69,6 +70,7 @@ public class IContents
 		MyDungeonInfor = new MyDungeon();
 		MyForge = new MyForge();
 		MyPvPInfor = new MyPvP();
+		MyShopInfor = new MyShop();
 		MyMercenary = new IronMercenaryList();
 		AnnihilateInfor = new MyAnnihilate();
 		MyAttendanceInfor = new MyAttendanceInfor();

@@ -53,6 +53,7 @@ public static class ReplyReaders
 				IContents.MyDrawing.MailRandomBox(res.VirtualItemsList);
 		});
 
+		Read(p_network, MsgID.Msg_GetStoreList, res => IContents.MyShopInfor.SetStoreList(res.StoreList));
 		Read(p_network, MsgID.Msg_PassAdventure, ReadSweep);
 		Read(p_network, MsgID.Msg_UpgradeItem, res =>
 		{

@@ -182,6 +182,11 @@ public class ResourceManager
 		return Table<ResQuestGroup>();
 	}
 
+	public ResStoreGoods GetResStoreGoods(int p_goodsIdx)
+	{
+		return Table<ResStoreGoods>().Find(row => row.GoodsIdx == p_goodsIdx);
+	}
+
 	public ResTreasureBox GetResTreasureBox(int p_index)
 	{
 		return Table<ResTreasureBox>().Find(row => row.Index == p_index);

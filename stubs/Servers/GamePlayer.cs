@@ -1,7 +1,8 @@
 // Stand-in for the game server's player data: one player's currencies, levels, heroes, items,
-// mail, attendance, chapters, PvP and tower standing, forge and draws, and the other players the
-// server knows (rankings, tower mercenaries, plunder targets), kept in memory and changed as each
-// request's fields say. The rules' numbers (prices, rewards) are fields, set to the game's tables.
+// mail, attendance, chapters, PvP and tower standing, shops, forge and draws, and the other
+// players the server knows (rankings, tower mercenaries, plunder targets), kept in memory and
+// changed as each request's fields say. The rules' numbers (prices, rewards) are fields, set to
+// the game's tables.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -58,6 +59,10 @@ public class GamePlayer
 
 	// Chapters: their stars and the star rewards taken; the stars each reward needs.
 	public readonly List<int> ChapterRewardStars = new List<int> { 5, 10, 15 };
+
+	// Shops: the goods each lists (by the shop's number), and how often each was reset.
+	public readonly Dictionary<int, List<int>> Stores = new Dictionary<int, List<int>>();
+	public readonly Dictionary<int, int> StoreResetCounts = new Dictionary<int, int>();
 
 	// Sweep: the ticket it uses, and the gold each run gives.
 	public int SweepTicketItem = 1000005;
@@ -134,6 +139,7 @@ public class GamePlayer
 			case MsgID.Msg_ReceivePVPRankingReward: PvpReward(FirstRewards, request.Index, reply); break;
 			case MsgID.Msg_GetTowerInfo: TowerInfo(reply); break;
 			case MsgID.Msg_GetChapterReward: ChapterReward(request, reply); break;
+			case MsgID.Msg_GetStoreList: StoreList(request.Category, reply); break;
 			case MsgID.Msg_PassAdventure: Sweep(request, reply); break;
 			case MsgID.Msg_UpgradeItem: Upgrade(request, reply); break;
 			case MsgID.Msg_GetCraftInfo: break;
@@ -316,6 +322,19 @@ public class GamePlayer
 		chapter.SetNormalReward(rewardId, 1);
 		Gain(CrystalItem, 10 * (rewardId + 1), reply);
 		reply.AddChapters(chapter.Build());
+	}
+
+	void StoreList(int category, Response.Builder reply)
+	{
+		List<int> goods;
+		if (!Stores.TryGetValue(category, out goods))
+		{
+			reply.SetErrorCode(ErrorCode.BadRequest);
+			return;
+		}
+		int resets;
+		StoreResetCounts.TryGetValue(category, out resets);
+		reply.AddStore(Store.CreateBuilder().SetCategory(category).SetResetCount(resets).AddRangeGoodsId(goods));
 	}
 
 	/// <summary>A sweep: a ticket and a run for each pass asked, each run giving its gold.</summary>

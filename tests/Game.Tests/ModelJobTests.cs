@@ -545,6 +545,34 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void AShopListsTheGoodsTheServerGivesIt()
+		{
+			Server.Player.Stores[(int)MyShop.EShopTypeDef.Accessory] = new List<int> { 101, 102 };
+			Server.Player.StoreResetCounts[(int)MyShop.EShopTypeDef.Accessory] = 2;
+			Server.Player.Stores[(int)MyShop.EShopTypeDef.PvP] = new List<int> { 201 };
+			MyShop shop = IContents.MyShopInfor;
+
+			shop.OpenShop(MyShop.EShopTypeDef.Accessory);
+			WaitReplies();
+			Net.Common.Data.PacketData.Shop.C_SUB_SHOP_LIST_DATA sword = shop.FindShopItem(0);
+			Assert.Equal(3000101, sword.IPID);
+			Assert.Equal(500, sword.SellPrice);
+			Assert.Equal(MyShop.EShopPayTypeDef.Gold, (MyShop.EShopPayTypeDef)sword.Wealth_Type);
+			Assert.Equal(5, shop.FindShopItem(1).ItemCount);
+			Assert.Equal(MyShop.EShopPayTypeDef.Cash, (MyShop.EShopPayTypeDef)shop.FindShopItem(1).Wealth_Type);
+			Assert.Null(shop.FindShopItem(2));
+			Assert.Equal(2, shop.ResetCounts[0]);
+			Assert.False(shop.Show_ShopsKind[0]);
+
+			shop.OpenShop(MyShop.EShopTypeDef.PvP);
+			WaitReplies();
+			Assert.Equal(MyShop.EShopPayTypeDef.PvPcoin, (MyShop.EShopPayTypeDef)shop.FindShopItem(0).Wealth_Type);
+			shop.OpenShop(MyShop.EShopTypeDef.Guild);
+			WaitReplies();
+			Assert.Null(shop.FindShopItem(0));
+		}
+
+		[Fact]
 		public void TheAtlasesAreLoadedOnceByName()
 		{
 			UIAtlas atlas = IContents.AtlasManager.FindAtlas("IrUI_ItemIcon_pre");

@@ -9,7 +9,7 @@ using UnityEngine;
 public class IContents
 {
 	/// <summary>The signed-in account.</summary>
-	public static AccountInfor Account = new AccountInfor();
+	public static AccountInfor Account;
 
 	/// <summary>A super account plays without the daily limits.</summary>
 	public static bool IsSuper;
@@ -18,32 +18,30 @@ public class IContents
 	/// <summary>Which team the player is making now (the forge's, PvP's, ...).</summary>
 	public static TeamSlotKindof TeamSlotType;
 
-	public static MyInventory MyInven = new MyInventory();
-	public static MyHeroine MyHero = new MyHeroine();
-	public static MyGuild GuildInfor = new MyGuild();
-	public static MyMail MyPost = new MyMail();
-	public static MyQuest QuestInfor = new MyQuest();
-	public static MyDungeon MyDungeonInfor = new MyDungeon();
-	public static MyForge MyForge = new MyForge();
-	public static MyPvP MyPvPInfor = new MyPvP();
-	public static MyShop MyShopInfor = new MyShop();
-	public static IronMercenaryList MyMercenary = new IronMercenaryList();
-	public static MyAnnihilate AnnihilateInfor = new MyAnnihilate();
-	public static MyAttendanceInfor MyAttendanceInfor = new MyAttendanceInfor();
-	public static MyAttendance MyAttendance = new MyAttendance();
-	public static MyChapterReward MyChapterReward = NewChapterReward();
-	public static MyCraftInfor MyCraftInfor = new MyCraftInfor();
-	public static MyDrawing MyDrawing = new MyDrawing();
-	public static AllPvPRank AllPvPRank = new AllPvPRank();
-	public static AllTowerRank AllTowerRank = new AllTowerRank();
-	public static AllPvPReward AllPvPReward = new AllPvPReward();
-	public static AtlasDataManager AtlasManager = new AtlasDataManager();
+	public static MyInventory MyInven;
+	public static MyHeroine MyHero;
+	public static MyGuild GuildInfor;
+	public static MyMail MyPost;
+	public static MyQuest QuestInfor;
+	public static MyDungeon MyDungeonInfor;
+	public static MyForge MyForge;
+	public static MyPvP MyPvPInfor;
+	public static MyShop MyShopInfor;
+	public static IronMercenaryList MyMercenary;
+	public static MyAnnihilate AnnihilateInfor;
+	public static MyAttendanceInfor MyAttendanceInfor;
+	public static MyAttendance MyAttendance;
+	public static MyChapterReward MyChapterReward;
+	public static MyCraftInfor MyCraftInfor;
+	public static MyDrawing MyDrawing;
+	public static AllPvPRank AllPvPRank;
+	public static AllTowerRank AllTowerRank;
+	public static AllPvPReward AllPvPReward;
+	public static AtlasDataManager AtlasManager;
 
-	static MyChapterReward NewChapterReward()
+	static IContents()
 	{
-		MyChapterReward reward = new MyChapterReward();
-		reward.ClearData();
-		return reward;
+		ClearData();
 	}
 
 	/// <summary>The class whose items a hero of that species uses.</summary>
@@ -75,7 +73,8 @@ public class IContents
 		AnnihilateInfor = new MyAnnihilate();
 		MyAttendanceInfor = new MyAttendanceInfor();
 		MyAttendance = new MyAttendance();
-		MyChapterReward = NewChapterReward();
+		MyChapterReward = new MyChapterReward();
+		MyChapterReward.ClearData();
 		MyCraftInfor = new MyCraftInfor();
 		MyDrawing = new MyDrawing();
 		AllPvPRank = new AllPvPRank();

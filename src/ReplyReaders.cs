@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using JalmeRia.Protocol;
+using Net.Common.Data.PacketData.DungeonPlay.Sub;
 using QuaroRo;
 
 /// <summary>
@@ -177,8 +178,8 @@ public static class ReplyReaders
 		sweep.SettingAnnihilateData(IContents.Account.AccountLevel, IContents.Account.AccountExp, 0, gold, res.VirtualItemsCount);
 		foreach (VirtualItem drop in res.VirtualItemsList)
 		{
-			Net.Common.Data.PacketData.DungeonPlay.Sub.C_SUB_GAME_AUTOREPEAT run = new Net.Common.Data.PacketData.DungeonPlay.Sub.C_SUB_GAME_AUTOREPEAT();
-			run.DropList.Add(new Net.Common.Data.PacketData.DungeonPlay.Sub.C_SUB_GAME_DROPITEM { IPID = drop.ItemId, Count = drop.Amount });
+			C_SUB_GAME_AUTOREPEAT run = new C_SUB_GAME_AUTOREPEAT();
+			run.DropList.Add(new C_SUB_GAME_DROPITEM { IPID = drop.ItemId, Count = drop.Amount });
 			sweep.dropItems.Add(run);
 		}
 		if (res.HasResultItem)

@@ -8,12 +8,11 @@ namespace QuaroRo
 	/// </summary>
 	public class MyForge
 	{
-		private List<KeyValuePair<long, int>> m_pMercenaryList = new List<KeyValuePair<long, int>>();
+		private HashSet<KeyValuePair<long, int>> m_pMercenaryList = new HashSet<KeyValuePair<long, int>>();
 
 		public void AddMercenary(long p_account, int p_tableNumber)
 		{
-			if (!CheckIn(p_account, p_tableNumber))
-				m_pMercenaryList.Add(new KeyValuePair<long, int>(p_account, p_tableNumber));
+			m_pMercenaryList.Add(new KeyValuePair<long, int>(p_account, p_tableNumber));
 		}
 
 		/// <summary>Whether that player's hero works in the forge.</summary>

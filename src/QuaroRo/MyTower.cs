@@ -8,13 +8,11 @@ namespace QuaroRo
 	/// </summary>
 	public class MyTower
 	{
-		private List<KeyValuePair<long, int>> m_pHiredList = new List<KeyValuePair<long, int>>();
+		private HashSet<KeyValuePair<long, int>> m_pHiredList = new HashSet<KeyValuePair<long, int>>();
 
 		/// <summary>Hires a mercenary: it leaves the list of candidates.</summary>
 		public void HireMercenary(Heroine p_mercenary)
 		{
-			if (CheckIn(p_mercenary.AccountMasterKey, p_mercenary.TableNumber))
-				return;
 			m_pHiredList.Add(new KeyValuePair<long, int>(p_mercenary.AccountMasterKey, p_mercenary.TableNumber));
 			IContents.MyMercenary.RemoveMercenary(p_mercenary.AccountMasterKey, p_mercenary.TableNumber);
 		}

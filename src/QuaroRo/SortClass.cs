@@ -64,15 +64,13 @@ namespace QuaroRo
 
 			public void GetGradeSort(int p_grade, ref List<Infor> p_list)
 			{
-				foreach (Infor infor in m_pList)
-					if (infor.Grade == p_grade)
-						p_list.Add(infor);
+				AddWhere(null, p_grade, p_list);
 			}
 
 			/// <summary>High grades first (h), low grades first (L), else as they came.</summary>
 			public void GetGradeSort(ItemSortCommand p_command, ref List<Infor> p_list)
 			{
-				GetList(null, ref p_list, p_command);
+				AddByCommand(null, p_command, p_list);
 			}
 
 			public void GetList(ref List<Infor> p_list)
@@ -82,24 +80,20 @@ namespace QuaroRo
 
 			public void GetList(ITEM_USE_CLASS_TYPE p_class, ref List<Infor> p_list)
 			{
-				foreach (Infor infor in m_pList)
-					if (infor.ClassType == p_class)
-						p_list.Add(infor);
+				AddWhere(p_class, null, p_list);
 			}
 
 			public void GetList(ITEM_USE_CLASS_TYPE p_class, ref List<Infor> p_list, int p_grade)
 			{
-				foreach (Infor infor in m_pList)
-					if (infor.ClassType == p_class && infor.Grade == p_grade)
-						p_list.Add(infor);
+				AddWhere(p_class, p_grade, p_list);
 			}
 
 			public void GetList(ITEM_USE_CLASS_TYPE p_class, ref List<Infor> p_list, ItemSortCommand p_command)
 			{
-				GetList((ITEM_USE_CLASS_TYPE?)p_class, ref p_list, p_command);
+				AddByCommand(p_class, p_command, p_list);
 			}
 
-			void GetList(ITEM_USE_CLASS_TYPE? p_class, ref List<Infor> p_list, ItemSortCommand p_command)
+			void AddByCommand(ITEM_USE_CLASS_TYPE? p_class, ItemSortCommand p_command, List<Infor> p_list)
 			{
 				switch (p_command)
 				{
@@ -117,6 +111,7 @@ namespace QuaroRo
 				}
 			}
 
+			/// <summary>The entries of that class and grade (null: any), in the order they came.</summary>
 			void AddWhere(ITEM_USE_CLASS_TYPE? p_class, int? p_grade, List<Infor> p_list)
 			{
 				foreach (Infor infor in m_pList)

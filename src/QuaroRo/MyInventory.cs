@@ -31,9 +31,9 @@ namespace QuaroRo
 			SortInfor = new IronSortingSupport();
 			foreach (JalmeRia.Protocol.Item data in p_list)
 			{
-				InventoryItem item = new InventoryItem(new Item());
+				Item item = new Item();
 				item.UpdateInfo_NewServerData(data);
-				m_pItemList[item.UniqueNumber] = item;
+				m_pItemList[item.UniqueNumber] = new InventoryItem(item);
 			}
 			SortInfor.SetInitData(m_pItemList);
 		}

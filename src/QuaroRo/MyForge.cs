@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+
+namespace QuaroRo
+{
+	/// <summary>
+	/// The player's forge: the other players' heroes lent to it as mercenaries, each by its account
+	/// and hero number.
+	/// </summary>
+	public class MyForge
+	{
+		private HashSet<KeyValuePair<long, int>> m_pMercenaryList = new HashSet<KeyValuePair<long, int>>();
+
+		public void AddMercenary(long p_account, int p_tableNumber)
+		{
+			m_pMercenaryList.Add(new KeyValuePair<long, int>(p_account, p_tableNumber));
+		}
+
+		/// <summary>Whether that player's hero works in the forge.</summary>
+		public bool CheckIn(long p_account, int p_tableNumber)
+		{
+			return m_pMercenaryList.Contains(new KeyValuePair<long, int>(p_account, p_tableNumber));
+		}
+	}
+}

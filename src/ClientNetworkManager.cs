@@ -45,6 +45,7 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		SyncIP = p_syncIP;
 		SyncPort = p_syncPort;
 		Net.CNetManager.Instance.Connect(SyncIP + ":" + SyncPort);
+		IContents.MyChat.ChattingServerConnect();
 	}
 
 	protected override void Awake()

@@ -38,6 +38,7 @@ public class IContents
 	public static AllTowerRank AllTowerRank;
 	public static AllPvPReward AllPvPReward;
 	public static AtlasDataManager AtlasManager;
+	public static MyChat MyChat;
 
 	static IContents()
 	{
@@ -81,6 +82,7 @@ public class IContents
 		AllTowerRank = new AllTowerRank();
 		AllPvPReward = new AllPvPReward();
 		AtlasManager = new AtlasDataManager();
+		MyChat = new MyChat();
 		ToolSingleton<IContents>.ByInstance.ClearFlow();
 	}
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using SocketEngine;
 using Newtonsoft.Json;
-using DebugProxy;
 
 
 

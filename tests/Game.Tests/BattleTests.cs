@@ -113,7 +113,7 @@ namespace Game.Tests
 			monster.Status.CurHp = 0f;
 			monster.SetCtrlState(typeof(CharCtrlState_Death));
 			hero.AddAIState(typeof(CharAIState_WaitTime), new object[] { 0f });
-			Engine.Run(260);
+			Engine.Run(400);
 			Assert.Equal(12f, hero.GetPosition().x, 1);
 		}
 

@@ -28,7 +28,8 @@ namespace Game.Tests
 
 		void OnLog(string p_condition, string p_stackTrace, LogType p_type)
 		{
-			Log.Add(p_condition);
+			lock (Log)
+				Log.Add(p_condition);
 		}
 
 		/// <summary>Runs the program from scene 0 until the login scene is on.</summary>

@@ -1,13 +1,13 @@
+using UnityEngine;
+
 /// <summary>
-/// The game's random numbers.
+/// The game's random numbers, from the engine's.
 /// </summary>
 public static class RandomGenerator
 {
-	private static System.Random s_random = new System.Random();
-
 	/// <summary>From min up to and including max.</summary>
 	public static int GetRandomNumber(int p_min, int p_max)
 	{
-		return s_random.Next(p_min, p_max + 1);
+		return Random.Range(p_min, p_max + 1);
 	}
 }

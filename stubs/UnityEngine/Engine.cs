@@ -93,6 +93,7 @@ namespace UnityEngine
 			HasQuit = false;
 			LastOpenedURL = null;
 			Time.Reset();
+			Random.InitState(0);
 			Input.EndFrame();
 			Screen.Reset();
 			SceneManager.Reset();

@@ -2,10 +2,11 @@
 // holds), loads scene 0, runs the frame loop and passes the player's input, while the game's log
 // lines are printed as they come.
 //
-//   dotnet run --project example -- [frames] [--press FRAME:KEY] [--click FRAME:OBJECT] ...
+//   dotnet run --project example -- [frames] [--press FRAME:KEY] [--click FRAME:OBJECT]
+//                                   [--touch FRAME:FINGERS] [--console FRAME:LINE] ...
 //
 // The server addresses are the start scene's settings: GAME_SERVER_URL, CHAT_SERVER_IP/PORT and
-// SYNC_SERVER_IP/PORT, all on this machine unless set.
+// SYNC_SERVER_IP/PORT, all on this machine unless set; GAME_CHEAT=1 makes it a cheat build.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -19,13 +20,20 @@ public static class Program
 		List<KeyValuePair<int, Action>> inputs = new List<KeyValuePair<int, Action>>();
 		for (int i = 0; i < args.Length; i++)
 		{
-			if (args[i] == "--press" || args[i] == "--click")
+			if (args[i].StartsWith("--"))
 			{
+				string kind = args[i];
 				string[] step = args[++i].Split(':', 2);
 				string target = step[1];
-				Action input = args[i - 1] == "--press"
-					? () => Input.PressKey(Enum.Parse<KeyCode>(target))
-					: () => Click(target);
+				Action input;
+				if (kind == "--press")
+					input = () => Input.PressKey(Enum.Parse<KeyCode>(target));
+				else if (kind == "--touch")
+					input = () => Input.SetTouches(new Touch[int.Parse(target)]);
+				else if (kind == "--console")
+					input = () => DevConsole.Console.Execute(target);
+				else
+					input = () => Click(target);
 				inputs.Add(new KeyValuePair<int, Action>(int.Parse(step[0]), input));
 			}
 			else
@@ -54,6 +62,7 @@ public static class Program
 	{
 		SceneManager.AddScene("Start", () =>
 		{
+			new GameObject("ClientNetworkManager").AddComponent<ClientNetworkManager>().IsCheat = Setting("GAME_CHEAT", "0") == "1";
 			GameObject root = new GameObject("StartManager");
 			root.SetActive(false);
 			csStartManager start = root.AddComponent<csStartManager>();

@@ -46,6 +46,8 @@ public class ClientNetworkManager : MonoSingletonWithCreateDontDestory<ClientNet
 		SyncPort = p_syncPort;
 		Net.CNetManager.Instance.Connect(SyncIP + ":" + SyncPort);
 		IContents.MyChat.ChattingServerConnect();
+		if (IsCheat)
+			MonoSingletonWithCreateDontDestory<DevCheatManager>.Instance.Init();
 	}
 
 	protected override void Awake()

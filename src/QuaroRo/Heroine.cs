@@ -11,6 +11,8 @@ namespace QuaroRo
 		public Equipment Equip = new Equipment();
 		public AbilityNumbers Ability = new AbilityNumbers();
 		public int m_heroLevel = 1;
+		/// <summary>The hero's character on the server: its proto id is the hero's number.</summary>
+		public Net.User.Character.CCharacter m_ownCharacter = new Net.User.Character.CCharacter();
 
 		public int TableNumber { get; private set; }
 		public int Grade { get; set; }
@@ -35,6 +37,7 @@ namespace QuaroRo
 		public Heroine(int p_tableNumber)
 		{
 			TableNumber = p_tableNumber;
+			m_ownCharacter.CPID = (byte)p_tableNumber;
 		}
 
 		public void BuildInfor()

@@ -1,5 +1,6 @@
-// Stand-in for the DevConsole asset: an in-game console that is opened and closed, and runs the
-// commands registered with it. A typed line is the command's name, then its argument text.
+// Stand-in for the DevConsole asset: the in-game console (one component) that is opened and
+// closed, and runs the commands registered with it. A typed line is the command's name, then its
+// argument text.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -7,18 +8,30 @@ namespace DevConsole
 {
 	public class Console : MonoBehaviour
 	{
-		static readonly Dictionary<string, Command> s_commands = new Dictionary<string, Command>();
+		static Console s_current;
 
-		public static bool IsOpen { get; private set; }
+		readonly Dictionary<string, Command> m_commands = new Dictionary<string, Command>();
+		bool m_open;
+
+		void Awake()
+		{
+			s_current = this;
+		}
+
+		public static bool IsOpen
+		{
+			get { return s_current != null && s_current.m_open; }
+		}
 
 		public static void ToogleDevConsole()
 		{
-			IsOpen = !IsOpen;
+			if (s_current != null)
+				s_current.m_open = !s_current.m_open;
 		}
 
 		public static void AddCommand(Command command)
 		{
-			s_commands[command.Name] = command;
+			s_current.m_commands[command.Name] = command;
 		}
 
 		/// <summary>Runs the line's command while the console is open; false when it is closed or the command is unknown.</summary>
@@ -26,7 +39,7 @@ namespace DevConsole
 		{
 			string[] parts = line.Trim().Split(new[] { ' ' }, 2);
 			Command command;
-			if (!IsOpen || !s_commands.TryGetValue(parts[0], out command))
+			if (!IsOpen || !s_current.m_commands.TryGetValue(parts[0], out command))
 			{
 				UnityEngine.Debug.Log("Console: " + (IsOpen ? "unknown command " + parts[0] : "closed"));
 				return false;

@@ -1,5 +1,4 @@
 using System;
-using Protocol;
 
 public class SForgeCore
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Protocol;
 
 public class SScTowerReset
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Concurrent;
+using System.Collections.Concurrent;
 
 public class TableManager : MonoSingletonWithCreateDontDestory<TableManager>
 {

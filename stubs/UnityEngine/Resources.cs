@@ -32,13 +32,16 @@ namespace UnityEngine
 		public static Object Load(string path, Type systemTypeInstance)
 		{
 			string key = systemTypeInstance.FullName + ":" + path;
-			Object loaded;
-			if (s_loaded.TryGetValue(key, out loaded))
+			lock (s_loaded)
+			{
+				Object loaded;
+				if (s_loaded.TryGetValue(key, out loaded))
+					return loaded;
+				loaded = Create(path, systemTypeInstance);
+				if (loaded != null)
+					s_loaded[key] = loaded;
 				return loaded;
-			loaded = Create(path, systemTypeInstance);
-			if (loaded != null)
-				s_loaded[key] = loaded;
-			return loaded;
+			}
 		}
 
 		static Object Create(string path, Type type)

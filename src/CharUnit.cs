@@ -134,6 +134,37 @@ public class CharUnit : GameUnit
 		Species = ResourceManager.instance.GetResSpecies(p_species);
 	}
 
+	/// <summary>The species names the bones of its skeleton.</summary>
+	public override string GetBoneName(BONE_TYPE p_bone)
+	{
+		if (Species == null)
+			return base.GetBoneName(p_bone);
+		switch (p_bone)
+		{
+			case BONE_TYPE.HEAD: return Species.Head;
+			case BONE_TYPE.BODY: return Species.Body;
+			case BONE_TYPE.PELVIS: return Species.Pelvis;
+			case BONE_TYPE.R_HAND: return Species.RHand;
+			case BONE_TYPE.L_HAND: return Species.LHand;
+			case BONE_TYPE.R_FOOT: return Species.RFoot;
+			case BONE_TYPE.L_FOOT: return Species.LFoot;
+			case BONE_TYPE.GUARD: return Species.Guard;
+			case BONE_TYPE.SHOT: return Species.Shot;
+			case BONE_TYPE.R_EYE: return Species.REye;
+			case BONE_TYPE.L_EYE: return Species.LEye;
+			case BONE_TYPE.MOUTH: return Species.Mouth;
+			case BONE_TYPE.EXTRA1: return Species.Extra1;
+			case BONE_TYPE.EXTRA2: return Species.Extra2;
+		}
+		return base.GetBoneName(p_bone);
+	}
+
+	/// <summary>The animator comes with the parts of the look.</summary>
+	public override void OnCompletedAllParts(int p_count)
+	{
+		SetAnimator();
+	}
+
 	public void SetAnimator()
 	{
 		CurAnimator = GetComponentInChildren<Animator>();

@@ -38,6 +38,17 @@ public class GameUnit : MonoBehaviour
 		Height = p_height;
 	}
 
+	/// <summary>The name of the bone's object in the unit's skeleton.</summary>
+	public virtual string GetBoneName(BONE_TYPE p_bone)
+	{
+		return p_bone == BONE_TYPE.ROOT || p_bone == BONE_TYPE.NONE ? "Root" : p_bone.ToString();
+	}
+
+	/// <summary>Every part of the unit's look has come (count is how many times before).</summary>
+	public virtual void OnCompletedAllParts(int p_count)
+	{
+	}
+
 	public Quaternion GetRotation()
 	{
 		return transform.rotation;

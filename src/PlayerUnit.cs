@@ -5,6 +5,10 @@ public class PlayerUnit : CharUnit
 {
 	public PlayerStatus PcStatus { get; protected set; }
 	public QuaroRo.Heroine PcInfo { get; protected set; }
+	public PlayerUnitSkin PcSkin { get; protected set; }
+
+	/// <summary>The kind of weapon the hero holds: that of the main weapon it wears.</summary>
+	public ITEM_EQUIP_SLOT WeaponType { get; private set; }
 
 	public override void SetType()
 	{
@@ -20,6 +24,23 @@ public class PlayerUnit : CharUnit
 			Status = PcStatus;
 		}
 		base.SetStatus();
+	}
+
+	public override void SetSkin(bool _async)
+	{
+		if (Skin == null)
+		{
+			PcSkin = new PlayerUnitSkin();
+			Skin = PcSkin;
+		}
+		base.SetSkin(_async);
+	}
+
+	public void SetWeapon()
+	{
+		QuaroRo.EquipmentItem weapon;
+		WeaponType = PcInfo.Equip.VisualList.TryGetValue(QuaroRo.EquipSlotDefine.MAIN_WEAPON, out weapon) && weapon.Table != null
+			? weapon.Table.EquipSlotNumber : ITEM_EQUIP_SLOT.NONE;
 	}
 
 	/// <summary>SetStatus must have run first.</summary>

@@ -81,7 +81,8 @@ namespace UnityEngine
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public Material[] materials = new Material[0];
+		/// <summary>A renderer comes with its (blank) material, as a prefab's does.</summary>
+		public Material[] materials = { new Material((Shader)null) };
 		public Bounds bounds;
 		public string sortingLayerName = "Default";
 		public int sortingOrder;

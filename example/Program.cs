@@ -2,7 +2,8 @@
 // holds), loads scene 0, runs the frame loop and passes the player's input, while the game's log
 // lines are printed as they come.
 //
-//   dotnet run --project example -- [frames] [--press FRAME:KEY] [--click FRAME:OBJECT] ...
+//   dotnet run --project example -- [frames] [--press FRAME:KEY] [--click FRAME:OBJECT]
+//                                   [--type FRAME:OBJECT=text] ...
 //
 // The server addresses are the start scene's settings: GAME_SERVER_URL, CHAT_SERVER_IP/PORT and
 // SYNC_SERVER_IP/PORT, all on this machine unless set.
@@ -19,13 +20,13 @@ public static class Program
 		List<KeyValuePair<int, Action>> inputs = new List<KeyValuePair<int, Action>>();
 		for (int i = 0; i < args.Length; i++)
 		{
-			if (args[i] == "--press" || args[i] == "--click")
+			if (args[i] == "--press" || args[i] == "--click" || args[i] == "--type")
 			{
 				string[] step = args[++i].Split(':', 2);
 				string target = step[1];
 				Action input = args[i - 1] == "--press"
 					? () => Input.PressKey(Enum.Parse<KeyCode>(target))
-					: () => Click(target);
+					: args[i - 1] == "--click" ? () => Click(target) : () => Type(target);
 				inputs.Add(new KeyValuePair<int, Action>(int.Parse(step[0]), input));
 			}
 			else
@@ -139,21 +140,84 @@ public static class Program
 		return Environment.GetEnvironmentVariable(name) ?? fallback;
 	}
 
-	/// <summary>A touch on the first active object of that name, as NGUI hands it on.</summary>
+	/// <summary>
+	/// A touch on the first object of that name that the player can touch (shown, with its
+	/// collider on), as NGUI hands it on: pressed, released, clicked.
+	/// </summary>
 	static void Click(string name)
 	{
-		GameObject target = GameObject.Find(name);
+		GameObject target = Touchable(name);
 		if (target == null)
+		{
 			Console.WriteLine("(nothing called " + name + " to click)");
-		else
-			UICamera.Notify(target, "OnClick", null);
+			return;
+		}
+		UICamera.lastTouchPosition = new Vector2(target.transform.position.x + Screen.width / 2f, target.transform.position.y + Screen.height / 2f);
+		UICamera.Notify(target, "OnPress", true);
+		UICamera.Notify(target, "OnPress", false);
+		UICamera.Notify(target, "OnClick", null);
 	}
 
-	/// <summary>What the player sees: the texts on screen.</summary>
+	/// <summary>Text typed into the field of that name ("Input=hello"), which takes the focus.</summary>
+	static void Type(string nameAndText)
+	{
+		string[] parts = nameAndText.Split('=', 2);
+		GameObject target = Touchable(parts[0]);
+		UIInput input = target == null ? null : target.GetComponentInChildren<UIInput>();
+		if (input == null)
+		{
+			Console.WriteLine("(no text field called " + parts[0] + ")");
+			return;
+		}
+		input.isSelected = true;
+		input.value = parts[1];
+	}
+
+	static GameObject Touchable(string name)
+	{
+		foreach (Transform t in UnityEngine.Object.FindObjectsOfType<Transform>())
+		{
+			Collider collider = t.GetComponent<Collider>();
+			if (t.name == name && Visible(t) && (collider == null || collider.enabled))
+				return t.gameObject;
+		}
+		return null;
+	}
+
+	/// <summary>On and drawn: no panel above it faded out, no scale of nothing.</summary>
+	static bool Visible(Transform t)
+	{
+		UIWidget widget = t.GetComponent<UIWidget>();
+		if (!t.gameObject.activeInHierarchy || (widget != null && widget.alpha <= 0f))
+			return false;
+		for (; t != null; t = t.parent)
+		{
+			UIPanel panel = t.GetComponent<UIPanel>();
+			if (t.localScale.x == 0f || t.localScale.y == 0f || (panel != null && panel.alpha <= 0f))
+				return false;
+		}
+		return true;
+	}
+
+	/// <summary>What the player sees: each window (or root) on screen with its texts.</summary>
 	static void PrintScreen()
 	{
+		List<string> windows = new List<string>();
+		Dictionary<string, List<string>> texts = new Dictionary<string, List<string>>();
 		foreach (UILabel label in UnityEngine.Object.FindObjectsOfType<UILabel>())
-			if (label.text.Length > 0)
-				Console.WriteLine("[screen] " + label.name + ": " + label.text);
+		{
+			if (label.text.Length == 0 || !Visible(label.transform))
+				continue;
+			IronInterface.IronObject window = label.GetComponentInParent<IronInterface.IronObject>();
+			string owner = window != null ? window.name : label.transform.root.name;
+			if (!texts.ContainsKey(owner))
+			{
+				windows.Add(owner);
+				texts[owner] = new List<string>();
+			}
+			texts[owner].Add(label.text);
+		}
+		foreach (string owner in windows)
+			Console.WriteLine("[screen] " + owner + ": " + string.Join(" | ", texts[owner]));
 	}
 }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using UnityEngine;
 
-using IronLibrary;
 using IronInterface;
 
 public class SelectStartCharacter : MonoBehaviour

@@ -15,6 +15,19 @@ namespace IronInterface
 			get { return s_current; }
 		}
 
+		private SupportInfor m_pSupport = new SupportInfor();
+		private LayerFeedback m_pLayerMgr = new LayerFeedback();
+
+		public SupportInfor Support
+		{
+			get { return m_pSupport; }
+		}
+
+		public LayerFeedback LayerMgr
+		{
+			get { return m_pLayerMgr; }
+		}
+
 		private Dictionary<HandlerType, Dictionary<int, IronObject>> m_pHandlerList = new Dictionary<HandlerType, Dictionary<int, IronObject>>();
 		private Dictionary<IronEvent, List<IronInterpreter>> m_pCatchList = new Dictionary<IronEvent, List<IronInterpreter>>();
 
@@ -79,6 +92,8 @@ namespace IronInterface
 				IronHandler handler = interpreter as IronHandler;
 				if (handler != null)
 					handler.OnEventProcess(p_event);
+				else
+					interpreter.OnEventProcess(p_event);
 			}
 		}
 	}

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 namespace IronInterface
@@ -14,7 +15,7 @@ namespace IronInterface
 		{
 			get
 			{
-				s_layers.RemoveAll(layer => layer == null || (layer is UnityEngine.Object && (UnityEngine.Object)layer == null));
+				Purge();
 				return s_layers.Count;
 			}
 		}
@@ -22,6 +23,11 @@ namespace IronInterface
 		public static Layer TopLayer
 		{
 			get { return Count > 0 ? s_layers[s_layers.Count - 1] : null; }
+		}
+
+		public static Layer GetLastLayer()
+		{
+			return TopLayer;
 		}
 
 		public static void InsertLayer(Layer p_layer)
@@ -47,10 +53,31 @@ namespace IronInterface
 				DeleteLayer(top);
 		}
 
+		/// <summary>Takes every layer off, the top one first.</summary>
+		public static void AllClearLayer()
+		{
+			while (TopLayer != null)
+			{
+				Layer top = TopLayer;
+				s_layers.Remove(top);
+				top.OnRemoveLayer();
+			}
+			Renumber();
+		}
+
+		/// <summary>Tells each its place (0 on top), then the collector's listeners the new stack.</summary>
 		static void Renumber()
 		{
+			Purge();
 			for (int i = 0; i < s_layers.Count; i++)
 				s_layers[i].OnChangedLayerNumber(s_layers.Count - 1 - i);
+			Collector.Current.LayerMgr.Feedback(new ArrayList(s_layers));
+		}
+
+		/// <summary>A destroyed window is no longer on the stack.</summary>
+		static void Purge()
+		{
+			s_layers.RemoveAll(layer => layer == null || (layer is UnityEngine.Object && (UnityEngine.Object)layer == null));
 		}
 	}
 }

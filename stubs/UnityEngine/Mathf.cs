@@ -23,9 +23,19 @@ namespace UnityEngine
 			return Math.Abs(f);
 		}
 
+		public static int Clamp(int value, int min, int max)
+		{
+			return value < min ? min : value > max ? max : value;
+		}
+
 		public static float Clamp(float value, float min, float max)
 		{
 			return value < min ? min : value > max ? max : value;
+		}
+
+		public static float Lerp(float a, float b, float t)
+		{
+			return a + (b - a) * Clamp01(t);
 		}
 
 		public static float Clamp01(float value)

@@ -29,7 +29,7 @@ namespace Game.Tests
 		{
 			public List<IronEvent> Events;
 
-			public void OnEventProcess(IronUIEvent p_event)
+			public override void OnEventProcess(IronUIEvent p_event)
 			{
 				Events.Add(p_event.Type);
 			}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// The UI's pictures, by kind and name: each kind has its folder of the game's assets
+/// (Texture/Item, Texture/Shop, ...).
+/// </summary>
+public class TextureManager : MonoBehaviour
+{
+	public Texture GetTexture(TextureType p_type, string p_name)
+	{
+		return ResManager.Load<Texture>("Texture/" + p_type, p_name);
+	}
+}

@@ -4,7 +4,7 @@
 //
 //   dotnet run --project example -- [frames] [--press FRAME:KEY] [--click FRAME:OBJECT]
 //                                   [--touch FRAME:FINGERS] [--console FRAME:LINE]
-//                                   [--type FRAME:OBJECT=text] ...
+//                                   [--type FRAME:OBJECT=text] [--scene FRAME:NAME] ...
 //
 // The server addresses are the start scene's settings: GAME_SERVER_URL, CHAT_SERVER_IP/PORT and
 // SYNC_SERVER_IP/PORT, all on this machine unless set; GAME_CHEAT=1 makes it a cheat build.
@@ -35,6 +35,8 @@ public static class Program
 					input = () => DevConsole.Console.Execute(target);
 				else if (kind == "--type")
 					input = () => Type(target);
+				else if (kind == "--scene")
+					input = () => SceneManager.LoadScene(target);
 				else
 					input = () => Click(target);
 				inputs.Add(new KeyValuePair<int, Action>(int.Parse(step[0]), input));
@@ -82,6 +84,18 @@ public static class Program
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
 		});
 		SceneManager.AddScene("Dungeon", AddDungeon);
+		SceneManager.AddScene("Lobby", AddLobby);
+	}
+
+	/// <summary>The lobby: its manager and the windows that wait in it, each from its view.</summary>
+	static void AddLobby()
+	{
+		new GameObject("LobbyManager").AddComponent<csLobbyManager>();
+		foreach (string window in new[] { "EditorTool", "AssembleToolTip", "EquipToolTip", "BuyShopItemMessageBox", "CashShortageBuyErrorWindow",
+			"CountShortageBuyErrorWindow", "ForgeListWindow", "ForgeStatusWindow", "ForgeResultWindow", "ForgeTeamManager", "GuildRecommandWindow",
+			"GuildInformationWindow", "GuildInformationChangedWindow", "GuildMercenaryWindow", "GuildMercenaryMessageBox", "HeroineInforToolTip" })
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/" + window)).name = window;
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
 	}
 
 	/// <summary>

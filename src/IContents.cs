@@ -159,4 +159,82 @@ public class IContents
 			m_pCommandText = new CommandText();
 		return m_pCommandText.InputCommand(p_command);
 	}
+
+	public enum InstanceChangedScene
+	{
+		None,
+		Reinforce,
+		Transcendence,
+		RunePage,
+		Evolution,
+		Vip
+	}
+
+	/// <summary>The hero's quick slots of skills.</summary>
+	public enum QuickSlotType
+	{
+		SLOT_1,
+		SLOT_2,
+		SLOT_3,
+		MAX
+	}
+
+	/// <summary>Which shortage opened the shortage window last.</summary>
+	public IronEvent MyErrorBuyWindowEventType { get; set; }
+	/// <summary>The shop's good that the buy box buys.</summary>
+	public int ShopItem_GoodsID { get; set; }
+	/// <summary>The part of a window that the next window opened jumps to.</summary>
+	public InstanceChangedScene changedScene = InstanceChangedScene.None;
+
+	/// <summary>Whether the inventory holds that many more items: the global data's count and the slots the account added.</summary>
+	public static bool CheckSpace(int p_count)
+	{
+		int max = ResourceManager.instance.GetGlobalData().InventoryMaxCount + Account.MyInventoryExpandCount;
+		return MyInven.GetAllItemList().Count + p_count <= max;
+	}
+
+	/// <summary>Whether items of that type are worn (they ask a level).</summary>
+	public static bool IsEquipType(ITEM_TYPE p_type)
+	{
+		return p_type == ITEM_TYPE.WEAPON || p_type == ITEM_TYPE.ARMOR || p_type == ITEM_TYPE.ACCESSORY || p_type == ITEM_TYPE.COSTUME;
+	}
+
+	/// <summary>The lobby's 3D viewer of a hero goes on or off.</summary>
+	public static void ActiveViewer(bool p_active)
+	{
+		if (csLobbyManager.instance != null && csLobbyManager.instance.HeroineViewer != null)
+			csLobbyManager.instance.HeroineViewer.SetActive(p_active);
+	}
+
+	/// <summary>The lobby's 3D viewer of the forge's heroes goes on or off.</summary>
+	public static void CraftActiveViewer(bool p_active)
+	{
+		if (csLobbyManager.instance != null && csLobbyManager.instance.CraftViewer != null)
+			csLobbyManager.instance.CraftViewer.SetActive(p_active);
+	}
+
+	/// <summary>The inventory is full: the player is told so.</summary>
+	public void AllAction_InventoryShortage()
+	{
+		IronUI.MessageBox.Show(4018);
+	}
+
+	/// <summary>The revive is offered again (its popup).</summary>
+	public void CallUI_BuyRevive()
+	{
+		CallUI_Common("Ingame/SubLoaderBuyRevive", IronEvent.SHOW_POPUP_BUY_REVIVE);
+	}
+
+	/// <summary>The tutorial goes on to its next step (after the last one, its end).</summary>
+	public static void NextTutorialStep()
+	{
+		foreach (eTutorialStep step in System.Enum.GetValues(typeof(eTutorialStep)))
+		{
+			if (step > TutorialStep)
+			{
+				TutorialStep = step;
+				return;
+			}
+		}
+	}
 }

@@ -31,5 +31,11 @@ public class ItemTableInfor : ItemTableBase
 		EquipSlotNumber = p_row.EquipSlotNumber;
 		PartsTableRinkNumber = p_row.PartsTableRinkNumber;
 		PartsTableRinkNumber2 = p_row.PartsTableRinkNumber2;
+		NeedLevel = p_row.NeedLevel;
+		ItemDescription = p_row.ItemDescription;
 	}
+
+	/// <summary>The hero level the item asks, and the text number of its description.</summary>
+	public int NeedLevel;
+	public int ItemDescription;
 }

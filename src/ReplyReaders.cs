@@ -73,6 +73,7 @@ public static class ReplyReaders
 				IContents.MyCraftInfor.SettingData(res);
 				IContents.MyCraftInfor.Setting_CompleteItem(res);
 				ReadItems(res);
+				IContents.MyForge.CompleteCraft(res.VirtualItemsList);
 			});
 		}
 		foreach (MsgID search in new MsgID[] { MsgID.Msg_SearchPlunderTarget, MsgID.Msg_ReSearchPlunderTarget })

@@ -36,5 +36,30 @@ public class ResItem
 		eEquipSlotNumber		= ITEM_EQUIP_SLOT.NONE;
 		nPartsTableRinkNumber	= 0;
 		nPartsTableRinkNumber2	= 0;
+		strIconPath				= string.Empty;
+		strIconName				= string.Empty;
+		nNeedLevel				= 0;
+		nPieceResult			= 0;
+		nPieceNeedCount			= 0;
+		nPieceNeedGold			= 0;
+		nItemDescription		= 0;
 	}
+
+	// The icon, the level the item asks, its description's text number, and for a piece the item it builds, how many pieces and
+	// what gold that takes.
+	public string				strIconPath;
+	public string				strIconName;
+	public int					nNeedLevel;
+	public int					nPieceResult;
+	public int					nPieceNeedCount;
+	public int					nPieceNeedGold;
+	public int					nItemDescription;
+
+	public string				IconPath				{ get { return strIconPath; }				}
+	public string				IconName				{ get { return strIconName; }				}
+	public int					NeedLevel				{ get { return nNeedLevel; }				}
+	public int					PieceResult				{ get { return nPieceResult; }				}
+	public int					PieceNeedCount			{ get { return nPieceNeedCount; }			}
+	public int					PieceNeedGold			{ get { return nPieceNeedGold; }			}
+	public int					ItemDescription			{ get { return nItemDescription; }			}
 }

@@ -273,4 +273,27 @@ public class ResourceManager
 	{
 		return Table<ResLobbyNpc>().Find(row => row.Index == p_index);
 	}
+
+	public ResDailyBonus GetResDailyBonusOneDay(int p_month, int p_day)
+	{
+		return Table<ResDailyBonus>().Find(row => row.Month == p_month && row.Day == p_day);
+	}
+
+	public ResCraft GetResCraft(int p_index)
+	{
+		return Table<ResCraft>().Find(row => row.Index == p_index);
+	}
+
+	public ResGlobalData GetGlobalData()
+	{
+		List<ResGlobalData> rows = Table<ResGlobalData>();
+		return rows.Count > 0 ? rows[0] : new ResGlobalData();
+	}
+
+	/// <summary>The sprite of the guild mark's symbol at that part; empty for a symbol it does not know.</summary>
+	public string GetMarkImage(int p_position, int p_symbol)
+	{
+		ResGuildMark row = Table<ResGuildMark>().Find(r => r.Position == p_position && r.Symbol == p_symbol);
+		return row == null ? string.Empty : row.ImageName;
+	}
 }

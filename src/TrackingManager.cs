@@ -11,4 +11,9 @@ public static class TrackingManager
 	{
 		IsInit = true;
 	}
+
+	/// <summary>An event for the analytics service: nothing is sent.</summary>
+	public static void SendEvent(TrackingID p_id)
+	{
+	}
 }

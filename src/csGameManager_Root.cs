@@ -30,4 +30,19 @@ public class csGameManager_Root : MonoBehaviour
 	{
 		MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.AllDeathMonster();
 	}
+
+	/// <summary>Where the scene shows a hero in 3D.</summary>
+	public Transform CharacterViewerPoint;
+
+	/// <summary>That hero is shown in the scene's viewer, in place of the one shown before.</summary>
+	public void OnVisibleCharacter(QuaroRo.Heroine p_heroine)
+	{
+		if (CharacterViewerPoint == null)
+			return;
+		foreach (Transform old in CharacterViewerPoint)
+			Destroy(old.gameObject);
+		GameObject avatar = csAvatarMgr.instance.CreateUIChampion(p_heroine);
+		avatar.transform.parent = CharacterViewerPoint;
+		avatar.transform.localPosition = Vector3.zero;
+	}
 }

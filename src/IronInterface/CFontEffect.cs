@@ -1,6 +1,5 @@
 using UnityEngine;
 using QuaroRo;
-using ProtocolBuffers;
 
 namespace IronInterface
 {

@@ -120,7 +120,7 @@ namespace IronInterface
             {
                 JalmeRia.Protocol.Request.Builder Msg = JalmeRia.Protocol.Request.CreateBuilder();
                 Msg.Category = (int)IContents.MyShopInfor.CurrentShop;
-                // The item id sent is ShopItem_GoodsID, not a value taken from pSell_Item.
+                // The item id sent is ShopItem_GoodsID, the good UpdateSellItem showed.
                 Msg.ItemId = ToolSingleton<IContents>.ByInstance.ShopItem_GoodsID;
 
                 MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.Send(JalmeRia.Protocol.MsgID.Msg_BuyStoreItem, Msg, 1f);
@@ -153,6 +153,7 @@ namespace IronInterface
                 return;
             }
 
+            ToolSingleton<IContents>.ByInstance.ShopItem_GoodsID = pSell_Item.GoodsID;
             QuaroRo.Item pItem = new QuaroRo.Item(pSell_Item.IPID);
 
             if (pItem != null)

@@ -49,6 +49,7 @@ namespace IronInterface
             Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_BUYCASHERRORWINDOW_PVPTIMEREFRESH, gameObject.GetComponent<IronInterpreter>());
 
             Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_BUYCASHERRORWINDOW_DEFAULT, gameObject.GetComponent<IronInterpreter>());
+            Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_BUYCASHERRORWINDOW_CRISTAL, gameObject.GetComponent<IronInterpreter>());
 
         }
 

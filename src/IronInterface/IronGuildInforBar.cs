@@ -1,7 +1,6 @@
 using UnityEngine;
 using IronUI;
 
-using UI;
 
 namespace IronInterface
 {

@@ -55,8 +55,8 @@ namespace IronInterface
 
 		public void OnCreateGuildButtonClick()
 		{
-			int needAccountLevel = IronInterface.ResourceManager.instance.GetGlobalData().CreateGuildCutAccountLevel;
-			int needGold = IronInterface.ResourceManager.instance.GetGlobalData().CreateGuildCutGoldValue;
+			int needAccountLevel = ResourceManager.instance.GetGlobalData().CreateGuildCutAccountLevel;
+			int needGold = ResourceManager.instance.GetGlobalData().CreateGuildCutGoldValue;
 
             // Either shortfall blocks creation: the message fills both required values into
             // localized text "366" and returns before any create request is made.

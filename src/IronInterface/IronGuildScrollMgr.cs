@@ -1,7 +1,5 @@
 using UnityEngine;
 
-using UI;
-using DragPanelContents;
 
 namespace IronInterface
 {

@@ -558,6 +558,12 @@ namespace IronInterface
 		{
 			return p_slot.ToString().StartsWith("TWOHAND_");
 		}
+
+		/// <summary>The portrait sprite of a hero, by its number (its species).</summary>
+		protected string GetHeroineImage_FromHeroID(int p_heroID)
+		{
+			return "portrait_" + ((SPECIES_TYPE)p_heroID).ToString().ToLower();
+		}
 		#endregion
 	}
 }

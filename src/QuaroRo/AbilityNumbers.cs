@@ -41,5 +41,19 @@ namespace QuaroRo
 		public static float Calc_M_DEF_PER(ResMonster p_info) { return p_info.Int * 0.1f; }
 		public static float Calc_M_CRI_DEF(ResMonster p_info) { return p_info.Int * 0.5f; }
 		public static float Calc_M_CRI_DEF_PER(ResMonster p_info) { return p_info.Int * 0.05f; }
+
+		/// <summary>The battle strength that sums the numbers up.</summary>
+		public int Apoint;
+
+		/// <summary>A line for each number the ability has (attack, defence, hit points), each ending with a line break.</summary>
+		public static void GetStringLine(AbilityNumbers p_ability, ref string p_line)
+		{
+			if (p_ability.P_ATK != 0)
+				p_line += Localization.Get("397") + " " + p_ability.P_ATK + "\n";
+			if (p_ability.P_DEF != 0)
+				p_line += Localization.Get("399") + " " + p_ability.P_DEF + "\n";
+			if (p_ability.HP != 0)
+				p_line += Localization.Get("398") + " " + p_ability.HP + "\n";
+		}
 	}
 }

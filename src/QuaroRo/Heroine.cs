@@ -52,6 +52,7 @@ namespace QuaroRo
 			m_ownResHero = ResourceManager.instance.GetResHero((byte)p_tableNumber);
 			if (m_ownResHero != null)
 				Grade = m_ownResHero.Grade;
+			SkillInfor.SetSpecies(Species);
 		}
 
 		/// <summary>The hero as the server sends it: its grade (stars) and level.</summary>
@@ -61,6 +62,7 @@ namespace QuaroRo
 				Grade = p_data.Star;
 			if (p_data.HasLevel)
 				m_heroLevel = p_data.Level;
+			IsActive = true;
 		}
 
 		/// <summary>Takes the hero out of every team.</summary>
@@ -69,6 +71,37 @@ namespace QuaroRo
 			Team = 0;
 			DollTeamNumber = 0;
 			AlchemyTeamNumber = 0;
+		}
+
+		/// <summary>The hero's name: its species in the player's language.</summary>
+		public string Name
+		{
+			get { return Localization.Get(Species.ToString()); }
+		}
+
+		/// <summary>Whether the server has sent the hero as one that plays (the player's, or another player's).</summary>
+		public bool IsActive { get; set; }
+
+		/// <summary>The hero's skills in its quick slots.</summary>
+		public HeroSkillInfor SkillInfor = new HeroSkillInfor();
+
+		/// <summary>
+		/// The hero's numbers again from its level, its grade and what it wears. The game's balance
+		/// rules are not part of this code: plain linear rules stand in for them.
+		/// </summary>
+		public void UpdateAbility_FromReturn()
+		{
+			Ability.Grade = Grade;
+			Ability.P_ATK = (10 + 2 * m_heroLevel) * Grade;
+			Ability.P_DEF = (5 + m_heroLevel) * Grade;
+			Ability.HP = (100 + 20 * m_heroLevel) * Grade;
+			foreach (EquipmentItem item in Equip.VisualList.Values)
+			{
+				Ability.P_ATK += item.Ability.P_ATK;
+				Ability.P_DEF += item.Ability.P_DEF;
+				Ability.HP += item.Ability.HP;
+			}
+			Ability.Apoint = Ability.P_ATK + Ability.P_DEF + Ability.HP / 10;
 		}
 	}
 }

@@ -103,5 +103,23 @@ namespace QuaroRo
 			p_item.Ability.TransAction();
 			p_item.UpdateMaxInchantCount();
 		}
+
+		/// <summary>The item's name in the player's language (by its table number).</summary>
+		public string Name
+		{
+			get { return Localization.Get(TableNumber.ToString()); }
+		}
+
+		/// <summary>A piece: an item that, gathered, builds another.</summary>
+		public bool IsPieceType
+		{
+			get { return ResItem != null && ResItem.PieceResult != 0; }
+		}
+
+		/// <summary>What the piece builds, and what that takes.</summary>
+		public ItemAssembleInfor AssembleInfor
+		{
+			get { return new ItemAssembleInfor(ResItem); }
+		}
 	}
 }

@@ -86,10 +86,11 @@ namespace QuaroRo
 			return p_order >= 0 && p_order < m_pRequestGuildList.Count ? m_pRequestGuildList[p_order] : null;
 		}
 
-		/// <summary>Picks a recommended guild to look at.</summary>
+		/// <summary>Picks a recommended guild to look at: its information window opens.</summary>
 		public void ShowGuildInfor(int p_order)
 		{
 			SelectedGuildInfor = FindRecommandGuildInfor(p_order);
+			Flow(IronInterface.HandlerType.LobbyScene_Guild_Information_Window, IronEvent.SHOW_GUILD_INFORMATION_WINDOW);
 		}
 
 		/// <summary>The master accepts a player who asked to join: the player becomes a member.</summary>
@@ -102,6 +103,127 @@ namespace QuaroRo
 				return;
 			Net.CNetManager.Instance.NetFunction.Guild_Accept((ulong)p_accountKey);
 			MyGuildInfor.ChangedTabRequestMember(member);
+		}
+
+		private System.DateTime m_stMercenaryTime;
+
+		/// <summary>The player's hero lent to the guild as its mercenary (null for none), and the hero picked to lend.</summary>
+		public Heroine MyMercenary { get; private set; }
+		public int SelectedChampionNumber { get; private set; }
+		/// <summary>The gold the lent hero has earned: for being lent, and for the hours it has been.</summary>
+		public int MercenaryRewardGold { get; private set; }
+		public int MercenaryTimeRewardGold { get; private set; }
+
+		/// <summary>How long the hero has been lent, by the server's clock.</summary>
+		public System.TimeSpan MercenaryGabTimer
+		{
+			get { return MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.Now - m_stMercenaryTime; }
+		}
+
+		/// <summary>The player takes back the request to join the guild asked first.</summary>
+		public void CancelGuildRequest()
+		{
+			if (m_pRequestGuildList.Count == 0)
+				return;
+			Net.CNetManager.Instance.NetFunction.Guild_ApplyCancel((short)m_pRequestGuildList[0].DBInfor.GUID);
+			m_pRequestGuildList.RemoveAt(0);
+			Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.UPDATE_REQUEST_GUILD_LIST);
+		}
+
+		public void OnKickMember(long p_accountKey)
+		{
+			GuildMember member = MyGuildInfor == null ? null : MyGuildInfor.FindMember(p_accountKey);
+			if (member == null)
+				return;
+			Net.CNetManager.Instance.NetFunction.Guild_Kick((ulong)p_accountKey);
+			MyGuildInfor.RemoveMember(member);
+			MyGuildInfor.m_pGuildVisualMemberList.Clear();
+		}
+
+		/// <summary>The master hands the guild to that member.</summary>
+		public void OnDelegationGuildMaster(long p_accountKey)
+		{
+			if (MyGuildInfor == null || MyGuildInfor.FindMember(p_accountKey) == null)
+				return;
+			Net.CNetManager.Instance.NetFunction.Guild_MasterChange((ulong)p_accountKey);
+		}
+
+		/// <summary>The master turns down a player who asked to join (the packets have no refusal: the request is dropped).</summary>
+		public void OnRejectGuildMember(long p_accountKey)
+		{
+			GuildMember member = MyGuildInfor == null ? null : MyGuildInfor.FindRequestMember(p_accountKey);
+			if (member != null)
+				MyGuildInfor.RemoveRequestMember(member);
+		}
+
+		public void OnOpenMercenaryWindow()
+		{
+			Flow(IronInterface.HandlerType.LobbyScene_Guild_Mercenary_Window, IronEvent.SHOW_GUILD_MERCENARY_WINDOW);
+		}
+
+		/// <summary>The window that makes a guild opens (the recommended guilds close).</summary>
+		public void OnTryCreateGuild()
+		{
+			Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.SHOW_GUILD_CREATE_WINDOW);
+			Flow(IronInterface.HandlerType.LobbyScene_Guild_Create_Window, IronEvent.SHOW_GUILD_CREATE_WINDOW);
+		}
+
+		/// <summary>The packet server is asked for the guilds to recommend.</summary>
+		public void RefreshRecommandGuildList()
+		{
+			Net.CNetManager.Instance.NetFunction.GetGuildList();
+		}
+
+		/// <summary>The master changes the guild's notice and how players join it.</summary>
+		public void SetChangedGuildInformation(string p_notice, byte p_autoJoin)
+		{
+			if (MyGuildInfor == null)
+				return;
+			Net.CNetManager.Instance.NetFunction.Guild_Setting(p_notice, p_autoJoin, MyGuildInfor.DBInfor.Icon);
+			MyGuildInfor.DBInfor.Notice = p_notice;
+			MyGuildInfor.DBInfor.AutoJoin = p_autoJoin;
+		}
+
+		/// <summary>The hero at that place of the hero list is picked to lend: the player is asked to confirm.</summary>
+		public void SetMyMercenary(int p_order)
+		{
+			SelectedChampionNumber = p_order;
+			Flow(IronInterface.HandlerType.Common_Guild_Mercenary_Heroine_MsgBox, IronEvent.SHOW_MESSAGE_BOX_GUILD_MERCENARY);
+		}
+
+		/// <summary>The player confirmed: the picked hero is lent from now on.</summary>
+		public void SetMyMercenaryFeedback()
+		{
+			Heroine heroine = IContents.MyHero.GetVisualHeroine(SelectedChampionNumber);
+			if (heroine == null)
+				return;
+			MyMercenary = heroine;
+			m_stMercenaryTime = MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.Now;
+			Flow(IronInterface.HandlerType.LobbyScene_Guild_Mercenary_Window, IronEvent.UPDATE_GUILD_MERCENARY_INFOR);
+		}
+
+		/// <summary>The lent hero comes back, with the gold it earned.</summary>
+		public void RemoveMyMercenary()
+		{
+			if (MyMercenary == null)
+				return;
+			UpdateRegGoldValue();
+			IContents.Account.MyGold += MercenaryRewardGold + MercenaryTimeRewardGold;
+			MyMercenary = null;
+			Flow(IronInterface.HandlerType.LobbyScene_Guild_Mercenary_Window, IronEvent.UPDATE_GUILD_MERCENARY_INFOR);
+		}
+
+		/// <summary>The gold the lent hero has earned so far: the global data's gold for lending it, and for each whole hour.</summary>
+		public void UpdateRegGoldValue()
+		{
+			ResGlobalData data = ResourceManager.instance.GetGlobalData();
+			MercenaryRewardGold = MyMercenary == null ? 0 : data.MercenaryRegGold;
+			MercenaryTimeRewardGold = MyMercenary == null ? 0 : (int)MercenaryGabTimer.TotalHours * data.MercenaryHourGold;
+		}
+
+		static void Flow(IronInterface.HandlerType p_handler, IronEvent p_event)
+		{
+			IronInterface.Collector.Current.OnEventFlow(p_handler, 0, new IronInterface.IronUIEvent(p_event));
 		}
 	}
 }

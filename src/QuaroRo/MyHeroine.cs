@@ -82,5 +82,47 @@ namespace QuaroRo
 						return item;
 			return null;
 		}
+
+		/// <summary>The hero at that slot (from 1) of the team the player is making now (IContents.TeamSlotType).</summary>
+		public Heroine FindTeamHeroine(int p_slot)
+		{
+			foreach (Heroine heroine in m_pHeroineList.Values)
+			{
+				int slot;
+				switch (IContents.TeamSlotType)
+				{
+					case TeamSlotKindof.Team_Forge_Doll:	slot = heroine.DollTeamNumber; break;
+					case TeamSlotKindof.Team_Forge_Alchemy:	slot = heroine.AlchemyTeamNumber; break;
+					default:								slot = heroine.Team; break;
+				}
+				if (slot == p_slot)
+					return heroine;
+			}
+			return null;
+		}
+
+		/// <summary>The battle strength of the team the player is making now (its three slots).</summary>
+		public int GetTeamAttackPoint()
+		{
+			int total = 0;
+			for (int slot = 1; slot <= 3; slot++)
+			{
+				Heroine heroine = FindTeamHeroine(slot);
+				if (heroine != null)
+				{
+					heroine.UpdateAbility_FromReturn();
+					total += heroine.Ability.Apoint;
+				}
+			}
+			return total;
+		}
+
+		/// <summary>The hero at that place (from 0) of the list the windows show, by hero number; null past its end.</summary>
+		public Heroine GetVisualHeroine(int p_order)
+		{
+			List<int> numbers = new List<int>(m_pHeroineList.Keys);
+			numbers.Sort();
+			return p_order >= 0 && p_order < numbers.Count ? m_pHeroineList[numbers[p_order]] : null;
+		}
 	}
 }

@@ -119,5 +119,14 @@ namespace QuaroRo
 		{
 			return m_pItemList.ContainsKey(p_uniqueNumber);
 		}
+
+		/// <summary>
+		/// Builds the item that the pieces of that server number make. Neither of the game's
+		/// protocols has a request for it, so it is only logged.
+		/// </summary>
+		public void AssembleItem(long p_uniqueNumber)
+		{
+			Debug.LogError("no request of the game's protocols assembles an item: " + p_uniqueNumber);
+		}
 	}
 }

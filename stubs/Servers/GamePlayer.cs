@@ -63,6 +63,8 @@ public class GamePlayer
 	// Shops: the goods each lists (by the shop's number), and how often each was reset.
 	public readonly Dictionary<int, List<int>> Stores = new Dictionary<int, List<int>>();
 	public readonly Dictionary<int, int> StoreResetCounts = new Dictionary<int, int>();
+	/// <summary>The goods bought, by their number, in order.</summary>
+	public readonly List<int> BoughtGoods = new List<int>();
 
 	// Sweep: the ticket it uses, and the gold each run gives.
 	public int SweepTicketItem = 1000005;
@@ -140,6 +142,7 @@ public class GamePlayer
 			case MsgID.Msg_GetTowerInfo: TowerInfo(reply); break;
 			case MsgID.Msg_GetChapterReward: ChapterReward(request, reply); break;
 			case MsgID.Msg_GetStoreList: StoreList(request.Category, reply); break;
+			case MsgID.Msg_BuyStoreItem: BuyStoreItem(request.Category, request.ItemId, reply); break;
 			case MsgID.Msg_PassAdventure: Sweep(request, reply); break;
 			case MsgID.Msg_UpgradeItem: Upgrade(request, reply); break;
 			case MsgID.Msg_GetCraftInfo: break;
@@ -335,6 +338,18 @@ public class GamePlayer
 		int resets;
 		StoreResetCounts.TryGetValue(category, out resets);
 		reply.AddStore(Store.CreateBuilder().SetCategory(category).SetResetCount(resets).AddRangeGoodsId(goods));
+	}
+
+	/// <summary>A good of a store's list is bought.</summary>
+	void BuyStoreItem(int category, int goodsId, Response.Builder reply)
+	{
+		List<int> goods;
+		if (!Stores.TryGetValue(category, out goods) || !goods.Contains(goodsId))
+		{
+			reply.SetErrorCode(ErrorCode.BadRequest);
+			return;
+		}
+		BoughtGoods.Add(goodsId);
 	}
 
 	/// <summary>A sweep: a ticket and a run for each pass asked, each run giving its gold.</summary>

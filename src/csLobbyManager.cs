@@ -27,6 +27,13 @@ public class csLobbyManager : MonoBehaviour
 		instance = this;
 	}
 
+	/// <summary>Escape goes to the top window of the lobby.</summary>
+	void Update()
+	{
+		if (Input.GetKeyDown(KeyCode.Escape))
+			IronUI.IronInput.IsEscapeKey();
+	}
+
 	/// <summary>The forge's heroes (null for an empty place) stand at their points, in the craft's viewer.</summary>
 	public void OnVisibleForgeCharacter(QuaroRo.Heroine p_heroine1, QuaroRo.Heroine p_heroine2, CraftType p_type)
 	{

@@ -107,7 +107,8 @@ namespace Game.Tests
 			Assert.Equal(0.6f, Child(tip, "StoneProgress").GetComponent<UIProgressBar>().value, 3);
 			Assert.False(Shown(tip, "CombineFxA"));
 
-			Click(tip, "Btn_Close");
+			Input.PressKey(KeyCode.Escape);
+			Engine.Step();
 			Assert.False(tip.IsShow());
 		}
 

@@ -1,9 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using IronInterface;
-using ProtocolBuffers;
-using SendMessageManager;
-using IronLibrary;
 
 /// <summary>
 /// 버서커 버튼.

@@ -4,4 +4,7 @@
 public class CHAR_PROPERTIES
 {
 	public int nProtoID;
+
+	/// <summary>The slot of the team the character stands in.</summary>
+	public int TeamNumber;
 }

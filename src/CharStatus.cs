@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// The numbers of a character unit: its id and table row, level and star, its stats and the hit
 /// points it has left.
@@ -42,5 +44,33 @@ public class CharStatus
 	/// <summary>Takes the level, star and basic stats of another unit.</summary>
 	public virtual void CopyBasicStats(GameUnit owner)
 	{
+	}
+
+	/// <summary>How long a combo lasts after its last hit.</summary>
+	public const float ComboKeepTime = 2f;
+
+	private int m_iCombo;
+	private float m_fLastHitTime = float.MinValue;
+
+	/// <summary>The side the unit fights on: 1 the player's heroes, 2 their enemies.</summary>
+	public int TeamID
+	{
+		get
+		{
+			CharUnit unit = Owner as CharUnit;
+			return unit != null && unit.UnitType == GameUnitType.Player ? 1 : 2;
+		}
+	}
+
+	/// <summary>The hits the unit landed in a row (none once ComboKeepTime passed without one).</summary>
+	public int ComboCount
+	{
+		get { return Time.time - m_fLastHitTime <= ComboKeepTime ? m_iCombo : 0; }
+	}
+
+	public void AddCombo()
+	{
+		m_iCombo = ComboCount + 1;
+		m_fLastHitTime = Time.time;
 	}
 }

@@ -115,4 +115,37 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
 			}
 		}
 	}
+
+	/// <summary>The unit the player plays: the hero that takes the input.</summary>
+	public GameUnit Avatar
+	{
+		get
+		{
+			foreach (GameUnit unit in m_Units)
+			{
+				CharUnit charUnit = unit as CharUnit;
+				if (charUnit != null && charUnit.IsAvatar)
+					return charUnit;
+			}
+			return null;
+		}
+	}
+
+	/// <summary>The heroes of that side in the order they were made, the one played first.</summary>
+	public List<PlayerUnit> GetPlayers(int p_team)
+	{
+		List<PlayerUnit> players = new List<PlayerUnit>();
+		foreach (GameUnit unit in m_Units)
+		{
+			PlayerUnit player = unit as PlayerUnit;
+			if (player != null && player.Status != null && player.Status.TeamID == p_team)
+			{
+				if (player.IsAvatar)
+					players.Insert(0, player);
+				else
+					players.Add(player);
+			}
+		}
+		return players;
+	}
 }

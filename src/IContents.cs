@@ -6,7 +6,7 @@ using UnityEngine;
 /// The game's contents: the player's data, reached statically, and the state of the game's
 /// flow on its one instance (ToolSingleton&lt;IContents&gt;.ByInstance).
 /// </summary>
-public class IContents
+public class IContents : ToolSingleton<IContents>
 {
 	/// <summary>The signed-in account.</summary>
 	public static AccountInfor Account;
@@ -83,6 +83,12 @@ public class IContents
 		AllPvPReward = new AllPvPReward();
 		AtlasManager = new AtlasDataManager();
 		MyChat = new MyChat();
+		MyNewMark = new MyNewMark();
+		MyDungeonBuff = new MyDungeonBuff();
+		MyFriendInfor = new MyFriend();
+		MyVIPDetailInfor = new MyVIPDetail();
+		MyCashShopInfo = new MyCashShop();
+		IsTutorialBattle = false;
 		ToolSingleton<IContents>.ByInstance.ClearFlow();
 	}
 
@@ -135,7 +141,12 @@ public class IContents
 		{
 			GameObject view = Resources.Load<GameObject>("UI/" + p_path);
 			if (view != null)
+			{
 				Object.Instantiate(view).name = name;
+				// A window just made listens from its Start on: its event goes out the next frame.
+				MonoSingletonWithCreateDontDestory<ApplicationManager>.Instance.StartCoroutine(SendNextFrame(p_event));
+				return;
+			}
 		}
 		IronUI.UIEvent.Send(p_event);
 	}
@@ -158,5 +169,165 @@ public class IContents
 		if (m_pCommandText == null)
 			m_pCommandText = new CommandText();
 		return m_pCommandText.InputCommand(p_command);
+	}
+
+	public static MyNewMark MyNewMark;
+	public static MyDungeonBuff MyDungeonBuff;
+	public static MyFriend MyFriendInfor;
+	public static MyVIPDetail MyVIPDetailInfor;
+	public static MyCashShop MyCashShopInfo;
+
+	/// <summary>How the hero plays by itself (the battle's auto button).</summary>
+	public static IronInterface.AutoButton_Kinds Auto;
+	/// <summary>While on, a cover keeps the player's touches off the screen (a request is pending).</summary>
+	public static bool CorverFrame;
+	/// <summary>Whether the battle played is the tutorial's.</summary>
+	public static bool IsTutorialBattle;
+
+	private static MyTutorial s_tutorial = new MyTutorial();
+
+	/// <summary>The client's version, as the system table gives it.</summary>
+	public static string IronVersion
+	{
+		get
+		{
+			ResSystem row = ResourceManager.instance.GetResSystem(1);
+			return row == null ? string.Empty : row.ClientVer.ToString();
+		}
+	}
+
+	public static MyTutorial GetTutorial()
+	{
+		return s_tutorial;
+	}
+
+	public static bool IsTutorialReinforce()
+	{
+		return TutorialStep >= eTutorialStep.WeaponUpgrade_1_Start && TutorialStep <= eTutorialStep.WeaponUpgrade_9_End;
+	}
+
+	/// <summary>The tutorial goes on to its next step, which the server keeps.</summary>
+	public static void NextTutorialStep()
+	{
+		TutorialStep = TutorialStep + 1;
+		if (MonoSingletonWithCreateDontDestory<ClientNetworkManager>.IsValid())
+			MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.Send(JalmeRia.Protocol.MsgID.Msg_UpdateTutorial, JalmeRia.Protocol.Request.CreateBuilder().SetStep((int)TutorialStep));
+	}
+
+	/// <summary>No tutorial step runs now.</summary>
+	public static void BlankTutorialStep()
+	{
+		TutorialStep = eTutorialStep.None;
+	}
+
+	/// <summary>At a tutorial's end its modes are left and the lobby shows the player's data again.</summary>
+	public static void CheckTutorialResultWindow(bool p_isEnd)
+	{
+		if (!p_isEnd)
+			return;
+		IsTutorialTranscendence = false;
+		IsTutorialBattle = false;
+		ToolSingleton<IContents>.ByInstance.IsLobbyUpdate = true;
+	}
+
+	/// <summary>A tutorial that waits for a team level (3, 4, 5) starts once the account has reached it.</summary>
+	public static void CheckTutorialLevel()
+	{
+		int level;
+		switch (TutorialStep)
+		{
+			case eTutorialStep.TeamLevelUp3_Quest:			level = 3; break;
+			case eTutorialStep.TeamLevelUp4_SkillUp:		level = 4; break;
+			case eTutorialStep.TeamLevelUp5_WeponUpGrade:	level = 5; break;
+			default:										return;
+		}
+		if (Account.AccountLevel >= level)
+			NextTutorialStep();
+	}
+
+	/// <summary>The day's attendance, when it is new, shows its window.</summary>
+	public static void CheckAttandanceByLogin()
+	{
+		if (MyAttendanceInfor.isNew)
+			MyAttendance.ShowAttendanceWindow();
+	}
+
+	/// <summary>Whether an item for that class is the kind asked.</summary>
+	public static bool CheckClass(ITEM_USE_CLASS_TYPE p_needClass, ITEM_USE_CLASS_TYPE p_class)
+	{
+		return p_needClass == p_class;
+	}
+
+	/// <summary>The cash shop's pictures are drawn for each language: the name in the player's.</summary>
+	public static string CashShopImageLocalizing(string p_name)
+	{
+		return p_name + "_" + Localization.language;
+	}
+
+	/// <summary>Where an upgrade window opens at once (the mode it opens in).</summary>
+	public enum InstanceChangedScene
+	{
+		None,
+		Reinforce,
+		Transcendence,
+		RunePage,
+		Evolution
+	}
+
+	public InstanceChangedScene changedScene { get; set; }
+	/// <summary>Where the item tool tip was opened from.</summary>
+	public ItemTooltip_FromPlace ItemToolTip_FromPlace { get; set; }
+	/// <summary>The language picked in the settings (its code), saved when the game restarts.</summary>
+	public string LanguageString { get; set; }
+	/// <summary>The loading picture shown before the lobby.</summary>
+	public string PrevLoadingPageName { get; set; } = "Loading_01";
+	/// <summary>The random box offered: how many crystals it holds and what it costs.</summary>
+	public int BuyCrystal_CashBoxCount { get; set; }
+	public int BuyCrystal_CashBoxCost { get; set; }
+	/// <summary>The exp potion the counter sells.</summary>
+	public int BuyExpPotionIndex { get; set; }
+
+	/// <summary>The help of that content (its page of the game's community).</summary>
+	public void CallUI_HelpCenter(int p_index)
+	{
+		Application.OpenURL("https://community.example/game-page/help/" + p_index);
+	}
+
+	/// <summary>The heroes' window; it is not part of this code, so only its view would open it.</summary>
+	public void CallUI_Hero()
+	{
+		CallUI_Common("Hero/SubLoaderHeroineWindow", IronEvent.UPDATE_HEROINE_WINDOW);
+	}
+
+	/// <summary>The mail box is asked for again (what came in); shown, the busy mark shows while it comes.</summary>
+	public void CallUI_Mail(bool p_isShow)
+	{
+		if (MonoSingletonWithCreateDontDestory<ClientNetworkManager>.IsValid())
+			MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.Send(JalmeRia.Protocol.MsgID.Msg_GetMailList, JalmeRia.Protocol.Request.CreateBuilder(), p_isShow ? 1f : 0f);
+	}
+
+	/// <summary>The upgrade window is to open in the reinforce mode.</summary>
+	public void CallUI_Reinforce()
+	{
+		changedScene = InstanceChangedScene.Reinforce;
+	}
+
+	/// <summary>Opens the upgrade window.</summary>
+	public void CallUI_ReinforceWindow()
+	{
+		IronInterface.Collector.Current.OnEventFlow(IronInterface.HandlerType.LobbyScene_Item_Reinforce_Window, 0, new IronInterface.IronUIEvent(IronEvent.SHOW_REINFORCE_WINDOW));
+	}
+
+	/// <summary>Opens the resource shop at its first shop, whose goods are asked of the server.</summary>
+	public void CallUI_Shop()
+	{
+		MyShopInfor.OpenShop(MyShop.EShopTypeDef.Accessory);
+		IronInterface.Collector.Current.OnEventFlow(IronInterface.HandlerType.LobbyScene_ResourceShop_Window, 0, new IronInterface.IronUIEvent(IronEvent.SHOW_RESOURCE_SHOP_WINDOW));
+	}
+
+	static System.Collections.IEnumerator SendNextFrame(IronEvent p_event)
+	{
+		yield return null;
+		IronUI.UIEvent.Send(p_event);
 	}
 }

@@ -32,4 +32,15 @@ public class ItemTableInfor : ItemTableBase
 		PartsTableRinkNumber = p_row.PartsTableRinkNumber;
 		PartsTableRinkNumber2 = p_row.PartsTableRinkNumber2;
 	}
+
+	ResItem Row
+	{
+		get { return ResourceManager.instance.GetResItem(Index); }
+	}
+
+	public string IconImageName		{ get { return Row != null ? Row.IconName : null; } }
+	public int SellPriceValue		{ get { return Row != null ? Row.SellPriceValue : 0; } }
+	public int NeedLevel			{ get { return Row != null ? Row.NeedLevel : 0; } }
+	public int ItemDescription		{ get { return Row != null ? Row.ItemDescription : 0; } }
+	public int ReinforceNextIndex	{ get { return Row != null ? Row.ReinforceNextIndex : 0; } }
 }

@@ -22,4 +22,9 @@ public class LocalAppInfo
 		PlayerPrefs.SetString(PrefsKey, JsonConvert.SerializeObject(p_info));
 		PlayerPrefs.Save();
 	}
+
+	/// <summary>Whether the review's reward was given (the review prompt opens once).</summary>
+	public bool IsGetReviewReward = false;
+	/// <summary>Whether the account is linked to Google Play.</summary>
+	public bool IsGoogleLogin = false;
 }

@@ -38,4 +38,22 @@ public static class Localization
 		}
 		return table;
 	}
+
+	/// <summary>The language the game plays in (its code: "eng", "kor", ...).</summary>
+	public static string language
+	{
+		get { return PlayerPrefs.GetString("Language", "eng"); }
+	}
+
+	/// <summary>The languages by their index, as the language buttons name them.</summary>
+	static readonly string[] s_languageCodes = { "kor", "eng", "jpn", "spn", "idn", "por", "chn" };
+
+	/// <summary>The text of the key in the language of that index (as it is when that table lacks it).</summary>
+	public static string GetByIndex(int index, string key)
+	{
+		if (index < 0 || index >= s_languageCodes.Length)
+			return key;
+		string text;
+		return LoadTable(s_languageCodes[index]).TryGetValue(key, out text) ? text : key;
+	}
 }

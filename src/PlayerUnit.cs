@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// A hero in the battle: its numbers and the hero it is.
 /// </summary>
@@ -91,5 +93,40 @@ public class PlayerUnit : CharUnit
 		if (typeof(CharUnitState_Command) == type)
 			return typeof(PlayerUnitState_Command);
 		return base.GetMappingUnitState(type, nextParams);
+	}
+
+	public BerserkManager BerserkMng { get; private set; } = new BerserkManager();
+
+	protected override void Update()
+	{
+		base.Update();
+		BerserkMng.Update(Time.deltaTime);
+		SkillMng.UpdateCoolTime();
+	}
+
+	/// <summary>Whether the hero may be tagged out now: alive, and not in the middle of what it does.</summary>
+	public bool IsTagable()
+	{
+		if (IsDied())
+			return false;
+		FiniteState<GameUnit> state = GetCurrentCtrlState();
+		CharCtrlState_Action action = state as CharCtrlState_Action;
+		if (action != null)
+			return action.IsTagable();
+		return state == null || state is CharCtrlState_Ready || state is CharCtrlState_Run;
+	}
+
+	/// <summary>Who the hero is for the avatar system's parts: its number and its team slot.</summary>
+	public csCharInfo GetCharInfo()
+	{
+		csCharInfo info = GetComponent<csCharInfo>();
+		if (info == null)
+			info = gameObject.AddComponent<csCharInfo>();
+		if (PcInfo != null)
+		{
+			info.m_CharPropreties.nProtoID = PcInfo.TableNumber;
+			info.m_CharPropreties.TeamNumber = PcInfo.Team;
+		}
+		return info;
 	}
 }

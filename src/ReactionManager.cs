@@ -20,6 +20,12 @@ public class ReactionManager
 		if (Owner.IsDied())
 			return;
 		Owner.Status.CurHp = Mathf.Max(0f, Owner.Status.CurHp - p_damage);
+		if (p_attacker != null && p_attacker.Status != null)
+			p_attacker.Status.AddCombo();
+		if (p_attacker is PlayerUnit)
+			((PlayerUnit)p_attacker).BerserkMng.AddPoint(Owner.IsDied() ? BERSERK_POINT_TYPE.KILL : BERSERK_POINT_TYPE.ATTACK);
+		if (Owner is PlayerUnit)
+			((PlayerUnit)Owner).BerserkMng.AddPoint(BERSERK_POINT_TYPE.DAMAGE);
 		if (Owner.IsDied())
 			Owner.SetCtrlState(typeof(CharCtrlState_Death));
 		else if (!Owner.IsSuperArmor)

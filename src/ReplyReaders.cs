@@ -99,6 +99,35 @@ public static class ReplyReaders
 			IContents.MyDrawing.UpdateDrawingInfor_ForRare(res);
 			ReadDraw(res);
 		});
+
+		// The profile and the settings.
+		Read(p_network, MsgID.Msg_ChangeNickname, ReadProfile);
+		Read(p_network, MsgID.Msg_ChangeIntroduction, ReadProfile);
+		Read(p_network, MsgID.Msg_ChangeLeaderHero, res => ShowWindow(IronInterface.HandlerType.LobbyScene_Represent_Infor, IronEvent.UPDATE_REPRESENT_NUMBER));
+		Read(p_network, MsgID.Msg_LinkAccount, res =>
+		{
+			ApplicationManager.Instance.LocalInfo.IsGoogleLogin = true;
+			ApplicationManager.Instance.SaveLocalInfo();
+			ShowWindow(IronInterface.HandlerType.LobbyScene_Represent_Infor, IronEvent.SHOW_GOOGLELINKSUCCESS);
+		});
+		Read(p_network, MsgID.Msg_Logout, res =>
+		{
+			IContents.ClearData();
+			csSceneMgr.instance.LoadScene(GAME_SCENE_TYPE.LOGIN);
+		});
+		Read(p_network, MsgID.Msg_CouponUse, res =>
+		{
+			IContents.MyPost.AddMails(res.MailsList);
+			IronUI.UIEvent.Send(IronEvent.SHOW_POPUP_CONFIRM_COUPON);
+		});
+		Read(p_network, MsgID.Msg_UpgradeBuff, res =>
+		{
+			IContents.MyDungeonBuff.UpgradeAcknowledgment(res.Count);
+			IronUI.UIEvent.Send(IronEvent.UPDATE_BUFFREINFORCEWINDOW);
+		});
+		Read(p_network, MsgID.Msg_ResetStoreItems, res => IContents.MyShopInfor.SetStoreList(res.StoreList));
+		foreach (MsgID gain in new MsgID[] { MsgID.Msg_BuyExpPotion, MsgID.Msg_HeroPleceChange, MsgID.Msg_ReviewEvent, MsgID.Msg_VipItem })
+			Read(p_network, gain, ReadItems);
 	}
 
 	static void Read(ClientNetworkManager p_network, MsgID p_msgID, Action<Response> p_reader)
@@ -126,6 +155,8 @@ public static class ReplyReaders
 			IContents.MyCraftInfor.SettingData(res);
 		IContents.MyDrawing.SetDrawingInfor(res);
 		IContents.Account.SetDBData();
+		if (res.HasTargetInfo)
+			ReadProfile(res);
 	}
 
 	static void ReadItems(Response res)
@@ -203,5 +234,19 @@ public static class ReplyReaders
 		}
 		IContents.MyMercenary.MercenaryList.Clear();
 		IContents.MyMercenary.SetMercenaryList(candidates);
+	}
+
+	/// <summary>The player's profile as the server holds it: the nickname and the introduction.</summary>
+	static void ReadProfile(Response res)
+	{
+		IContents.Account.NickName = res.TargetInfo.Nickname;
+		IContents.Account.IntroduceText = res.TargetInfo.Introduction;
+		IronUI.UIEvent.Send(IronEvent.UPDATE_ACCOUNT_INFOR);
+	}
+
+	/// <summary>The event goes to the window of that kind.</summary>
+	static void ShowWindow(IronInterface.HandlerType p_window, IronEvent p_event)
+	{
+		IronInterface.Collector.Current.OnEventFlow(p_window, 0, new IronInterface.IronUIEvent(p_event));
 	}
 }

@@ -36,4 +36,9 @@ public class ResHero
 		nFace		= 0;
 		nUnderwear	= 0;
 	}
+
+	public int		nPieceItem;
+
+	/// <summary>The item of its soul stones (its pieces).</summary>
+	public int		PieceItem	{ get { return nPieceItem; }	}
 }

@@ -37,4 +37,26 @@ public class ResItem
 		nPartsTableRinkNumber	= 0;
 		nPartsTableRinkNumber2	= 0;
 	}
+
+	public int					nMaxStackCount;
+	public string				strIconPath;
+	public string				strIconName;
+	public int					nSkillEffect;
+	public int					nMainStat;
+	public int					nSellPriceValue;
+	public int					nNeedLevel;
+	public int					nItemDescription;
+	public int					nReinforceNextIndex;
+	public int					nAssembleCount;
+
+	public int					MaxStackCount			{ get { return nMaxStackCount; }			}
+	public string				IconPath				{ get { return strIconPath; }				}
+	public string				IconName				{ get { return strIconName; }				}
+	public int					SkillEffect				{ get { return nSkillEffect; }				}
+	public int					MainStat				{ get { return nMainStat; }					}
+	public int					SellPriceValue			{ get { return nSellPriceValue; }			}
+	public int					NeedLevel				{ get { return nNeedLevel; }				}
+	public int					ItemDescription			{ get { return nItemDescription; }			}
+	public int					ReinforceNextIndex		{ get { return nReinforceNextIndex; }		}
+	public int					AssembleCount			{ get { return nAssembleCount; }			}
 }

@@ -273,4 +273,71 @@ public class ResourceManager
 	{
 		return Table<ResLobbyNpc>().Find(row => row.Index == p_index);
 	}
+
+	public T GetItemInfor<T>(int p_index) where T : ItemTableBase
+	{
+		return FindItem(p_index) as T;
+	}
+
+	public ResBosstalkData GetResBosstalkData(int p_index)
+	{
+		return Table<ResBosstalkData>().Find(row => row.Index == p_index);
+	}
+
+	public ResDungeonBuff GetDungeonBuff(int p_buffID)
+	{
+		return Table<ResDungeonBuff>().Find(row => row.Index == p_buffID);
+	}
+
+	/// <summary>The one row of the global data table.</summary>
+	public ResGlobalData GetGlobalData()
+	{
+		List<ResGlobalData> rows = Table<ResGlobalData>();
+		return rows.Count > 0 ? rows[0] : new ResGlobalData();
+	}
+
+	public ResHeroStars GetResHeroStars(int p_grade)
+	{
+		return Table<ResHeroStars>().Find(row => row.Grade == p_grade);
+	}
+
+	/// <summary>The account level at which the content opens (1 when the table does not name it).</summary>
+	public int GetOpenContent(ACCOUNT_LEVEL_OPEN p_type)
+	{
+		ResOpenContent row = Table<ResOpenContent>().Find(r => r.OpenType == p_type);
+		return row == null ? 1 : row.Level;
+	}
+
+	public List<ResCashStore> GetCashStoreByStoreType(StoreType p_type)
+	{
+		return Table<ResCashStore>().FindAll(row => row.StoreType == p_type);
+	}
+
+	public ResUserLevelExp GetResUserLevelExp(int p_level)
+	{
+		return Table<ResUserLevelExp>().Find(row => row.Level == p_level);
+	}
+
+	public ResChapter GetResChapter(int p_chapterID)
+	{
+		return Table<ResChapter>().Find(row => row.CPID == p_chapterID);
+	}
+
+	/// <summary>The lobby NPC rows by their index.</summary>
+	public Dictionary<int, ResLobbyNpc> LobbyNpcList
+	{
+		get
+		{
+			Dictionary<int, ResLobbyNpc> list = new Dictionary<int, ResLobbyNpc>();
+			foreach (ResLobbyNpc row in Table<ResLobbyNpc>())
+				list[row.Index] = row;
+			return list;
+		}
+	}
+
+	/// <summary>The sprite of a guild mark's symbol on one of its layers (1 to 3).</summary>
+	public string GetMarkImage(int p_layer, int p_symbol)
+	{
+		return string.Format("GuildMark_{0}_{1:00}", p_layer, p_symbol);
+	}
 }

@@ -56,6 +56,7 @@ public class SkillManager
 	{
 		if (p_skill == null || m_Skills.ContainsKey(p_skill.Index))
 			return;
+		m_pOwner = p_owner;
 		int level = p_owner.Status != null ? p_owner.Status.Level : 1;
 		SkillInfo info = new SkillInfo(p_skill, level);
 		m_Skills[p_skill.Index] = info;
@@ -73,5 +74,47 @@ public class SkillManager
 	public void SetCombo(Combo p_combo)
 	{
 		CurCombo = p_combo;
+	}
+
+	private CharUnit m_pOwner;
+	private Dictionary<SkillType, CoolTime> m_pCoolTimes = new Dictionary<SkillType, CoolTime>();
+
+	/// <summary>
+	/// The skill of that kind (the skill whose order is the kind's number); opened, only when the
+	/// unit's star reaches the grade the skill needs.
+	/// </summary>
+	public SkillInfo GetSkill(SkillType p_type, bool p_isOpened)
+	{
+		foreach (SkillInfo info in m_Skills.Values)
+		{
+			if (info.Skill.Order != (int)p_type)
+				continue;
+			if (p_isOpened && m_pOwner != null && m_pOwner.Status != null && m_pOwner.Status.Star < info.Skill.NeedHeroGrade)
+				return null;
+			return info;
+		}
+		return null;
+	}
+
+	/// <summary>The cool time of the skill of that kind (ready until the skill is used); null when there is no such skill.</summary>
+	public CoolTime GetSkillCooltimer(SkillType p_type)
+	{
+		CoolTime coolTime;
+		if (!m_pCoolTimes.TryGetValue(p_type, out coolTime))
+		{
+			SkillInfo info = GetSkill(p_type, false);
+			if (info == null)
+				return null;
+			coolTime = new CoolTime(info.Skill.CoolTime, true);
+			m_pCoolTimes[p_type] = coolTime;
+		}
+		return coolTime;
+	}
+
+	/// <summary>The skills' cool times go on by the frame's time.</summary>
+	public void UpdateCoolTime()
+	{
+		foreach (CoolTime coolTime in m_pCoolTimes.Values)
+			coolTime.TimeUpdate();
 	}
 }

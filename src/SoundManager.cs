@@ -29,4 +29,17 @@ public class SoundManager : MonoSingletonWithCreate<SoundManager>
 		if (m_BGM.clip != null)
 			m_BGM.Play();
 	}
+
+	/// <summary>The sound options (PlayerPrefs OptionBGM, OptionSound; 1 on, 0 off) take effect.</summary>
+	public void RefreshOption()
+	{
+		bool bgm = PlayerPrefs.GetInt("OptionBGM", 1) == 1;
+		bool sound = PlayerPrefs.GetInt("OptionSound", 1) == 1;
+		m_BGM.volume = bgm ? 1f : 0f;
+		if (csSoundMgr.instance != null)
+		{
+			csSoundMgr.instance.Mute(SOUND_KIND.BG, !bgm);
+			csSoundMgr.instance.Mute(SOUND_KIND.EFFECT, !sound);
+		}
+	}
 }

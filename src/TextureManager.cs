@@ -10,4 +10,10 @@ public class TextureManager : MonoBehaviour
 	{
 		return ResManager.Load<Texture>("Texture/" + p_type, p_name);
 	}
+
+	/// <summary>An item's picture, from the folder its row names.</summary>
+	public Texture GetItemTexture(string p_path, string p_name)
+	{
+		return ResManager.Load<Texture>(p_path, p_name);
+	}
 }

@@ -30,4 +30,35 @@ public class csGameManager_Root : MonoBehaviour
 	{
 		MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.AllDeathMonster();
 	}
+
+	/// <summary>The enemies of the stage (the other team's heroes in PvP and the tower).</summary>
+	public List<GameObject> m_listMonster = new List<GameObject>();
+
+	/// <summary>The player's character of the avatar system (none in a battle of units).</summary>
+	public csPC m_csPC;
+
+	/// <summary>The hero the player plays.</summary>
+	public PlayerUnit Avatar
+	{
+		get { return MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.Avatar as PlayerUnit; }
+	}
+
+	/// <summary>Tagging works while the party has a hero to tag in.</summary>
+	public bool IsAbleTagSystem()
+	{
+		return MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.GetPlayers(1).Count > 1;
+	}
+
+	/// <summary>The hero plays by itself or not, as the auto button says (IContents.Auto).</summary>
+	public void UpdateAutoMode()
+	{
+		if (Avatar != null)
+			Avatar.SetAuto(IContents.Auto == IronInterface.AutoButton_Kinds.InActive ? AutoModeType.None : AutoModeType.AutoSkill);
+	}
+
+	/// <summary>The berserk button: the hero runs berserk when its gauge is full.</summary>
+	public bool OnClickBerserkButton()
+	{
+		return Avatar != null && Avatar.BerserkMng.Run();
+	}
 }

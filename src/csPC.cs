@@ -22,4 +22,7 @@ public class csPC : MonoBehaviour
 	{
 		m_eAutoMode = p_mode;
 	}
+
+	/// <summary>The character's berserk gauge.</summary>
+	public BerserkInfo Berserk_Info = new BerserkInfo();
 }

@@ -25,7 +25,10 @@ public class csPveManager : csGameManager_Root
 	{
 		GameObject monster = csAvatarMgr.instance.CreateDungeonMonster(p_monster.Index, p_level, p_pos, p_avatar);
 		if (monster != null)
+		{
 			monster.transform.position = p_pos;
+			m_listMonster.Add(monster);
+		}
 		return monster;
 	}
 }

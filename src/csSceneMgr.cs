@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 
@@ -125,5 +126,172 @@ public class csSceneMgr : MonoBehaviour
 	public void ActiveDelay(int p_seconds)
 	{
 		Debug.Log("delay " + p_seconds, GameLogType.Event);
+	}
+
+	private bool m_bPushA;
+	private bool m_bPushB;
+	private float m_fMyObjAliveTime;
+
+	public GAME_SCENE_TYPE GetCurrentSceneType()
+	{
+		return m_eGameType;
+	}
+
+	static GameUnitManager Units
+	{
+		get { return MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance; }
+	}
+
+	/// <summary>The objects of that side's heroes, the one played first (each with its character info).</summary>
+	public IList<GameObject> GetPlayerList(int p_team)
+	{
+		List<GameObject> list = new List<GameObject>();
+		foreach (PlayerUnit player in Units.GetPlayers(p_team))
+		{
+			player.GetCharInfo();
+			list.Add(player.gameObject);
+		}
+		return list;
+	}
+
+	/// <summary>Who the hero the player plays is; null when none plays.</summary>
+	public csCharInfo GetMyCharInfo()
+	{
+		PlayerUnit avatar = Units.Avatar as PlayerUnit;
+		return avatar != null ? avatar.GetCharInfo() : null;
+	}
+
+	/// <summary>Whether the hero played may be tagged out now.</summary>
+	public bool isAbleTag()
+	{
+		csGameManager_Root root = GetGameManager();
+		return root != null && root.Avatar != null && root.IsAbleTagSystem() && root.Avatar.IsTagable();
+	}
+
+	/// <summary>
+	/// The hero in that place of the side's party comes in where the hero played stands, and is
+	/// played from now on; the other one leaves. The HUD is told (SET_MY_CHAR).
+	/// </summary>
+	public void Tag(int p_order, int p_team)
+	{
+		List<PlayerUnit> players = Units.GetPlayers(p_team);
+		if (p_order <= 0 || p_order >= players.Count || players[0] == null || players[p_order].IsDied())
+			return;
+		PlayerUnit outgoing = players[0];
+		PlayerUnit incoming = players[p_order];
+		Vector3 pos = outgoing.GetPosition();
+		outgoing.IsInput = false;
+		outgoing.gameObject.SetActive(false);
+		incoming.gameObject.SetActive(true);
+		incoming.SetPosition(pos);
+		incoming.IsInput = true;
+		incoming.SetCtrlState(typeof(CharCtrlState_Ready));
+		IronUI.IronInGameMessage.SetMyChar();
+	}
+
+	/// <summary>A: the hero attacks with its first combo, again and again while A is held.</summary>
+	public void PushA()
+	{
+		m_bPushA = true;
+		Attack(SkillType.Combo_A);
+	}
+
+	public void ReleaseA()
+	{
+		m_bPushA = false;
+	}
+
+	/// <summary>B: the hero attacks with its second combo, again and again while B is held.</summary>
+	public void PushB()
+	{
+		m_bPushB = true;
+		Attack(SkillType.Combo_B);
+	}
+
+	public void ReleaseB()
+	{
+		m_bPushB = false;
+	}
+
+	/// <summary>G: the hero takes its action (its guard) and holds it until G is let go.</summary>
+	public void PushG()
+	{
+		PlayerUnit avatar = Units.Avatar as PlayerUnit;
+		if (avatar == null || avatar.GetCurrentCtrlState() is PlayerCtrlState_Action_Guard || !PlayerActionInputEvent.IsChangeActionState(avatar))
+			return;
+		PlayerActionInputEvent.RunAction(avatar, false);
+	}
+
+	public void ReleaseG()
+	{
+		PlayerUnit avatar = Units.Avatar as PlayerUnit;
+		if (avatar != null && avatar.GetCurrentCtrlState() is PlayerCtrlState_Action_Guard)
+			avatar.SetCtrlState(typeof(CharCtrlState_Ready));
+	}
+
+	/// <summary>The hero uses its skill of that number (1 to 4) when it is cool and the hero free.</summary>
+	public void Skill(int p_number)
+	{
+		PlayerUnit avatar = Units.Avatar as PlayerUnit;
+		if (avatar == null || !PlayerActionInputEvent.IsChangeActionState(avatar))
+			return;
+		SkillType type = SkillType.Skill_01 + (p_number - 1);
+		SkillInfo skill = avatar.SkillMng.GetSkill(type, true);
+		CoolTime coolTime = avatar.SkillMng.GetSkillCooltimer(type);
+		if (skill == null || coolTime == null || !coolTime.IsCool)
+			return;
+		coolTime.Heat();
+		avatar.SetCtrlState(typeof(CharCtrlState_Skill), skill);
+	}
+
+	/// <summary>The time the hero played has lived starts again.</summary>
+	public void InitMyObjAliveTime()
+	{
+		m_fMyObjAliveTime = 0f;
+	}
+
+	/// <summary>How long the hero played has lived (since InitMyObjAliveTime).</summary>
+	public float MyObjAliveTime
+	{
+		get { return m_fMyObjAliveTime; }
+	}
+
+	/// <summary>Leaves the battle for the lobby.</summary>
+	public void Exit()
+	{
+		LoadScene(GAME_SCENE_TYPE.LOBBY);
+	}
+
+	void Update()
+	{
+		if (!MonoSingletonWithCreateDontDestory<GameUnitManager>.IsValid())
+			return;
+		PlayerUnit avatar = Units.Avatar as PlayerUnit;
+		if (avatar == null || avatar.IsDied())
+			return;
+		m_fMyObjAliveTime += Time.deltaTime;
+		if (m_bPushA)
+			Attack(SkillType.Combo_A);
+		else if (m_bPushB)
+			Attack(SkillType.Combo_B);
+	}
+
+	/// <summary>The hero attacks with the combo of that kind (else its first) when it is free.</summary>
+	void Attack(SkillType p_combo)
+	{
+		PlayerUnit avatar = Units.Avatar as PlayerUnit;
+		if (avatar == null || !PlayerActionInputEvent.IsChangeActionState(avatar) || avatar.GetCurrentCtrlState() is CharCtrlState_Skill)
+			return;
+		SkillInfo combo = avatar.SkillMng.GetSkill(p_combo, false);
+		if (combo == null)
+		{
+			foreach (SkillManager.Combo first in avatar.SkillMng.ComboList.Values)
+			{
+				combo = first.Info;
+				break;
+			}
+		}
+		if (combo != null)
+			avatar.SetCtrlState(typeof(CharCtrlState_Combo), combo);
 	}
 }

@@ -319,7 +319,7 @@ namespace IronInterface
 		private const string DontTagable2	= "DontTagable2";
 		private const string DontTagable3	= "DontTagable3";
 
-		private bool tagable = true;
+		private bool tagable = false;
 
 		public IronInGameTeamList()
 			: base(HandlerType.InGame_Team_List)
@@ -599,6 +599,7 @@ namespace IronInterface
 
 			// The pools must exist before any message event arrives.
 			MonoSingletonWithCreate< BattleMessagePrefabManager >.Instance.Init();
+			Collector.Current.AddCatchEvent(IronEvent.SHOW_HEADUP_STATUS_MESSAGE, this);
 		}
 
 		private void DeleteSideContentsList(IronFlyContents p_obj)

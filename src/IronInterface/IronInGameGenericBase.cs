@@ -21,6 +21,8 @@ namespace IronInterface
 
 				if( v.y > o2.transform.localPosition.y)
 					return -1;
+				if( v.y < o2.transform.localPosition.y)
+					return 1;
 			}
 			
 			return 0;				

@@ -65,6 +65,7 @@ namespace IronInterface
 			base.Awake();
 
 			AddName(ItemName);
+			AddName(ItemType);
 			AddName(VisualIcon);
 			AddName(MainAttribute);
 			AddName(AttributeName);
@@ -343,12 +344,12 @@ namespace IronInterface
 		}
 
 		/// <summary>
-		/// Grade 1 maps to index 0. Grades above 5 fall back to white.
+		/// Grade 1 maps to index 0. Grades outside 1 to 5 fall back to white.
 		/// </summary>
 		Color WrapingGradeSpriteColor(int p_grade)
 		{
 			int index = p_grade - 1;
-			if (m_pGradeColorList.Count > index)
+			if (index >= 0 && m_pGradeColorList.Count > index)
 			{
 				return m_pGradeColorList[index];
 			}

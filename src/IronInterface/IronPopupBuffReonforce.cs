@@ -1,6 +1,5 @@
 using UnityEngine;
 using JalmeRia.Protocol;
-using IronSocketEngine;
 
 namespace IronInterface
 {
@@ -158,7 +157,7 @@ namespace IronInterface
                         return;
                     }
 
-                    if(IContents.Account.MyCash < tableBuff.UpgradePrice)
+                    if(IContents.Account.MyCash < tableBuff.UpgradePrice * buff.BuffLevel)
                     {
                         ToolSingleton<IContents>.ByInstance.AllAction_CrystalShortage();
                         return ;

@@ -1,6 +1,5 @@
 using UnityEngine;
 using JalmeRia.Protocol;
-using IronSocketEngine;
 using IronInterface;
 
 
@@ -104,8 +103,8 @@ namespace IronInterface
 		#region 창 응용 영역
 		public override void EscapeKeyDown()
 		{
-			// Before tutorial step 18, Escape does not close this popup.
-			if(IContents.TutorialStep < 18)
+			// Before the attendance tutorial, Escape does not close this popup.
+			if(IContents.TutorialStep < eTutorialStep.AtendenceCheck_1_Start)
 			{
 				return;
 			}
@@ -137,8 +136,8 @@ namespace IronInterface
 			ChangedLabelText(CurrentNickname ,IContents.Account.NickName);
 			ChangedLabelText(ChangeNickname ,Localization.Get("814"));
 			
-			// During tutorial steps 15 to 17, the cost ticket and its description are hidden.
-			if(IContents.TutorialStep >= 15 && IContents.TutorialStep <= 17)
+			// During the nickname tutorial, the cost ticket and its description are hidden.
+			if(IContents.TutorialStep >= eTutorialStep.NicName_1_Start && IContents.TutorialStep <= eTutorialStep.NicName_3_End)
 			{
 				Hide(Ticket);
 				Hide(DescText);

@@ -1,6 +1,5 @@
 using UnityEngine;
 using IronUI;
-using IronInterface.IInterface;
 using JalmeRia.Protocol;
 
 namespace IronInterface
@@ -50,6 +49,9 @@ namespace IronInterface
 			Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_LINK_FROMTOTSCOIN, this.gameObject.GetComponent<IronInterpreter>());
 			Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_LINK_FROMBUFFSTAR, this.gameObject.GetComponent<IronInterpreter>());
 			Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_LINK_FROMGUILDCOIN, this.gameObject.GetComponent<IronInterpreter>());
+			Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_LINK_ANNIHILATED, this.gameObject.GetComponent<IronInterpreter>());
+			Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_LINK_VIPREWARD, this.gameObject.GetComponent<IronInterpreter>());
+			Collector.Current.AddCatchEvent(IronEvent.SHOW_POPUP_LINK_VIPTOWERRESET, this.gameObject.GetComponent<IronInterpreter>());
 		}
 
 		public void OnClickCloseButton()

@@ -54,6 +54,7 @@ namespace IronInterface
             IContents.MyInven.SortInfor.GetSortList(ITEM_TYPE.ACCESSORY, QuaroRo.ItemSortCommand.Sort_Command_h_Grade, ref m_pCurrentItemList);
             //속옷
             IContents.MyInven.SortInfor.GetSortList(ITEM_TYPE.INNER, QuaroRo.ItemSortCommand.Sort_Command_h_Grade, ref m_pCurrentItemList);
+            UpdateMaxLine();
             FillEmptySlot();
             InitBuildData();
 

@@ -2,8 +2,6 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Scm.Common.GameParameter;
-using Scm.Common;
 
 namespace IronInterface
 {
@@ -93,6 +91,7 @@ namespace IronInterface
             BuildName();
 
             Hide(BlockPanel);
+            Collector.Current.AddCatchEvent(IronEvent.CHANGED_UPGRADE_MODE, this);
             // Each newly awoken window starts with the cut-insert option off. UpdateCheckButton
             // copies this value into the toggle.
             IContents.MyInven.ReinforceInfor.IsCutInsert = false;

@@ -7,7 +7,6 @@ using QuaroRo;
 using JalmeRia;
 using JalmeRia.Protocol;
 using Google.ProtocolBuffers;
-using GooglePlayGames.BasicApi;
 
 namespace IronInterface
 {
@@ -81,7 +80,7 @@ namespace IronInterface
 			LangIndex[0].transform.Find("Label").GetComponent<UILabel>().text = "English\n[aaaaaa]" + Localization.GetByIndex(p_index, "51") + "[-]" ;
 			LangIndex[1].transform.Find("Label").GetComponent<UILabel>().text = "한국어\n[aaaaaa]" + Localization.GetByIndex(p_index, "52")+ "[-]" ;
 			LangIndex[2].transform.Find("Label").GetComponent<UILabel>().text = "(繁體)中文\n[aaaaaa]" + Localization.GetByIndex(p_index, "57")+ "[-]" ;
-			LangIndex[3].transform.Find("Label").GetComponent<UILabel>().text = "بهاس" + " إندونيسيا\n[aaaaaa]" + Localization.GetByIndex(p_index, "55") + "[-]" ;
+			LangIndex[3].transform.Find("Label").GetComponent<UILabel>().text = "Bahasa Indonesia\n[aaaaaa]" + Localization.GetByIndex(p_index, "55") + "[-]" ;
 			LangIndex[4].transform.Find("Label").GetComponent<UILabel>().text = "日本語\n[aaaaaa]" + Localization.GetByIndex(p_index, "56")+ "[-]" ;
 			LangIndex[5].transform.Find("Label").GetComponent<UILabel>().text = "Español\n[aaaaaa]" + Localization.GetByIndex(p_index, "53")+ "[-]" ;
 			LangIndex[6].transform.Find("Label").GetComponent<UILabel>().text = "português\n[aaaaaa]" + Localization.GetByIndex(p_index, "54")+ "[-]" ;

@@ -41,6 +41,9 @@ namespace IronInterface
 		protected override void Awake()
 		{
 			base.Awake();
+			Collector.Current.AddCatchEvent(IronEvent.REFRESH_RESOURCE_SHOP, this);
+			Collector.Current.AddCatchEvent(IronEvent.UPDATE_ACCOUNT_INFOR, this);
+			Collector.Current.AddCatchEvent(IronEvent.UPDATE_SHOPNEWMARK, this);
 		}
 
 		void OnOpenShopBoard()
@@ -251,11 +254,10 @@ namespace IronInterface
 				// Remaining time is measured against server time, not the device clock.
 				TimeSpan timeSpan = IContents.MyShopInfor.RemainTimes[i].Subtract (MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.Now);
 
-				// Hours is the 0–23 component, so whole days are not shown, e.g. 26 h 10 min
-				// displays as 2 h 10 min.
-				if(timeSpan.Hours > 0)
+				// Whole hours left, days included: 26 h 10 min shows as 26 h 10 min.
+				if((int)timeSpan.TotalHours > 0)
 				{
-					string strEtcHour = string.Format(Localization.Get("625"), timeSpan.Hours);
+					string strEtcHour = string.Format(Localization.Get("625"), (int)timeSpan.TotalHours);
 					string strEtcMin = string.Format(Localization.Get("626"), timeSpan.Minutes);
 					string strEtc = string.Format("{0} {1} {2}", strEtcHour, strEtcMin, Localization.Get("627"));
 					ChangedLabelText(RenewalTimer, strEtc);

@@ -106,6 +106,10 @@ namespace IronInterface
 
             BuildName();
 
+            foreach (IronEvent caught in new IronEvent[] { IronEvent.SHOW_DETAIL_MAP, IronEvent.SHOW_WORLD_MAP, IronEvent.SHOW_WORLD_MAP_TOP, IronEvent.CHANGED_DUNGEON_TYPE,
+                IronEvent.UPDATE_WORLDMAP_SEQUENCE01, IronEvent.UPDATE_HEROINENEWMARK, IronEvent.UPDATE_REINFORCENEWMARK, IronEvent.UPDATE_SHOPNEWMARK })
+                Collector.Current.AddCatchEvent(caught, this);
+
             CheckAccountLevel();
 
             // These depths are captured once, before UpdateDetailmap can raise them, and are the
@@ -441,7 +445,7 @@ namespace IronInterface
             }
             else
             {
-                IronEvent_Selected_Dungeon.Shot(p_Dungeon.MapNumber, true);
+                IronEvent_Selected_Dungeon.Shot(-1, true);
             }
         }
 

@@ -193,7 +193,7 @@ namespace IronInterface
 
         /// <summary>
         /// Collects the lobby NPC rows of the current town and reads the speech timings from the
-        /// first one. At least one row must match MyTownCode, or index 0 throws.
+        /// first one (none when no row matches MyTownCode).
         /// </summary>
         public void InitWindow()
         {
@@ -207,7 +207,7 @@ namespace IronInterface
                 }
             }
 
-            ResLobbyNpc speechingData = lobbyNPCSpeechData[0];
+            ResLobbyNpc speechingData = lobbyNPCSpeechData.Count > 0 ? lobbyNPCSpeechData[0] : null;
             if (speechingData != null)
             {
                 // Timer[0] is the gap between random speeches and Timer[1] is how long a balloon
@@ -542,11 +542,9 @@ namespace IronInterface
                             {
                                 if (0 < IContents.MyPvPInfor.pvpTicket)
                                 {
-                                    // DateTime.Second is only the 0 to 59 seconds field of the
-                                    // tick count. For example, ticks for 90 seconds give 30 and
-                                    // fail, and ticks for 60 seconds give 0 and pass.
-                                    System.DateTime time = new System.DateTime(IContents.MyPvPInfor.waitingTimer);                                    
-                                    if(time.Second <= 0)
+                                    // Ready once no waiting time is left.
+                                    System.TimeSpan time = new System.TimeSpan(IContents.MyPvPInfor.waitingTimer);
+                                    if(time.TotalSeconds <= 0)
                                     return true;
                                 }
                             }

@@ -17,5 +17,18 @@ namespace IronUI
 		{
 			Debug.Log("speech balloon " + p_unit.name, GameLogType.UIMessage);
 		}
-	}
+
+		/// <summary>Whether the player holds the battle's joystick now.</summary>
+		public static bool JoyStickPush;
+
+		/// <summary>The hero played was set (or tagged in): the parts of the HUD show it (SET_MY_CHAR).</summary>
+		public static void SetMyChar()
+		{
+			IronUIEvent pEvent = new IronUIEvent(IronEvent.SET_MY_CHAR);
+			HandlerType[] hud = { HandlerType.InGame_Team_List, HandlerType.InGame_Action_Button, HandlerType.InGame_Summon_Controller, HandlerType.InGame_BerserkButton, HandlerType.LobbyScene_Head_ID };
+			foreach (HandlerType type in hud)
+				Collector.Current.OnEventFlow(type, 0, pEvent);
+			pEvent.ShotEvent();
+		}
+}
 }

@@ -41,5 +41,22 @@ namespace QuaroRo
 		public static float Calc_M_DEF_PER(ResMonster p_info) { return p_info.Int * 0.1f; }
 		public static float Calc_M_CRI_DEF(ResMonster p_info) { return p_info.Int * 0.5f; }
 		public static float Calc_M_CRI_DEF_PER(ResMonster p_info) { return p_info.Int * 0.05f; }
-	}
+
+		/// <summary>The attack power it shows.</summary>
+		public int Apoint
+		{
+			get { return P_ATK; }
+		}
+
+		/// <summary>A line for each number it raises ("ATK +12"), each ending with a new line.</summary>
+		public static void GetStringLine(AbilityNumbers p_ability, ref string p_line)
+		{
+			if (p_ability.HP != 0)
+				p_line += "HP +" + p_ability.HP + "\n";
+			if (p_ability.P_ATK != 0)
+				p_line += "ATK +" + p_ability.P_ATK + "\n";
+			if (p_ability.P_DEF != 0)
+				p_line += "DEF +" + p_ability.P_DEF + "\n";
+		}
+}
 }

@@ -70,5 +70,48 @@ namespace QuaroRo
 			DollTeamNumber = 0;
 			AlchemyTeamNumber = 0;
 		}
-	}
+
+		/// <summary>Its name: the text under its species.</summary>
+		public string Name
+		{
+			get { return Localization.Get(Species.ToString()); }
+		}
+
+		/// <summary>The sprites of its symbol and of its picture.</summary>
+		public string SymbolName
+		{
+			get { return "Symbol_" + TableNumber; }
+		}
+
+		public string ImageIconOn
+		{
+			get { return "HeroIcon_" + TableNumber + "_On"; }
+		}
+
+		/// <summary>Its slot in the team the player makes now (the forge's doll or alchemy team, else its team); 0 for none.</summary>
+		public int GetTeam()
+		{
+			switch (IContents.TeamSlotType)
+			{
+				case TeamSlotKindof.Team_Forge_Doll:
+					return DollTeamNumber;
+				case TeamSlotKindof.Team_Forge_Alchemy:
+					return AlchemyTeamNumber;
+				default:
+					return Team;
+			}
+		}
+
+		/// <summary>Whether the player has summoned it (it is one of the player's heroes).</summary>
+		public bool IsActive
+		{
+			get { return IContents.MyHero.FindHeroine(TableNumber) == this; }
+		}
+
+		/// <summary>Whether its grade is the highest (the hero star table has no row to rise from it).</summary>
+		public bool IsMaxGrade
+		{
+			get { return ResourceManager.instance.GetResHeroStars(Grade) == null; }
+		}
+}
 }

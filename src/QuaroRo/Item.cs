@@ -103,5 +103,28 @@ namespace QuaroRo
 			p_item.Ability.TransAction();
 			p_item.UpdateMaxInchantCount();
 		}
-	}
+
+		/// <summary>Its name: the text under its table number.</summary>
+		public string Name
+		{
+			get { return Localization.Get(TableNumber.ToString()); }
+		}
+
+		/// <summary>Where it is: worn, in the inventory, or only a row of the table.</summary>
+		public IconPositionType PosType
+		{
+			get
+			{
+				if (this is EquipmentItem)
+					return IconPositionType.Equip;
+				return this is InventoryItem ? IconPositionType.Inven : IconPositionType.Table;
+			}
+		}
+
+		/// <summary>What assembling it from pieces takes.</summary>
+		public ItemAssemble AssembleInfor
+		{
+			get { return new ItemAssemble(ResItem); }
+		}
+}
 }

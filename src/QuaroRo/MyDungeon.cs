@@ -65,5 +65,40 @@ namespace QuaroRo
 				MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.Send(MsgID.Msg_PassAdventure, builder, 1f);
 			}
 		}
-	}
+
+		/// <summary>The grade of stages the world map shows (normal, elite, party).</summary>
+		public DUNGEON_TYPE CurrentType = DUNGEON_TYPE.WORLD_DUNGEON;
+		/// <summary>Whether the player is on the way into a stage.</summary>
+		public bool IsInserting = false;
+
+		/// <summary>The chapter of the stage picked (the first chapter before any).</summary>
+		public int ChapterID
+		{
+			get { return HandleDungeon != null ? HandleDungeon.m_ownStageData.ChapterID : 1; }
+		}
+
+		/// <summary>The number of the stage picked; setting it picks that stage.</summary>
+		public int HandleIndex
+		{
+			get { return HandleDungeon != null ? HandleDungeon.MapNumber : -1; }
+			set { SelectDungeon(value); }
+		}
+
+		public Dungeon FindDungeon(int p_mapNumber)
+		{
+			return FindDungeonByID_All(p_mapNumber);
+		}
+
+		/// <summary>
+		/// The stage the world map starts on: the one picked when it is of the grade shown, else
+		/// the first stage of that grade in the chapter.
+		/// </summary>
+		public Dungeon GetInitSelectedDungeon()
+		{
+			if (HandleDungeon != null && HandleDungeon.m_eDungeonType == CurrentType)
+				return HandleDungeon;
+			int first = CurrentType == DUNGEON_TYPE.WORLD_DUNGEON_ELITE ? ResStage.NORMAL_COUNT + 1 : 1;
+			return FindDungeon(ChapterID * 100 + first);
+		}
+}
 }

@@ -20,5 +20,15 @@ namespace QuaroRo
 		{
 			return m_pMercenaryList.Contains(new KeyValuePair<long, int>(p_account, p_tableNumber));
 		}
-	}
+
+		/// <summary>The forge room the player plunders now (its rewards show when it is won).</summary>
+		public IronInterface.UIData PlunderForgeRoom { get; set; }
+
+		/// <summary>The plunder's dungeon is left: its room is forgotten, and the team made is the dungeon's again.</summary>
+		public void PlunderDungeonExit()
+		{
+			PlunderForgeRoom = null;
+			IContents.TeamSlotType = TeamSlotKindof.Team_Dungeon;
+		}
+}
 }

@@ -119,5 +119,11 @@ namespace QuaroRo
 		{
 			return m_pItemList.ContainsKey(p_uniqueNumber);
 		}
+
+		public IronReinforceSupport ReinforceInfor = new IronReinforceSupport();
+		public IronOptionSupport OptionInfor = new IronOptionSupport();
+		public IronEvolutionSupport EvolutionInfor = new IronEvolutionSupport();
+		/// <summary>Which upgrade the upgrade window does now.</summary>
+		public IronItemUpgradeMode UpgradeMode = IronItemUpgradeMode.ItemUpgrade_ReinforceWindow;
 	}
 }

@@ -12,5 +12,9 @@ namespace QuaroRo
 		{
 			return p_opponent == null ? null : new IronAnotherUserInfor(p_opponent);
 		}
-	}
+
+		/// <summary>The PvP tickets left, and the ticks to wait before the next fight.</summary>
+		public int pvpTicket;
+		public long waitingTimer;
+}
 }

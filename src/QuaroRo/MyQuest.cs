@@ -37,5 +37,12 @@ namespace QuaroRo
 					if (condition.Infor.Index == p_update.QPID)
 						condition.SetServerCount(p_update.Count);
 		}
-	}
+
+		/// <summary>The quest window opens: each quest's state is that of the account's level now.</summary>
+		public void OpenQuestWindow()
+		{
+			foreach (Quest quest in m_pQuestList.Values)
+				quest.UpdateStatus();
+		}
+}
 }

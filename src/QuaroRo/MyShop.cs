@@ -110,5 +110,18 @@ namespace QuaroRo
 				default:					return EShopPayTypeDef.Gold;
 			}
 		}
-	}
+
+		/// <summary>The sprite of the currency the shop takes.</summary>
+		public static string GetPayIconName(EShopTypeDef p_type)
+		{
+			switch (p_type)
+			{
+				case EShopTypeDef.PvP:		return "pvpcoin_icon";
+				case EShopTypeDef.Tower:	return "towercoin_icon";
+				case EShopTypeDef.Guild:	return "guildcoin_icon";
+				case EShopTypeDef.Package:	return "cash_icon";
+				default:					return "gold_icon";
+			}
+		}
+}
 }

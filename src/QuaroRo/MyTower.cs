@@ -22,5 +22,13 @@ namespace QuaroRo
 		{
 			return m_pHiredList.Contains(new KeyValuePair<long, int>(p_account, p_tableNumber));
 		}
-	}
+
+		/// <summary>Hires the mercenary of that account, the one the hero card recommends.</summary>
+		public void RecommandMyMercenary(long p_account)
+		{
+			Heroine mercenary = IContents.MyMercenary.FindMercenaryHeroine(p_account);
+			if (mercenary != null)
+				HireMercenary(mercenary);
+		}
+}
 }

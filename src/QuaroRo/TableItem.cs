@@ -10,5 +10,8 @@ namespace QuaroRo
 			: base(p_itemID)
 		{
 		}
-	}
+
+		/// <summary>The exp it gives (an exp potion's, as a shop offers it).</summary>
+		public int EnchantEXP { get; set; }
+}
 }

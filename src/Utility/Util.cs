@@ -47,5 +47,31 @@ namespace Utility
 				}
 			}
 		}
-	}
+
+		/// <summary>True when the text holds none of the filtered words (in any case).</summary>
+		public static bool CheckFilterNickWord(string p_text)
+		{
+			if (csFileMgr.instance == null)
+				return true;
+			string text = p_text.ToLowerInvariant();
+			foreach (string word in csFileMgr.instance.FilterWordList)
+				if (text.Contains(word.ToLowerInvariant()))
+					return false;
+			return true;
+		}
+
+		/// <summary>True when the text is only English letters, Korean letters and digits.</summary>
+		public static bool FilterCharacter_EnKrNumber(string p_text)
+		{
+			foreach (char c in p_text)
+			{
+				bool english = (c >= 'a' && c <= 'z') || (c >= 'A' && c <= 'Z');
+				bool korean = (c >= '\uAC00' && c <= '\uD7A3') || (c >= '\u3131' && c <= '\u318E');
+				bool digit = c >= '0' && c <= '9';
+				if (!english && !korean && !digit)
+					return false;
+			}
+			return true;
+		}
+}
 }

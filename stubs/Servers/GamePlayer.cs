@@ -159,6 +159,23 @@ public class GamePlayer
 			case MsgID.Msg_EndRevenge: EndRevenge(request.IsWin); break;
 			case MsgID.Msg_BuyTreasureBox: Draw(false, request, reply); break;
 			case MsgID.Msg_BuyRareTreasureBox: Draw(true, request, reply); break;
+			case MsgID.Msg_Logout: IsLoggedIn = false; break;
+			case MsgID.Msg_ChangeNickname: ChangeNickname(request.Name, reply); break;
+			case MsgID.Msg_ChangeIntroduction: Introduction = request.Text; reply.SetTargetInfo(Me()); break;
+			case MsgID.Msg_ChangeLeaderHero: LeaderHero = request.HeroId; break;
+			case MsgID.Msg_LinkAccount: LinkAccount(request.LoginInfo, reply); break;
+			case MsgID.Msg_UpdateTutorial: TutorialStep = request.Step; break;
+			case MsgID.Msg_EquipItem: Worn[request.ItemIdx] = request.HeroId; break;
+			case MsgID.Msg_UnEquipItem: Worn.Remove(request.ItemIdx); break;
+			case MsgID.Msg_CouponUse: UseCoupon(request.Text, reply); break;
+			case MsgID.Msg_UpgradeBuff: UpgradeBuff(request.BuffId, reply); break;
+			case MsgID.Msg_ResetStoreItems: ResetStore(request.Category, reply); break;
+			case MsgID.Msg_BuyExpPotion: BuyExpPotion(request.ItemId, request.Amount, reply); break;
+			case MsgID.Msg_HeroPleceChange: ChangePieces(request.HeroId, request.Amount, reply); break;
+			case MsgID.Msg_ReviewEvent: Review(request.Value == 1, reply); break;
+			case MsgID.Msg_VipItem: VipReward(request.Value, reply); break;
+			case MsgID.Msg_GetTowerReset: TowerFloor = 0; break;
+			case MsgID.Msg_FriendDelete: Friends.Remove(request.DbIdx); break;
 		}
 		if (IsCraftMessage(request.MsgId) && reply.ErrorCode == ErrorCode.OK)
 			reply.SetCraftInfo(craft.SetPlunderTicket(PlunderTicket).Clone().Build());
@@ -188,6 +205,8 @@ public class GamePlayer
 
 	void Login(Response.Builder reply)
 	{
+		IsLoggedIn = true;
+		reply.SetTargetInfo(Me());
 		foreach (Item.Builder item in items)
 			reply.AddItems(item.Build());
 		foreach (Hero.Builder hero in heroes.Values)
@@ -591,5 +610,158 @@ public class GamePlayer
 			heroes[heroId] = hero;
 		}
 		return hero;
+	}
+
+	// The profile: its sign-in, name, introduction, leading hero, linked account and tutorial.
+	public bool IsLoggedIn;
+	public string Introduction = string.Empty;
+	public int LeaderHero;
+	public string LinkedAccount;
+	public int TutorialStep;
+	public int NicknameChangeCost = 100;
+
+	/// <summary>The items worn (item number: hero), and the friends (by number).</summary>
+	public readonly Dictionary<int, int> Worn = new Dictionary<int, int>();
+	public readonly List<int> Friends = new List<int>();
+
+	/// <summary>Coupons (code: the item its mail gives) and those used.</summary>
+	public readonly Dictionary<string, int> Coupons = new Dictionary<string, int>();
+	public readonly HashSet<string> UsedCoupons = new HashSet<string>();
+
+	// Dungeon buffs: their levels (1 to start) and what a level costs, times the level.
+	public readonly Dictionary<int, int> BuffLevels = new Dictionary<int, int>();
+	public int BuffUpgradePrice = 10;
+
+	/// <summary>What a shop reset costs, times the resets done.</summary>
+	public int StoreResetPrice = 10;
+
+	// Exp potions' price in gold; the goddess soul stone and each hero's soul stone item.
+	public int ExpPotionPrice = 100;
+	public int GoddessStoneItem = 1010021;
+	public readonly Dictionary<int, int> HeroPieceItems = new Dictionary<int, int>();
+
+	// The review's reward, and the VIP rewards taken (by VIP level).
+	public bool ReviewRewarded;
+	public int ReviewRewardCrystal = 50;
+	public readonly HashSet<int> VipRewards = new HashSet<int>();
+	public int VipRewardCrystal = 100;
+
+	OpponentInfo.Builder Me()
+	{
+		return OpponentInfo.CreateBuilder().SetUserIdx(UserIdx).SetNickname(Nickname).SetIntroduction(Introduction).SetUserLevel(UserLevel);
+	}
+
+	/// <summary>A new name costs crystals, unless the name held is the one the server gave (it starts with '#').</summary>
+	void ChangeNickname(string name, Response.Builder reply)
+	{
+		bool free = Nickname.StartsWith("#");
+		if (!free && Crystal < NicknameChangeCost)
+		{
+			reply.SetErrorCode(ErrorCode.ShortCrystal);
+			return;
+		}
+		if (!free)
+			Crystal -= NicknameChangeCost;
+		Nickname = name;
+		reply.SetTargetInfo(Me());
+	}
+
+	void LinkAccount(LoginInfo info, Response.Builder reply)
+	{
+		if (LinkedAccount != null)
+			reply.SetErrorCode(ErrorCode.AlreadyLinkedAccount);
+		else
+			LinkedAccount = info.PlatformId;
+	}
+
+	/// <summary>A coupon, once: its item comes by mail.</summary>
+	void UseCoupon(string code, Response.Builder reply)
+	{
+		int itemId;
+		if (!Coupons.TryGetValue(code, out itemId) || UsedCoupons.Contains(code))
+		{
+			reply.SetErrorCode(ErrorCode.InvalidID);
+			return;
+		}
+		UsedCoupons.Add(code);
+		Mail.Builder mail = Mail.CreateBuilder().SetMailIdx(nextMailIdx++).SetItemId(itemId).SetDeleteTimeTick(Clock().AddDays(7).Ticks);
+		mails.Add(mail);
+		reply.AddMails(mail.Build());
+	}
+
+	/// <summary>A dungeon buff rises a level for its price times its level; the reply's count is the new level.</summary>
+	void UpgradeBuff(int buffId, Response.Builder reply)
+	{
+		int level;
+		if (!BuffLevels.TryGetValue(buffId, out level))
+			level = 1;
+		if (Crystal < BuffUpgradePrice * level)
+		{
+			reply.SetErrorCode(ErrorCode.ShortCrystal);
+			return;
+		}
+		Crystal -= BuffUpgradePrice * level;
+		BuffLevels[buffId] = level + 1;
+		reply.SetCount(level + 1);
+	}
+
+	/// <summary>A shop's goods change, for crystals by its resets done; the reply lists it.</summary>
+	void ResetStore(int category, Response.Builder reply)
+	{
+		int resets;
+		StoreResetCounts.TryGetValue(category, out resets);
+		if (!Stores.ContainsKey(category) || Crystal < StoreResetPrice * (resets + 1))
+		{
+			reply.SetErrorCode(Stores.ContainsKey(category) ? ErrorCode.ShortCrystal : ErrorCode.BadRequest);
+			return;
+		}
+		Crystal -= StoreResetPrice * (resets + 1);
+		StoreResetCounts[category] = resets + 1;
+		StoreList(category, reply);
+	}
+
+	void BuyExpPotion(int itemId, int amount, Response.Builder reply)
+	{
+		if (amount <= 0 || Gold < ExpPotionPrice * amount)
+		{
+			reply.SetErrorCode(amount <= 0 ? ErrorCode.BadAmount : ErrorCode.ShortGold);
+			return;
+		}
+		Gold -= ExpPotionPrice * amount;
+		Gain(itemId, amount, reply);
+	}
+
+	/// <summary>Goddess soul stones become so many soul stones of the hero.</summary>
+	void ChangePieces(int heroId, int amount, Response.Builder reply)
+	{
+		Item.Builder goddess = items.Find(i => i.ItemId == GoddessStoneItem);
+		int piece;
+		if (amount <= 0 || goddess == null || goddess.Amount < amount || !HeroPieceItems.TryGetValue(heroId, out piece))
+		{
+			reply.SetErrorCode(ErrorCode.ShortMaterial);
+			return;
+		}
+		goddess.SetAmount(goddess.Amount - amount);
+		reply.AddItems(goddess.Build());
+		Gain(piece, amount, reply);
+	}
+
+	void Review(bool isReward, Response.Builder reply)
+	{
+		if (!isReward || ReviewRewarded)
+			return;
+		ReviewRewarded = true;
+		Gain(CrystalItem, ReviewRewardCrystal, reply);
+	}
+
+	void VipReward(int vipLevel, Response.Builder reply)
+	{
+		if (vipLevel > VipLevel || VipRewards.Contains(vipLevel))
+		{
+			reply.SetErrorCode(vipLevel > VipLevel ? ErrorCode.InsufficientCondition : ErrorCode.AlreadyGet);
+			return;
+		}
+		VipRewards.Add(vipLevel);
+		Gain(CrystalItem, VipRewardCrystal, reply);
 	}
 }

@@ -112,6 +112,14 @@ namespace UnityEngine
 	public class ParticleSystem : Component
 	{
 		public float duration;
+		/// <summary>Where the effect is in its play (seconds); Play starts it from there.</summary>
+		public float time;
+		public bool isPlaying { get; private set; }
+
+		public void Play()
+		{
+			isPlaying = true;
+		}
 	}
 
 	public static class LayerMask

@@ -81,12 +81,25 @@ public static class Program
 			new GameObject("LoginManager").AddComponent<csLoginMgr>();
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
 		});
+		SceneManager.AddScene("Lobby", AddLobby);
 		SceneManager.AddScene("Dungeon", AddDungeon);
+	}
+
+	/// <summary>The lobby: its manager, and its windows (those the game loads by path are not here).</summary>
+	static void AddLobby()
+	{
+		new GameObject("LobbyManager").AddComponent<csLobbyManager>();
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
+		foreach (string window in new[] { "WaitMark", "LobbyTop", "PrevLoadingPage", "HeadID", "SuperCommandLine", "WorldMap", "ReinforceWindow",
+			"InvenToolTip", "HeroineToolTip", "ItemAssembleResult", "RepresentInfor", "BuffReinforce", "BuyRandomBox", "Counter", "PopupLink",
+			"MonthFixed", "ShopBuyItem", "ShopReset", "ResourceShop", "RefreshPriceMessage" })
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/" + window)).name = window;
 	}
 
 	/// <summary>
 	/// The dungeon: its map (the walls, and the navigation with a respawn point and a move point),
-	/// the camera, the map's trigger manager, the game manager, a monster spawner and a prop.
+	/// the camera, the map's trigger manager, the game manager, a monster spawner, a prop, the
+	/// in-game HUD and the stage's title.
 	/// </summary>
 	static void AddDungeon()
 	{
@@ -125,6 +138,9 @@ public static class Program
 		ObjectCreater objects = prop.AddComponent<ObjectCreater>();
 		objects.m_nObjectID = new int[] { 1 };
 		objects.m_bActive = true;
+
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Ingame/InGameHUD")).name = "InGameHUD";
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Ingame/LobbyName")).name = "LobbyName";
 	}
 
 	static NAVI_DATA NaviPoint(GameObject p_navi, NAVI_SRC_TYPE p_type, Vector3 p_pos)

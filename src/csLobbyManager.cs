@@ -12,4 +12,9 @@ public class csLobbyManager : MonoBehaviour
 	public static void PrecacheLobby()
 	{
 	}
+
+	void Start()
+	{
+		csSceneMgr.instance.SetSceneType(GAME_SCENE_TYPE.LOBBY);
+	}
 }

@@ -104,6 +104,7 @@ namespace IronInterface
 		protected override void Awake()
 		{
 			base.Awake();
+			Collector.Current.AddCatchEvent(IronEvent.SHOW_GOOGLELINKFAIL, this);
 		}
 		
 		/// <summary>
@@ -819,6 +820,12 @@ namespace IronInterface
 			:base(IronInterface.HandlerType.LobbyScene_Review)
 		{
 			
+		}
+
+		protected override void Awake()
+		{
+			base.Awake();
+			Collector.Current.AddCatchEvent(IronEvent.SHOW_REVIEW, this);
 		}
 		
 		public void OnClickReview()

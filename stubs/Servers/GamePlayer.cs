@@ -632,8 +632,8 @@ public class GamePlayer
 	public readonly Dictionary<int, int> BuffLevels = new Dictionary<int, int>();
 	public int BuffUpgradePrice = 10;
 
-	/// <summary>What a shop reset costs, times the resets done.</summary>
-	public int StoreResetPrice = 10;
+	/// <summary>What the n-th shop reset of the day costs (the last price past the list's end).</summary>
+	public readonly List<int> StoreResetPrices = new List<int> { 10, 20, 30 };
 
 	// Exp potions' price in gold; the goddess soul stone and each hero's soul stone item.
 	public int ExpPotionPrice = 100;
@@ -705,17 +705,18 @@ public class GamePlayer
 		reply.SetCount(level + 1);
 	}
 
-	/// <summary>A shop's goods change, for crystals by its resets done; the reply lists it.</summary>
+	/// <summary>A shop's goods change, for the crystals of its next reset; the reply lists it.</summary>
 	void ResetStore(int category, Response.Builder reply)
 	{
 		int resets;
 		StoreResetCounts.TryGetValue(category, out resets);
-		if (!Stores.ContainsKey(category) || Crystal < StoreResetPrice * (resets + 1))
+		int price = StoreResetPrices[Math.Min(resets + 1, StoreResetPrices.Count - 1)];
+		if (!Stores.ContainsKey(category) || Crystal < price)
 		{
 			reply.SetErrorCode(Stores.ContainsKey(category) ? ErrorCode.ShortCrystal : ErrorCode.BadRequest);
 			return;
 		}
-		Crystal -= StoreResetPrice * (resets + 1);
+		Crystal -= price;
 		StoreResetCounts[category] = resets + 1;
 		StoreList(category, reply);
 	}

@@ -4,7 +4,9 @@
 // A component may be given with its serialized fields, as a prefab holds them:
 // {"type": "UILabel", "text": "512"}; numbers, text, enums by name, vectors and colours as arrays,
 // lists, serializable classes as objects, and references as names: a component by its type name
-// (on the object or the nearest one above it), a game object by its name in the view.
+// (on the object or the nearest one above it), or one on another object of the view as
+// "Object:Type", a game object by its name in the view. A view object may give its local
+// "position" ([x, y, z]).
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -93,6 +95,8 @@ namespace UnityEngine
 			JsonElement value;
 			if (view.TryGetProperty("active", out value))
 				go.m_activeSelf = value.GetBoolean();
+			if (view.TryGetProperty("position", out value))
+				go.transform.localPosition = (Vector3)ViewValue(value, typeof(Vector3), go);
 			if (view.TryGetProperty("components", out value))
 				foreach (JsonElement type in value.EnumerateArray())
 					go.AddComponent(FindType(type.ValueKind == JsonValueKind.Object ? type.GetProperty("type").GetString() : type.GetString()));
@@ -191,7 +195,15 @@ namespace UnityEngine
 
 		static Object ViewReference(string name, Type type, GameObject go)
 		{
-			if (type == typeof(GameObject) || type == typeof(Transform))
+			int colon = name.IndexOf(':');
+			if (colon > 0)
+			{
+				Transform owner = FindInView(go.transform.root, name.Substring(0, colon));
+				Component component = owner != null ? owner.gameObject.GetComponent(FindType(name.Substring(colon + 1))) : null;
+				if (component != null)
+					return component;
+			}
+			else if (type == typeof(GameObject) || type == typeof(Transform))
 			{
 				Transform found = FindInView(go.transform.root, name);
 				if (found != null)

@@ -1,0 +1,290 @@
+using System.Linq;
+using IronInterface;
+using JalmeRia.Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>The lobby's windows, opened as the code opens them (or, where nothing does, by their event).</summary>
+	public class LobbyWindowTests : WindowTest
+	{
+		[Fact]
+		public void TheWorldMapOpensAtTheStagesChapterAndItsGatesHoldTheStagesBack()
+		{
+			EnterLobby(2);
+			ToolSingleton<IContents>.ByInstance.CallUI_CertainStage_AtLobby();
+			GameObject map = Root("WorldMap");
+			Assert.True(Shown(map));
+			Assert.Equal("The Forest", Text(map, "MapName"));
+			Assert.Equal("Ironvale", Text(map, "LocalName_Font"));
+			Assert.True(Child(map, "Btn_Shop").activeSelf);
+			Assert.False(Child(map, "Btn_Smithy").activeSelf);
+			Assert.False(Child(map, "EliteBtn").activeSelf);
+
+			// A stage above the account's level stays closed; one within it goes on to its page.
+			IronWorldMap world = map.GetComponent<IronWorldMap>();
+			world.m_iSelectedDungeonName = 102;
+			Click(map, "BtnReady");
+			Assert.Equal("Opens at level 5.", SystemMessages.Last());
+			Catch(IronEvent.SHOW_DUNGEON_PAGE);
+			world.m_iSelectedDungeonName = 101;
+			Click(map, "BtnReady");
+			Assert.Contains(IronEvent.SHOW_DUNGEON_PAGE, Events);
+			Assert.Equal(101, IContents.MyDungeonInfor.HandleIndex);
+		}
+
+		[Fact]
+		public void TheEliteGradeOpensAtItsLevelAndItsStagesNeedPlaysLeft()
+		{
+			EnterLobby(5);
+			ToolSingleton<IContents>.ByInstance.CallUI_CertainStage_AtLobby();
+			GameObject map = Root("WorldMap");
+			Click(map, "EliteBtn");
+			Assert.Equal(DUNGEON_TYPE.WORLD_DUNGEON_ELITE, IContents.MyDungeonInfor.CurrentType);
+			Assert.True(Child(map, "FX_Choice_DungeonEliteGrade").activeSelf);
+			Assert.Equal(DUNGEON_TYPE.WORLD_DUNGEON_ELITE, map.GetComponentInChildren<IronDetailMap>().ChapterType);
+
+			IContents.MyDungeonInfor.FindDungeon(111).DungeonTimer.PlayCount = 0;
+			map.GetComponent<IronWorldMap>().m_iSelectedDungeonName = 111;
+			Click(map, "BtnReady");
+			Assert.Equal("No plays left today.", Text(Root("MessageBox(Clone)"), "Contents"));
+		}
+
+		[Fact]
+		public void AChapterNotOpenYetKeepsTheMapsButtonsOverItsCover()
+		{
+			EnterLobby(2);
+			IContents.MyDungeonInfor.SelectDungeon(201);
+			ToolSingleton<IContents>.ByInstance.CallUI_CertainStage_AtLobby();
+			GameObject map = Root("WorldMap");
+			Assert.Equal("The Mountains", Text(map, "MapName"));
+			Assert.Equal(39, Child(map, "ArrowButtonGroup").GetComponent<UIPanel>().depth);
+			IronLayer.InsertLayer(Root("LobbyTop").GetComponent<IronLobbyTop>());
+			Click(map, "BtnClose");
+			Assert.Equal(0, IronLayer.Count);
+		}
+
+		/// <summary>The smithy's button of the world map opens the upgrade window on the weapons.</summary>
+		GameObject OpenSmithy(int p_weapons)
+		{
+			Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(1).SetStar(3));
+			for (int i = 0; i < p_weapons; i++)
+				CheatItem(3000101, 1);
+			EnterLobby(3);
+			ToolSingleton<IContents>.ByInstance.CallUI_CertainStage_AtLobby();
+			Click(Root("WorldMap"), "Btn_Smithy");
+			Engine.Run(2);
+			return Root("ReinforceWindow");
+		}
+
+		static IronReinforceIcon Icon(GameObject p_window, string p_name)
+		{
+			return Child(p_window, p_name).GetComponent<IronReinforceIcon>();
+		}
+
+		static QuaroRo.Item IconItem(GameObject p_window, string p_name)
+		{
+			return (QuaroRo.Item)typeof(IronIcon).GetField("myItem", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(Icon(p_window, p_name));
+		}
+
+		[Fact]
+		public void TheUpgradeWindowListsTheTabsItemsInRowsThatAreReusedAsTheListScrolls()
+		{
+			GameObject window = OpenSmithy(21);
+			Assert.True(Shown(window));
+			Assert.Equal(QuaroRo.IronItemUpgradeMode.ItemUpgrade_ReinforceWindow, IContents.MyInven.UpgradeMode);
+			Assert.Equal("BtnS4", Child(window, "BtnListWeapon").GetComponent<UISprite>().spriteName);
+			Assert.False(Child(window, "BtnListAccessary").GetComponent<BoxCollider>().enabled);
+
+			// 21 weapons fill 6 rows of 4 (the list's background is 120 a row) on 5 rows made.
+			Assert.Equal(720, Child(window, "List").GetComponent<UISprite>().height);
+			Assert.NotNull(IconItem(window, "Line4Icon0"));
+			Assert.NotNull(IconItem(window, "Line4Icon3"));
+
+			// Scrolled a row down, the top row goes below the others and shows the sixth row.
+			Transform panel = Child(window, "DragPanel").transform;
+			panel.localPosition = new Vector3(0f, 135f, 0f);
+			Engine.Run(1);
+			Assert.Equal(-675f, Child(window, "Line").transform.localPosition.y);
+			Assert.NotNull(IconItem(window, "LineIcon0"));
+			Assert.Null(IconItem(window, "LineIcon1"));
+		}
+
+		[Fact]
+		public void ATouchOnAnIconShowsItsToolTipOrPicksItAndThePickLocksTheTab()
+		{
+			GameObject window = OpenSmithy(2);
+			Click(window, "MyHeroine");
+			Assert.Equal(1, Collector.Current.Support.HandleChampionIndex);
+
+			// Without cut insert a touch shows the item's tool tip, whose button equips it.
+			Click(window, "LineIcon0");
+			Engine.Run(7);
+			GameObject tip = Root("InvenToolTip");
+			Assert.True(Shown(tip));
+			Assert.Equal("[ffffff]Iron Sword[-]", Text(tip, "ItemName"));
+			Assert.Equal("Weapon", Text(tip, "ItemType"));
+			Assert.Equal("[ffffff]Normal[-]", Text(tip, "ItemGrade"));
+			Assert.Equal("Level 1", Text(tip, "ItemNeedLevel"));
+			Assert.Equal("A plain iron sword.", Text(tip, "ItemDescription"));
+			long picked = IconItem(window, "LineIcon0").UniqueNumber;
+			Click(tip, "BtnMain");
+			WaitReplies();
+			Assert.Equal(1, Server.Player.Worn[(int)picked]);
+			Assert.False(Shown(tip));
+
+			// Evolution shows the cut insert's check; with it on, a touch picks the item.
+			Click(window, "EvolutionBtn");
+			Assert.True(Child(window, "InsertCheckButton").activeSelf);
+			Click(window, "InsertCheckButton");
+			Click(window, "LineIcon0");
+			Assert.Equal(picked, IContents.MyInven.EvolutionInfor.TargetNumber);
+			Assert.True(Child(window, "LineIcon0").transform.Find("CheckMark").gameObject.activeSelf);
+
+			// Picked for reinforcing, the item keeps the window on its tab.
+			Click(window, "ReinforceBtn");
+			Click(window, "LineIcon0");
+			Assert.Equal(picked, IContents.MyInven.ReinforceInfor.TargetNumber);
+			Click(window, "BtnListArmor");
+			Assert.Equal("Put the item picked down first.", SystemMessages.Last());
+		}
+
+		[Fact]
+		public void TheResourceShopShowsTheShopOpenedItsGatesAndItsPaidRefresh()
+		{
+			Server.Player.Stores[1] = new System.Collections.Generic.List<int> { 101, 102 };
+			Server.Player.Gold = 1234;
+			Server.Player.Crystal = 100;
+			EnterLobby(2);
+			ToolSingleton<IContents>.ByInstance.CallUI_CertainStage_AtLobby();
+			Click(Root("WorldMap"), "Btn_Shop");
+			WaitReplies();
+			GameObject shop = Root("ResourceShop");
+			Assert.True(Shown(shop));
+			Assert.Equal("1221_tab_btn_01", Child(shop, "Tab1").GetComponent<UISprite>().spriteName);
+			Assert.Equal("Refresh the Item shop", Text(shop, "RefreshText"));
+			Assert.Equal("1,234", Text(shop, "MoneyValue"));
+			Assert.Equal("gold_icon", Child(shop, "MoneyIcon").GetComponent<UISprite>().spriteName);
+
+			// The goods change again in 26 hours and 10 minutes (whole days are counted in hours).
+			System.DateTime now = ServerTimeManager.Instance.Now;
+			IContents.MyShopInfor.RemainTimes = Enumerable.Repeat(now.AddHours(26).AddMinutes(10).AddSeconds(30), 6).ToList();
+			Engine.Run(1);
+			Assert.Equal("26 h 10 min left", Text(shop, "RenewalTimer"));
+
+			Click(shop, "Tab2");
+			Assert.Equal("Opens at level 10.", SystemMessages.Last());
+			Click(shop, "Tab4");
+			Assert.Equal("Coming soon.", SystemMessages.Last());
+
+			// The refresh asks first, at the price of the shop's next reset.
+			Click(shop, "BtnRefresh");
+			GameObject ask = Root("RefreshPriceMessage");
+			Assert.Equal("Refresh the goods of the Item shop?", Text(ask, "Contents"));
+			Assert.Equal("20", Text(ask, "CrystalValue"));
+			Click(ask, "BtnOK");
+			WaitReplies();
+			Assert.Equal(1, Server.Player.StoreResetCounts[1]);
+			Assert.Equal(90, IContents.Account.MyCash); // 100 and the day's 10 for the attendance, less 20
+			Assert.Equal(1, IContents.MyShopInfor.ResetCounts[0]);
+			Assert.False(Shown(ask));
+		}
+
+		[Fact]
+		public void TheCounterBuysExpPotionsAndChangesGoddessSoulStones()
+		{
+			Server.Player.Gold = 5000;
+			Server.Player.HeroPieceItems[1] = 6000001;
+			Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(1).SetStar(3));
+			CheatItem(1010021, 5);
+			EnterLobby();
+
+			// Nothing in the code opens the counter: its events are sent as its opener would.
+			ToolSingleton<IContents>.ByInstance.BuyExpPotionIndex = 1000101;
+			Route(HandlerType.LobbyScene_BuyCounter, new IronUIEvent(IronEvent.SHOW_BUYCOUNTER_FOREXPPOTION));
+			GameObject counter = Root("Counter");
+			Assert.Equal("500 exp potion", Text(counter, "Name_ForExpPotion"));
+			Assert.Equal("500", Text(counter, "Label_TotalValue_ForExpPotion"));
+			Click(counter, "BtnMax");
+			Assert.Equal("10", Text(counter, "Label_TotalQuantity_ForExpPotion"));
+			Assert.Equal("5000", Text(counter, "Label_TotalValue_ForExpPotion"));
+			Child(counter, "ProgressBar").GetComponent<UISlider>().value = 0.35f;
+			Assert.Equal("3", Text(counter, "Label_TotalQuantity_ForExpPotion"));
+			Click(counter, "BtnBuyPotion");
+			Assert.Equal("Buy 3 potions of 500 exp?", Text(counter, "DescText_ForExpPotion"));
+			Click(counter, "BtnConfirmPotion");
+			WaitReplies();
+			Assert.Equal(3, Server.Player.ItemAmount(1000101));
+			Assert.Equal(4700, Server.Player.Gold);
+
+			Route(HandlerType.LobbyScene_BuyCounter, new IronUIEvent(IronEvent.SHOW_BUYCOUNTER_FORSOULSTONE));
+			Assert.Equal("Soul stones of Gladiator", Text(counter, "Desc_ForSoulStone"));
+			Assert.Equal("5", Text(counter, "GoddessSoulStoneCount"));
+			Click(counter, "BtnMax");
+			Assert.Equal("0", Text(counter, "GoddessSoulStoneCount"));
+			Assert.Equal("5", Text(counter, "HeroineSoulStoneCount"));
+			Click(counter, "BtnExchange");
+			Click(counter, "BtnConfirmStone");
+			WaitReplies();
+			Assert.Equal(5, Server.Player.ItemAmount(6000001));
+			Assert.Equal(0, Server.Player.ItemAmount(1010021));
+		}
+
+		[Fact]
+		public void TheBuffUpgradeShowsTheNextLevelSendsItsRequestAndStopsAtTheTop()
+		{
+			Server.Player.Crystal = 100;
+			EnterLobby();
+			IContents.MyDungeonBuff.SelectedDungeonBuffID = 101;
+			Route(HandlerType.LobbyScene_BuffReinforceWindow, new IronUIEvent(IronEvent.SHOW_BUFFREINFORCEWINDOW));
+			GameObject buff = Root("BuffReinforce");
+			Assert.Equal("Attack buff", Text(buff, "BuffReinforceTitle"));
+			Assert.Equal("Lv1", Text(buff, "BeforeBuffLevel"));
+			Assert.Equal("Lv2", Text(buff, "AfterBuffLevel"));
+			Assert.Equal("Attack +5%", Text(buff, "BeforeBuffValue"));
+			Assert.Equal("Attack +10%", Text(buff, "AfterBuffValue"));
+			Assert.Equal("10", Text(buff, "CostLabel"));
+
+			Engine.Run(1);
+			Click(buff, "BtnConfirm");
+			WaitReplies();
+			Assert.Equal(2, Server.Player.BuffLevels[101]);
+			Assert.True(Child(buff, "BuffReinforceComplete").activeSelf);
+			Engine.Run(61);
+			Assert.Equal("Lv2", Text(buff, "BeforeBuffLevel"));
+			Assert.Equal("20", Text(buff, "CostLabel"));
+
+			// The price shown (its price times the level) is the one the crystals must cover.
+			IContents.Account.MyCash = 15;
+			Catch(IronEvent.SHOW_POPUP_BUYCASHERRORWINDOW_CRISTAL);
+			Click(buff, "BtnConfirm");
+			Assert.Contains(IronEvent.SHOW_POPUP_BUYCASHERRORWINDOW_CRISTAL, Events);
+			Assert.Equal(0, Network.WaitingCount);
+
+			IContents.MyDungeonBuff.GetBuffData(101).BuffLevel = 3;
+			Click(buff, "BtnConfirm");
+			Assert.Equal("The buff is at its highest level.", SystemMessages.Last());
+			Assert.False(Shown(buff));
+		}
+
+		[Fact]
+		public void TheRandomBoxPopupShowsTheBoxAndBuysIt()
+		{
+			EnterLobby();
+			ToolSingleton<IContents>.ByInstance.BuyCrystal_CashBoxCount = 30;
+			ToolSingleton<IContents>.ByInstance.BuyCrystal_CashBoxCost = 25;
+			Route(HandlerType.Popup_Buy_RandomBox, new IronUIEvent(IronEvent.SHOW_POPUP_BUY_RANDOMBOX));
+			GameObject box = Root("BuyRandomBox");
+			Engine.Run(7);
+			Assert.True(Shown(box));
+			Assert.Equal("Buy a box of 30 crystals?", Text(box, "TitleText"));
+			Assert.Equal("25", Text(box, "MaterialCount"));
+			Catch(IronEvent.DRAWINGWINDOW_BUYRANDOMBOX);
+			Click(box, "BtnBuy");
+			Assert.Contains(IronEvent.DRAWINGWINDOW_BUYRANDOMBOX, Events);
+			Engine.Run(7);
+			Assert.False(Shown(box));
+		}
+}
+}

@@ -104,16 +104,14 @@ public class PlayerUnit : CharUnit
 		SkillMng.UpdateCoolTime();
 	}
 
-	/// <summary>Whether the hero may be tagged out now: alive, and not in the middle of what it does.</summary>
+	/// <summary>Whether the hero may be tagged out now: when it is free to take an action (its action says).</summary>
 	public bool IsTagable()
 	{
-		if (IsDied())
-			return false;
 		FiniteState<GameUnit> state = GetCurrentCtrlState();
 		CharCtrlState_Action action = state as CharCtrlState_Action;
 		if (action != null)
 			return action.IsTagable();
-		return state == null || state is CharCtrlState_Ready || state is CharCtrlState_Run;
+		return PlayerActionInputEvent.IsChangeActionState(this);
 	}
 
 	/// <summary>Who the hero is for the avatar system's parts: its number and its team slot.</summary>

@@ -77,10 +77,10 @@ namespace IronInterface
 			return m_eType;
 		}
 
-		/// <summary>The name of the character it follows (an NPC's is its file's).</summary>
+		/// <summary>The name it shows.</summary>
 		public string GetMyName()
 		{
-			return m_pTarget != null ? m_pTarget.name : string.Empty;
+			return m_strName;
 		}
 
 		/// <summary>How far its character is from the player's own (from the camera when there is none).</summary>
@@ -92,10 +92,10 @@ namespace IronInterface
 			return Vector3.Distance(avatar.transform.position, m_pTarget.transform.position);
 		}
 
-		/// <summary>The balloon shows the line of that number for so many seconds.</summary>
+		/// <summary>The balloon shows who says the line of that number, for so many seconds.</summary>
 		public void SetNPC_Speech(string p_name, int p_stringID, float p_time)
 		{
-			SetLabel(SpeechLabel, Localization.Get(p_stringID.ToString()));
+			SetLabel(SpeechLabel, p_name + ": " + Localization.Get(p_stringID.ToString()));
 			m_fSpeechTime = p_time;
 			ShowBalloon(p_time > 0f);
 		}

@@ -74,6 +74,7 @@ namespace IronInterface
 
 							SetVisualData(p_obj.ItemIndex);
 							IronLayer.InsertLayer(this);
+							Show();
 						}
 
 					}

@@ -23,6 +23,7 @@ namespace IronInterface
 
 			AddName(InputController);
 			BuildName();
+			Collector.Current.AddCatchEvent(IronEvent.SYSTEM_SHOW_LOG_WINDOW, this);
 		}
 
 		#region [ Button ]

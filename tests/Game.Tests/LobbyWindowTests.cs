@@ -286,5 +286,154 @@ namespace Game.Tests
 			Engine.Run(7);
 			Assert.False(Shown(box));
 		}
+
+		/// <summary>The link popup for the event (sent as its sender sends it), confirmed.</summary>
+		GameObject ConfirmLink(IronEvent p_event)
+		{
+			IronUI.UIEvent.Send(p_event);
+			GameObject link = Root("PopupLink");
+			UICamera.Notify(Child(link, "BtnConfirm"), "OnClick", null);
+			WaitReplies();
+			return link;
+		}
+
+		[Fact]
+		public void TheLinkPopupSetsItsTextAndConfirmForEachEvent()
+		{
+			CheatItem(1000005, 3);
+			Server.Player.VipLevel = 1;
+			Server.Player.TowerFloor = 8;
+			Server.Player.Friends.Add(7);
+			AddOther(11, "aria", 300, 2, 3, 10);
+			EnterLobby(2);
+
+			// The sweep asks the player first.
+			IContents.MyDungeonInfor.SelectDungeon(101);
+			IContents.MyDungeonInfor.ReadyAnnihilate(2);
+			GameObject link = Root("PopupLink");
+			Engine.Run(7);
+			Assert.True(Shown(link));
+			Assert.Equal("Sweep", Text(link, "Title"));
+			Assert.Equal("Sweep for 20 gold?", Text(link, "Desc"));
+			Assert.Equal("Confirm", Text(link, "BtnConfirm_Label"));
+			UICamera.Notify(Child(link, "BtnConfirm"), "OnClick", null);
+			WaitReplies();
+			Assert.Equal(1, Server.Player.ItemAmount(1000005));
+
+			IContents.Account.TargetVipLevel = 1;
+			ConfirmLink(IronEvent.SHOW_POPUP_LINK_VIPREWARD);
+			Assert.Contains(1, Server.Player.VipRewards);
+			ConfirmLink(IronEvent.SHOW_POPUP_LINK_VIPTOWERRESET);
+			Assert.Equal(0, Server.Player.TowerFloor);
+			IContents.MyFriendInfor.CurTargetDeleteIdx = 7;
+			ConfirmLink(IronEvent.SHOW_POPUP_FRIENDDELETE);
+			Assert.Empty(Server.Player.Friends);
+			Assert.Equal(-1, IContents.MyFriendInfor.CurTargetDeleteIdx);
+
+			// Each currency's popup leads to where it is got: the exchange opens at its level.
+			ConfirmLink(IronEvent.SHOW_POPUP_LINK_FROMGOLD);
+			Assert.Equal("The exchange opens at level 5.", SystemMessages.Last());
+			ConfirmLink(IronEvent.SHOW_POPUP_LINK_FROMCRYSTAL);
+			Assert.Equal("Common/SubLoaderCrystalBuyWindow", ToolSingleton<IContents>.ByInstance.LastCallUI);
+			ConfirmLink(IronEvent.SHOW_POPUP_LINK_FROMPVPCOIN);
+			Assert.NotNull(IContents.AllPvPReward.dayReward);
+			ConfirmLink(IronEvent.SHOW_POPUP_LINK_FROMBUFFSTAR);
+			Assert.NotEmpty(IContents.MyMercenary.MercenaryList);
+			Assert.Equal(0, IronLayer.Count);
+
+			// The tutorial's skip is drawn over everything, and leaves the tutorial's battle.
+			IContents.IsTutorialBattle = true;
+			IronUI.UIEvent.Send(IronEvent.SHOW_POPUP_LINK_TUTORIALSKIP);
+			Assert.Equal(1000, link.GetComponent<UIPanel>().depth);
+			ConfirmLink(IronEvent.SHOW_POPUP_LINK_TUTORIALSKIP);
+			Assert.False(IContents.IsTutorialBattle);
+			Assert.Equal(eTutorialStep.NicName_1_Start, IContents.TutorialStep);
+		}
+
+		[Fact]
+		public void TheMonthlyPackOffersItsTwoPacksAndCanHideForTheDay()
+		{
+			EnterLobby();
+			Route(HandlerType.LobbyScene_PopUpMonthFixed, new IronUIEvent(IronEvent.SHOW_CASHSHOP_MONTHFIXED_POPUP));
+			GameObject pack = Root("MonthFixed");
+			Assert.Equal("$4.99", Text(pack, "Item_Label_Normal"));
+			Assert.Equal("$9.99", Text(pack, "Item_Label_Premium"));
+			Assert.False(Child(pack, "TermsBtn").activeSelf);
+
+			Click(pack, "Btn_Buy_Premium");
+			Assert.Equal("9.99", IContents.MyCashShopInfo.TargetPrice);
+			Assert.Equal(902, IContents.MyCashShopInfo.TargetPayIndex);
+			Assert.Equal("Shop/Popup_Buy_CashShop", ToolSingleton<IContents>.ByInstance.LastCallUI);
+
+			// While a pack bought runs, the button goes to the cash shop instead.
+			IContents.MyCashShopInfo.Month_end_tick = ServerTimeManager.Instance.Now.AddDays(3).Ticks;
+			Click(pack, "Btn_Buy_Normal");
+			Assert.Equal("Shop/SubLoaderIronCashShopWindow", ToolSingleton<IContents>.ByInstance.LastCallUI);
+
+			Route(HandlerType.LobbyScene_PopUpMonthFixed, new IronUIEvent(IronEvent.SHOW_CASHSHOP_MONTHFIXED_POPUP));
+			Click(pack, "DailyStopCheck");
+			Assert.Equal(ServerTimeManager.Instance.Now.ToString("yyyy-MM-dd"), PlayerPrefs.GetString("ReViewStopCheckTime"));
+			Assert.False(pack.activeSelf);
+		}
+
+		[Fact]
+		public void APackageTileShowsWhatIsLeftToBuyAndOpensItsDetail()
+		{
+			EnterLobby();
+			// The cash shop that holds the tiles is not part of the code: a tile is made as it would make one.
+			GameObject tile = Object.Instantiate(Resources.Load<GameObject>("UI/Shop/PackageBox"));
+			ResCashStore starter = ResourceManager.instance.GetCashStoreByStoreType(StoreType.PACKAGE)[0];
+			tile.GetComponent<IronPopupPackageBox>().SetData(starter);
+			Assert.Equal("3 left", Text(tile, "BuyCountLabel"));
+			Assert.Equal("2.99", Text(tile, "Money_Label"));
+			Click(tile, "BtnBuy");
+			Assert.Equal("Shop/Popup_PackageDetail", ToolSingleton<IContents>.ByInstance.LastCallUI);
+			Assert.Equal("Package_Starter_Detail", IContents.MyCashShopInfo.PopupDetailPackageTextureName);
+
+			IContents.MyCashShopInfo.CashBuyCountList.Add(CashBuyCount.CreateBuilder().SetCashIndex(911).SetBuyCount(3).Build());
+			tile.GetComponent<IronPopupPackageBox>().SetData(starter);
+			Assert.Equal("0 left", Text(tile, "BuyCountLabel"));
+			Click(tile, "BtnBuy");
+			Assert.Equal("Sold out.", SystemMessages.Last());
+		}
+
+		[Fact]
+		public void TheHeroCardShowsAMercenaryAndRecommendsItForTheTower()
+		{
+			AddOther(11, "aria", 300, 2, 3, 10);
+			EnterLobby();
+			PacGetTowerInfo.ReqTowerInfo(false);
+			WaitReplies();
+			QuaroRo.Heroine mercenary = IContents.MyMercenary.FindMercenaryHeroine(0);
+			mercenary.Ability.P_ATK = 1234;
+			IContents.TeamSlotType = QuaroRo.TeamSlotKindof.Team_TowerDungeon;
+			IronEvent_Lobby_Show_Heroine_Tool_Tip show = new IronEvent_Lobby_Show_Heroine_Tool_Tip();
+			show.HeroineInfor = mercenary;
+			show.IsEmploy = true;
+			show.ShotEvent();
+			GameObject card = Root("HeroineToolTip");
+			Assert.Equal("aria", Text(card, "AccountName"));
+			Assert.Equal("1,234", Text(card, "AttackAbilitySymbolNumber"));
+			Assert.True(Collector.Current.Support.VisibleToolTip);
+
+			Click(card, "EmployButton");
+			Click(Root("MessageBox(Clone)"), "Btn_OK");
+			Assert.True(IContents.MyDungeonInfor.TowerInfor.CheckIn(11, mercenary.TableNumber));
+			Assert.False(Collector.Current.Support.VisibleToolTip);
+		}
+
+		[Fact]
+		public void AnAssembledItemIsNamedAndPictured()
+		{
+			EnterLobby();
+			IronEvent_Lobby_Success_Item_Asscemble done = new IronEvent_Lobby_Success_Item_Asscemble();
+			done.ItemIndex = 3000101;
+			done.ShotEvent();
+			GameObject result = Root("ItemAssembleResult");
+			Assert.Equal("[ffffff]Iron Sword[-]", Text(result, "ItemName"));
+			Assert.Equal("Sword_01", Child(result, "Image").GetComponent<UISprite>().spriteName);
+			Click(result, "BtnClose");
+			Assert.False(result.activeSelf);
+		}
 }
 }

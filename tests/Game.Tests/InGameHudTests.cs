@@ -1,0 +1,173 @@
+using System.Linq;
+using IronInterface;
+using JalmeRia.Protocol;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	/// <summary>The dungeon's HUD and the stage's title, over the battle of the dungeon scene.</summary>
+	public class InGameHudTests : WindowTest
+	{
+		static GameUnitManager Units
+		{
+			get { return MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance; }
+		}
+
+		/// <summary>The stage picked, the sign-in, then the dungeon scene.</summary>
+		void EnterDungeon(int p_stage)
+		{
+			Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(1).SetStar(3));
+			Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(2).SetStar(3));
+			StartToLogin();
+			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
+			Login();
+			IContents.MyDungeonInfor.HandleIndex = p_stage;
+			csSceneMgr.instance.LoadScene(GAME_SCENE_TYPE.DUNGEON);
+			Engine.Run(1);
+		}
+
+		/// <summary>
+		/// The party, as the battle's tests make heroes (the dungeon's manager that brings the party
+		/// in is not part of the code), and the HUD told of the hero played as a tag tells it.
+		/// </summary>
+		PlayerUnit[] Party()
+		{
+			foreach (QuaroRo.Heroine heroine in IContents.MyHero.HeroineList.Values)
+				heroine.Ability.HP = 500;
+			PlayerUnit lead = Units.CreatePlayer("Hero1", IContents.MyHero.FindHeroine(1), GameUnitType.Player, false, 1f);
+			PlayerUnit second = Units.CreatePlayer("Hero2", IContents.MyHero.FindHeroine(2), GameUnitType.Player, true, 1f);
+			lead.SetCtrlState(typeof(CharCtrlState_Ready));
+			second.gameObject.SetActive(false);
+			IronUI.IronInGameMessage.SetMyChar();
+			Engine.Run(2);
+			return new[] { lead, second };
+		}
+
+		[Fact]
+		public void TheHudShowsThePartyAndTagsTheSecondHeroIn()
+		{
+			EnterDungeon(101);
+			PlayerUnit[] party = Party();
+			GameObject hud = Root("InGameHUD");
+			IronInGameHeadHpBar[] bars = Child(hud, "HeadBar").GetComponentsInChildren<IronInGameHeadHpBar>(true);
+			Assert.Equal(2, bars.Length);
+			Assert.Equal("Symbol_1", Child(bars[0].gameObject, "Image").GetComponent<UISprite>().spriteName);
+			Assert.True(Child(hud, "Team2").activeSelf);
+			Assert.False(Child(hud, "Team3").activeSelf);
+			Assert.Equal("Symbol_2", Child(Child(hud, "Team2"), "Image").GetComponent<UISprite>().spriteName);
+			Assert.True(Child(hud, "Skill1").activeSelf);
+			Assert.False(Child(hud, "Skill2").activeSelf);
+
+			// The second hero comes in where the first stood; its portrait now shows the first.
+			Click(hud, "Team2");
+			Engine.Run(1);
+			Assert.True(party[1].IsAvatar);
+			Assert.False(party[0].gameObject.activeSelf);
+			Assert.Equal("Symbol_1", Child(Child(hud, "Team2"), "Image").GetComponent<UISprite>().spriteName);
+			Assert.Same(party[1], csSceneMgr.instance.GetGameManager().Avatar);
+		}
+
+		[Fact]
+		public void TheHudsButtonsDriveTheHeroPlayed()
+		{
+			EnterDungeon(101);
+			PlayerUnit hero = Party()[0];
+			GameObject hud = Root("InGameHUD");
+
+			// The skill button uses the skill, which then cools down.
+			Click(hud, "Skill1");
+			Assert.True(hero.IsCurrentCtrlState(typeof(CharCtrlState_Skill)));
+			Engine.Run(1);
+			Assert.Equal("5", Text(hud, "CoolTimeLabel"));
+			hero.SetCtrlState(typeof(CharCtrlState_Ready));
+			Engine.Run(1);
+			UICamera.Notify(Child(hud, "ActionButtonA"), "OnPress", true);
+			Assert.True(hero.IsCurrentCtrlState(typeof(CharCtrlState_Combo)));
+			UICamera.Notify(Child(hud, "ActionButtonA"), "OnPress", false);
+
+			// Each hit of the hero adds to its combo and its berserk gauge.
+			MonsterUnit monster = Object.FindObjectOfType<MonsterUnit>();
+			for (int i = 0; i < 3; i++)
+				monster.ReactionMng.OnDamage(1f, hero);
+			Engine.Run(1);
+			Assert.Equal("3", Text(hud, "Combo_Num"));
+			Assert.Equal(0.03f, Child(Child(hud, "Berserk"), "BerserkerGauge").GetComponent<UIProgressBar>().value, 3);
+			hero.BerserkMng.Info.Count = 100f;
+			Engine.Run(1);
+			Assert.True(Child(hud, "FullChargeEffect").activeSelf);
+			Click(hud, "BerserkerBtn");
+			Assert.True(hero.BerserkMng.IsRun);
+			Assert.True(Child(hud, "FX_Bskmode").activeSelf);
+
+			// The auto button goes from manual to attack to skill; the hero plays by itself.
+			Click(hud, "ManualBtn");
+			Assert.Equal(AutoButton_Kinds.Active_Attack, IContents.Auto);
+			Assert.True(hero.IsAuto);
+			Click(hud, "AutoSkillBtn");
+			Assert.Equal(AutoButton_Kinds.Active_Skill, IContents.Auto);
+			Click(hud, "AutoAttackBtn");
+			Assert.False(hero.IsAuto);
+
+			// The stick: held up, the hero is moved up and the upward mark shows.
+			GameObject stick = Child(hud, "Bar");
+			UICamera.Notify(stick, "OnPress", true);
+			UICamera.Notify(stick, "OnDrag", new Vector2(0f, 30f));
+			Assert.True(Child(hud, "DirPoint3").activeSelf);
+			Assert.Equal(new Vector3(0f, 0f, 1f), MonoSingletonWithCreate<InputManager>.Instance.MoveDirection);
+			UICamera.Notify(stick, "OnPress", false);
+			Assert.False(Child(hud, "DirPoint3").activeSelf);
+			Assert.False(MonoSingletonWithCreate<InputManager>.Instance.IsMove);
+		}
+
+		[Fact]
+		public void BattleMessagesFloatOverTheBattleFromTheirPoolsAndThePlunderResultLeaves()
+		{
+			EnterDungeon(101);
+			PlayerUnit hero = Party()[0];
+			GameObject hud = Root("InGameHUD");
+			MonsterUnit monster = Object.FindObjectOfType<MonsterUnit>();
+			// A stun on the hero played is named over its head.
+			hero.AddEvent(typeof(SkillAffect), new object[] { new SkillInfo(ResourceManager.instance.GetResSkill(2203), 0), monster });
+			Engine.Run(1);
+			Assert.Equal("Stunned", Text(Child(hud, "Status"), "Label"));
+
+			IronEvent_InGame_Show_Item drop = new IronEvent_InGame_Show_Item();
+			drop.ItemList = new[] { 3000101 };
+			drop.ShotEvent();
+			GameObject line = Child(hud, "Head").transform.GetChild(0).gameObject;
+			Assert.Equal("Iron Sword", Text(line, "Label"));
+			Engine.Run(61);
+			Assert.False(line.activeSelf);
+
+			// The plunder's result: leaving it leaves the dungeon.
+			Route(HandlerType.InGame_Plunder_Forge_Result, new IronUIEvent(IronEvent.SHOW_FORGE_PLUNDER_RESULT_VICTORY));
+			Assert.True(Child(hud, "PlunderResult").activeSelf);
+			Click(hud, "BtnGoOut");
+			Engine.Run(1);
+			Assert.Equal("Lobby", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
+		}
+
+		[Fact]
+		public void TheStagesTitleShowsHalfASecondInUnlessItsBossSpeaksFirst()
+		{
+			EnterDungeon(101);
+			GameObject title = Root("LobbyName");
+			Engine.Run(16);
+			Assert.NotEqual(Vector3.zero, title.transform.localScale);
+			Assert.Equal("1-1", Text(title, "StageNumber"));
+			Assert.Equal("Forest Road", Text(title, "StageName"));
+
+			// A stage cleared whose boss has a talk waits for the talk to end.
+			IContents.MyDungeonInfor.FindDungeon(102).ClearStatus = DUNGEON_CLEAR.CLEAR_3;
+			IContents.MyDungeonInfor.HandleIndex = 102;
+			csSceneMgr.instance.LoadScene(GAME_SCENE_TYPE.DUNGEON);
+			Engine.Run(20);
+			title = Root("LobbyName");
+			Assert.Equal(Vector3.zero, title.transform.localScale);
+			IronUIEvent.ShotEvent(IronEvent.SHOW_DUNGEON_MAP_NAME);
+			Engine.Run(16);
+			Assert.Equal("Forest Gate", Text(title, "StageName"));
+		}
+	}
+}

@@ -75,6 +75,7 @@ public static class Program
 			start.SyncServerIP = Setting("SYNC_SERVER_IP", "127.0.0.1");
 			start.SyncServerPort = Setting("SYNC_SERVER_PORT", "3998");
 			root.SetActive(true);
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/WaitMark"));
 		});
 		SceneManager.AddScene("Login", () =>
 		{
@@ -85,12 +86,13 @@ public static class Program
 		SceneManager.AddScene("Dungeon", AddDungeon);
 	}
 
-	/// <summary>The lobby: its manager, and its windows (those the game loads by path are not here).</summary>
+	/// <summary>The lobby: its manager, the message box, the busy mark and its windows (not those the game loads by path).</summary>
 	static void AddLobby()
 	{
 		new GameObject("LobbyManager").AddComponent<csLobbyManager>();
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
-		foreach (string window in new[] { "WaitMark", "LobbyTop", "PrevLoadingPage", "HeadID", "SuperCommandLine", "WorldMap", "ReinforceWindow",
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/WaitMark")).name = "WaitMark";
+		foreach (string window in new[] { "LobbyTop", "PrevLoadingPage", "HeadID", "SuperCommandLine", "WorldMap", "ReinforceWindow",
 			"InvenToolTip", "HeroineToolTip", "ItemAssembleResult", "RepresentInfor", "BuffReinforce", "BuyRandomBox", "Counter", "PopupLink",
 			"MonthFixed", "ShopBuyItem", "ShopReset", "ResourceShop", "RefreshPriceMessage" })
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/" + window)).name = window;

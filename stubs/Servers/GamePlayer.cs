@@ -1,8 +1,8 @@
 // Stand-in for the game server's player data: one player's currencies, levels, heroes, items,
-// mail, attendance, chapters, PvP and tower standing, shops, forge and draws, and the other
-// players the server knows (rankings, tower mercenaries, plunder targets), kept in memory and
-// changed as each request's fields say. The rules' numbers (prices, rewards) are fields, set to
-// the game's tables.
+// mail, attendance, chapters, PvP and tower standing, shops, forge and draws, profile, coupons,
+// dungeon buffs and rewards, and the other players the server knows (rankings, tower mercenaries,
+// plunder targets), kept in memory and changed as each request's fields say. The rules' numbers
+// (prices, rewards) are fields, set to the game's tables.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -77,30 +77,36 @@ public static class Program
 			start.SyncServerIP = Setting("SYNC_SERVER_IP", "127.0.0.1");
 			start.SyncServerPort = Setting("SYNC_SERVER_PORT", "3998");
 			root.SetActive(true);
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/WaitMark"));
 		});
 		SceneManager.AddScene("Login", () =>
 		{
 			new GameObject("LoginManager").AddComponent<csLoginMgr>();
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
 		});
-		SceneManager.AddScene("Dungeon", AddDungeon);
 		SceneManager.AddScene("Lobby", AddLobby);
+		SceneManager.AddScene("Dungeon", AddDungeon);
 	}
 
-	/// <summary>The lobby: its manager and the windows that wait in it, each from its view.</summary>
+	/// <summary>The lobby: its manager, the message box, the busy mark and its windows (not those the game loads by path), each from its view.</summary>
 	static void AddLobby()
 	{
 		new GameObject("LobbyManager").AddComponent<csLobbyManager>();
-		foreach (string window in new[] { "EditorTool", "AssembleToolTip", "EquipToolTip", "BuyShopItemMessageBox", "CashShortageBuyErrorWindow",
-			"CountShortageBuyErrorWindow", "ForgeListWindow", "ForgeStatusWindow", "ForgeResultWindow", "ForgeTeamManager", "GuildRecommandWindow",
-			"GuildInformationWindow", "GuildInformationChangedWindow", "GuildMercenaryWindow", "GuildMercenaryMessageBox", "HeroineInforToolTip" })
-			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/" + window)).name = window;
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/WaitMark")).name = "WaitMark";
+		foreach (string window in new[] { "LobbyTop", "PrevLoadingPage", "HeadID", "SuperCommandLine", "WorldMap", "ReinforceWindow",
+			"InvenToolTip", "HeroineToolTip", "ItemAssembleResult", "RepresentInfor", "BuffReinforce", "BuyRandomBox", "Counter", "PopupLink",
+			"MonthFixed", "ShopBuyItem", "ShopReset", "ResourceShop", "RefreshPriceMessage", "EditorTool", "AssembleToolTip", "EquipToolTip",
+			"BuyShopItemMessageBox", "CashShortageBuyErrorWindow", "CountShortageBuyErrorWindow", "ForgeListWindow", "ForgeStatusWindow",
+			"ForgeResultWindow", "ForgeTeamManager", "GuildRecommandWindow", "GuildInformationWindow", "GuildInformationChangedWindow",
+			"GuildMercenaryWindow", "GuildMercenaryMessageBox", "HeroineInforToolTip" })
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/" + window)).name = window;
 	}
 
 	/// <summary>
 	/// The dungeon: its map (the walls, and the navigation with a respawn point and a move point),
-	/// the camera, the map's trigger manager, the game manager, a monster spawner and a prop.
+	/// the camera, the map's trigger manager, the game manager, a monster spawner, a prop, the
+	/// in-game HUD and the stage's title.
 	/// </summary>
 	static void AddDungeon()
 	{
@@ -139,6 +145,9 @@ public static class Program
 		ObjectCreater objects = prop.AddComponent<ObjectCreater>();
 		objects.m_nObjectID = new int[] { 1 };
 		objects.m_bActive = true;
+
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Ingame/InGameHUD")).name = "InGameHUD";
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Ingame/LobbyName")).name = "LobbyName";
 	}
 
 	static NAVI_DATA NaviPoint(GameObject p_navi, NAVI_SRC_TYPE p_type, Vector3 p_pos)

@@ -33,9 +33,15 @@ public class ItemTableInfor : ItemTableBase
 		PartsTableRinkNumber2 = p_row.PartsTableRinkNumber2;
 		NeedLevel = p_row.NeedLevel;
 		ItemDescription = p_row.ItemDescription;
+		IconImageName = p_row.IconName;
+		SellPriceValue = p_row.SellPriceValue;
+		ReinforceNextIndex = p_row.ReinforceNextIndex;
 	}
 
-	/// <summary>The hero level the item asks, and the text number of its description.</summary>
+	/// <summary>The hero level the item asks, the text number of its description, its icon, what it sells for and what reinforcing it makes.</summary>
 	public int NeedLevel;
 	public int ItemDescription;
+	public string IconImageName;
+	public int SellPriceValue;
+	public int ReinforceNextIndex;
 }

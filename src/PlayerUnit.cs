@@ -1,3 +1,5 @@
+using UnityEngine;
+
 /// <summary>
 /// A hero in the battle: its numbers and the hero it is.
 /// </summary>
@@ -91,5 +93,38 @@ public class PlayerUnit : CharUnit
 		if (typeof(CharUnitState_Command) == type)
 			return typeof(PlayerUnitState_Command);
 		return base.GetMappingUnitState(type, nextParams);
+	}
+
+	public BerserkManager BerserkMng { get; private set; } = new BerserkManager();
+
+	protected override void Update()
+	{
+		base.Update();
+		BerserkMng.Update(Time.deltaTime);
+		SkillMng.UpdateCoolTime();
+	}
+
+	/// <summary>Whether the hero may be tagged out now: when it is free to take an action (its action says).</summary>
+	public bool IsTagable()
+	{
+		FiniteState<GameUnit> state = GetCurrentCtrlState();
+		CharCtrlState_Action action = state as CharCtrlState_Action;
+		if (action != null)
+			return action.IsTagable();
+		return PlayerActionInputEvent.IsChangeActionState(this);
+	}
+
+	/// <summary>Who the hero is for the avatar system's parts: its number and its team slot.</summary>
+	public csCharInfo GetCharInfo()
+	{
+		csCharInfo info = GetComponent<csCharInfo>();
+		if (info == null)
+			info = gameObject.AddComponent<csCharInfo>();
+		if (PcInfo != null)
+		{
+			info.m_CharPropreties.nProtoID = PcInfo.TableNumber;
+			info.m_CharPropreties.TeamNumber = PcInfo.Team;
+		}
+		return info;
 	}
 }

@@ -46,7 +46,7 @@ public class ResItem
 	}
 
 	// The icon, the level the item asks, its description's text number, and for a piece the item it builds, how many pieces and
-	// what gold that takes.
+	// what gold that takes; how many stack, what it does when used, what it sells for, and what reinforcing it makes.
 	public string				strIconPath;
 	public string				strIconName;
 	public int					nNeedLevel;
@@ -54,6 +54,11 @@ public class ResItem
 	public int					nPieceNeedCount;
 	public int					nPieceNeedGold;
 	public int					nItemDescription;
+	public int					nMaxStackCount;
+	public int					nSkillEffect;
+	public int					nMainStat;
+	public int					nSellPriceValue;
+	public int					nReinforceNextIndex;
 
 	public string				IconPath				{ get { return strIconPath; }				}
 	public string				IconName				{ get { return strIconName; }				}
@@ -62,4 +67,9 @@ public class ResItem
 	public int					PieceNeedCount			{ get { return nPieceNeedCount; }			}
 	public int					PieceNeedGold			{ get { return nPieceNeedGold; }			}
 	public int					ItemDescription			{ get { return nItemDescription; }			}
+	public int					MaxStackCount			{ get { return nMaxStackCount; }			}
+	public int					SkillEffect				{ get { return nSkillEffect; }				}
+	public int					MainStat				{ get { return nMainStat; }					}
+	public int					SellPriceValue			{ get { return nSellPriceValue; }			}
+	public int					ReinforceNextIndex		{ get { return nReinforceNextIndex; }		}
 }

@@ -59,4 +59,9 @@ public class csLobbyManager : MonoBehaviour
 		if (InvenBG != null)
 			InvenBG.SetActive(true);
 	}
+
+	void Start()
+	{
+		csSceneMgr.instance.SetSceneType(GAME_SCENE_TYPE.LOBBY);
+	}
 }

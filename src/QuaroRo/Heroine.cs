@@ -103,5 +103,36 @@ namespace QuaroRo
 			}
 			Ability.Apoint = Ability.P_ATK + Ability.P_DEF + Ability.HP / 10;
 		}
+
+		/// <summary>The sprites of its symbol and of its picture.</summary>
+		public string SymbolName
+		{
+			get { return "Symbol_" + TableNumber; }
+		}
+
+		public string ImageIconOn
+		{
+			get { return "HeroIcon_" + TableNumber + "_On"; }
+		}
+
+		/// <summary>Its slot in the team the player makes now (the forge's doll or alchemy team, else its team); 0 for none.</summary>
+		public int GetTeam()
+		{
+			switch (IContents.TeamSlotType)
+			{
+				case TeamSlotKindof.Team_Forge_Doll:
+					return DollTeamNumber;
+				case TeamSlotKindof.Team_Forge_Alchemy:
+					return AlchemyTeamNumber;
+				default:
+					return Team;
+			}
+		}
+
+		/// <summary>Whether its grade is the highest (the hero star table has no row to rise from it).</summary>
+		public bool IsMaxGrade
+		{
+			get { return ResourceManager.instance.GetResHeroStars(Grade) == null; }
+		}
 	}
 }

@@ -121,5 +121,16 @@ namespace QuaroRo
 		{
 			get { return new ItemAssembleInfor(ResItem); }
 		}
+
+		/// <summary>Where it is: worn, in the inventory, or only a row of the table.</summary>
+		public IconPositionType PosType
+		{
+			get
+			{
+				if (this is EquipmentItem)
+					return IconPositionType.Equip;
+				return this is InventoryItem ? IconPositionType.Inven : IconPositionType.Table;
+			}
+		}
 	}
 }

@@ -73,5 +73,11 @@ namespace QuaroRo
 			CurrentRoom.SetReward(p_items);
 			IronInterface.Collector.Current.OnEventFlow(IronInterface.HandlerType.LobbyScene_Forge_Result_Window, 0, new IronInterface.IronUIEvent(IronEvent.SHOW_FORGE_RESULT));
 		}
+
+		/// <summary>The plunder's dungeon is left: the team made is the dungeon's again.</summary>
+		public void PlunderDungeonExit()
+		{
+			IContents.TeamSlotType = TeamSlotKindof.Team_Dungeon;
+		}
 	}
 }

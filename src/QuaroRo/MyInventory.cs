@@ -128,5 +128,10 @@ namespace QuaroRo
 		{
 			Debug.LogError("no request of the game's protocols assembles an item: " + p_uniqueNumber);
 		}
+		public IronReinforceSupport ReinforceInfor = new IronReinforceSupport();
+		public IronOptionSupport OptionInfor = new IronOptionSupport();
+		public IronEvolutionSupport EvolutionInfor = new IronEvolutionSupport();
+		/// <summary>Which upgrade the upgrade window does now.</summary>
+		public IronItemUpgradeMode UpgradeMode = IronItemUpgradeMode.ItemUpgrade_ReinforceWindow;
 	}
 }

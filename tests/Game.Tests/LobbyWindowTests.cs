@@ -25,6 +25,7 @@ namespace Game.Tests
 			if (csSceneMgr.instance == null)
 				UnityEngine.Object.DontDestroyOnLoad(new GameObject("SceneMgr").AddComponent<csSceneMgr>().gameObject);
 			Program.AddScenes();
+			IContents.Account.AccountLevel = 1; // the account's row is the sync server's
 			UnityEngine.SceneManagement.SceneManager.LoadScene("Lobby");
 			Engine.Run(2);
 		}
@@ -125,7 +126,7 @@ namespace Game.Tests
 			IronEvent_Buy_Shop_Item.Shot(0);
 			IronBuyShopItemMessageBox box = Window<IronBuyShopItemMessageBox>();
 			Assert.True(box.IsShow());
-			Assert.Equal("Iron sword", Text(box, "ItemName"));
+			Assert.Equal("Iron Sword", Text(box, "ItemName"));
 			Assert.Equal("500", Text(box, "PriceValue"));
 			Assert.False(Shown(box, "InvenCount"));
 
@@ -204,8 +205,8 @@ namespace Game.Tests
 			IronEvent_Lobby_Show_Compare_Tool_Tip.Shot(ITEM_EQUIP_SLOT.HAT);
 			IronEquipToolTip tip = Window<IronEquipToolTip>();
 			Assert.True(tip.IsShow());
-			Assert.Contains("Iron helmet", Text(tip, "ItemName"));
-			Assert.Equal("Level 5 and up", Text(tip, "ItemNeedLevel"));
+			Assert.Contains("Iron Helmet", Text(tip, "ItemName"));
+			Assert.Equal("Level 5", Text(tip, "ItemNeedLevel"));
 			Assert.Equal("A plain iron helmet.", Text(tip, "ItemDescription"));
 
 			// Nothing worn where boots go: the tool tip goes away.

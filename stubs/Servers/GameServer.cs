@@ -31,6 +31,12 @@ public class GameServer : IDisposable
 		app.StartAsync().Wait();
 	}
 
+	/// <summary>Set when the program is asked to stop (Ctrl+C, SIGTERM), which the web host catches.</summary>
+	public System.Threading.WaitHandle Stopping
+	{
+		get { return app.Lifetime.ApplicationStopping.WaitHandle; }
+	}
+
 	public int Port
 	{
 		get { return new Uri(app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First()).Port; }

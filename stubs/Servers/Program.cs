@@ -1,8 +1,7 @@
 // The server stand-ins, one program on 127.0.0.1: the game server (HTTP, 4200 by default), the
 // packet (sync) server (3998 by default) and the chat server (3999 by default), on the ports given
-// on the command line. Each line typed in goes out as a chat announcement. It runs until stopped.
+// on the command line. Each line typed in goes out as a chat announcement. It runs until stopped (Ctrl+C or SIGTERM).
 using System;
-using System.Threading;
 
 static class Program
 {
@@ -21,7 +20,7 @@ static class Program
 			string line;
 			while ((line = Console.ReadLine()) != null)
 				chat.Announce(line);
-			Thread.Sleep(Timeout.Infinite);
+			game.Stopping.WaitOne();
 		}
 	}
 }

@@ -48,9 +48,9 @@ public class ChatServer : IDisposable
 				new Thread(() => Serve(client)) { IsBackground = true }.Start();
 			}
 		}
-		catch (SocketException)
+		catch (Exception e) when (e is SocketException || e is InvalidOperationException)
 		{
-			// stopped
+			// stopped (InvalidOperationException: stopped before the first accept)
 		}
 	}
 

@@ -161,8 +161,12 @@ namespace IronInterface
 
 		public T GetObjectComponent<T>(string p_name)
 		{
-			GameObject found = FindObject(p_name);
-			return found != null ? found.GetComponent<T>() : default(T);
+			return GetObjectComponent<T>(FindObject(p_name));
+		}
+
+		protected static T GetObjectComponent<T>(GameObject p_obj)
+		{
+			return p_obj != null ? p_obj.GetComponent<T>() : default(T);
 		}
 
 		protected int GetGroupCount(string p_name)
@@ -283,7 +287,7 @@ namespace IronInterface
 
 		protected void ChangedLabelText(GameObject p_obj, string p_text)
 		{
-			UILabel label = p_obj != null ? p_obj.GetComponent<UILabel>() : null;
+			UILabel label = GetObjectComponent<UILabel>(p_obj);
 			if (label != null)
 				label.text = p_text;
 		}
@@ -305,7 +309,7 @@ namespace IronInterface
 
 		protected void ChangedLocalizationLabel(GameObject p_obj, params object[] p_values)
 		{
-			UILabel label = p_obj != null ? p_obj.GetComponent<UILabel>() : null;
+			UILabel label = GetObjectComponent<UILabel>(p_obj);
 			if (label == null)
 				return;
 			string pattern;
@@ -324,7 +328,7 @@ namespace IronInterface
 
 		protected void ChangedLabelColor(GameObject p_obj, Color p_color)
 		{
-			UILabel label = p_obj != null ? p_obj.GetComponent<UILabel>() : null;
+			UILabel label = GetObjectComponent<UILabel>(p_obj);
 			if (label != null)
 				label.color = p_color;
 		}
@@ -343,7 +347,7 @@ namespace IronInterface
 
 		protected void ChangedSpriteImage(GameObject p_obj, string p_spriteName)
 		{
-			UISprite sprite = p_obj != null ? p_obj.GetComponent<UISprite>() : null;
+			UISprite sprite = GetObjectComponent<UISprite>(p_obj);
 			if (sprite != null)
 				sprite.spriteName = p_spriteName;
 		}
@@ -355,7 +359,7 @@ namespace IronInterface
 
 		protected void ChangedSpriteColor(GameObject p_obj, Color p_color)
 		{
-			UISprite sprite = p_obj != null ? p_obj.GetComponent<UISprite>() : null;
+			UISprite sprite = GetObjectComponent<UISprite>(p_obj);
 			if (sprite != null)
 				sprite.color = p_color;
 		}
@@ -367,14 +371,14 @@ namespace IronInterface
 
 		protected void ChangedTextureImage(GameObject p_obj, TextureType p_type, string p_textureName)
 		{
-			UITexture texture = p_obj != null ? p_obj.GetComponent<UITexture>() : null;
+			UITexture texture = GetObjectComponent<UITexture>(p_obj);
 			if (texture != null)
 				texture.mainTexture = MonoSingletonWithCreate<TextureManager>.Instance.GetTexture(p_type, p_textureName);
 		}
 
 		protected void ChangedTextureImageSize(GameObject p_obj, int p_width, int p_height)
 		{
-			UITexture texture = p_obj != null ? p_obj.GetComponent<UITexture>() : null;
+			UITexture texture = GetObjectComponent<UITexture>(p_obj);
 			if (texture != null)
 			{
 				texture.width = p_width;
@@ -385,7 +389,7 @@ namespace IronInterface
 		/// <summary>The texture takes its picture's own size.</summary>
 		protected void TextureImageSnap(GameObject p_obj)
 		{
-			UITexture texture = p_obj != null ? p_obj.GetComponent<UITexture>() : null;
+			UITexture texture = GetObjectComponent<UITexture>(p_obj);
 			if (texture != null)
 				texture.MakePixelPerfect();
 		}
@@ -397,7 +401,7 @@ namespace IronInterface
 
 		protected void ChangedProgressBar(GameObject p_obj, float p_value)
 		{
-			UIProgressBar bar = p_obj != null ? p_obj.GetComponent<UIProgressBar>() : null;
+			UIProgressBar bar = GetObjectComponent<UIProgressBar>(p_obj);
 			if (bar != null)
 				bar.value = p_value;
 		}
@@ -412,7 +416,7 @@ namespace IronInterface
 		/// <summary>Without its collider on, an object takes no touches.</summary>
 		protected void ChangedBoxCollider(GameObject p_obj, bool p_enable)
 		{
-			BoxCollider box = p_obj != null ? p_obj.GetComponent<BoxCollider>() : null;
+			BoxCollider box = GetObjectComponent<BoxCollider>(p_obj);
 			if (box != null)
 				box.enabled = p_enable;
 		}
@@ -430,14 +434,14 @@ namespace IronInterface
 		/// (reverse) back.</summary>
 		protected void ResetTween<T>(GameObject p_obj, bool p_isReverse = false) where T : UITweener
 		{
-			T tween = p_obj != null ? p_obj.GetComponent<T>() : null;
+			T tween = GetObjectComponent<T>(p_obj);
 			if (tween != null)
 				Replay(tween, !p_isReverse);
 		}
 
 		protected void SetTweenFactor<T>(GameObject p_obj, float p_factor) where T : UITweener
 		{
-			T tween = p_obj != null ? p_obj.GetComponent<T>() : null;
+			T tween = GetObjectComponent<T>(p_obj);
 			if (tween != null)
 			{
 				tween.tweenFactor = p_factor;

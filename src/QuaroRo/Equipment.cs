@@ -24,9 +24,7 @@ namespace QuaroRo
 		/// <summary>The worn item that an item of that equip slot would take the place of (null for none).</summary>
 		public Item FindPairItem(ITEM_EQUIP_SLOT p_slot)
 		{
-			EquipmentItem item;
-			VisualList.TryGetValue(SlotOf(p_slot), out item);
-			return item;
+			return FindEquipItem(SlotOf(p_slot));
 		}
 
 		static EquipSlotDefine SlotOf(ITEM_EQUIP_SLOT p_slot)

@@ -135,9 +135,9 @@ namespace QuaroRo
 
 		Heroine FindTeamMember(int p_slot)
 		{
-			foreach (Heroine heroine in m_pHeroineList.Values)
-				if (heroine.GetTeam() == p_slot)
-					return heroine;
+			Heroine own = FindTeamHeroine(p_slot);
+			if (own != null)
+				return own;
 			foreach (Heroine heroine in IContents.MyMercenary.MercenaryList)
 				if (heroine.GetTeam() == p_slot)
 					return heroine;

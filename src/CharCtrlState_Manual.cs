@@ -12,8 +12,9 @@ public class CharCtrlState_Manual : CharCtrlState
 			SetNextState(typeof(CharCtrlState_Run));
 	}
 
+	/// <summary>Whether the unit takes the player's input and the stick is held.</summary>
 	public virtual bool IsMovable()
 	{
-		return false;
+		return Owner.IsInput && MonoSingletonWithCreate<InputManager>.IsValid() && MonoSingletonWithCreate<InputManager>.Instance.IsMove;
 	}
 }

@@ -27,11 +27,11 @@ public class CharCtrlState_Run : CharCtrlState
 
 	public virtual bool IsMove()
 	{
-		return false;
+		return Owner.IsInput && MonoSingletonWithCreate<InputManager>.IsValid() && MonoSingletonWithCreate<InputManager>.Instance.IsMove;
 	}
 
 	protected virtual Vector3 GetMoveDir()
 	{
-		return Vector3.zero;
+		return Owner.IsInput && MonoSingletonWithCreate<InputManager>.IsValid() ? MonoSingletonWithCreate<InputManager>.Instance.MoveDirection : Vector3.zero;
 	}
 }

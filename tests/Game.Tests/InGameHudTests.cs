@@ -69,6 +69,35 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheStickMovesTheHeroPlayedUntilItIsLetGo()
+		{
+			EnterDungeon(101);
+			Object.FindObjectOfType<MonsterUnit>().IsAuto = false;
+			PlayerUnit hero = Party()[0];
+			GameObject hud = Root("InGameHUD");
+			float x = hero.GetPosition().x;
+
+			// Held right for a second, the hero runs right at its walk speed, facing that way.
+			GameObject stick = Child(hud, "Bar");
+			UICamera.Notify(stick, "OnPress", true);
+			UICamera.Notify(stick, "OnDrag", new Vector2(30f, 0f));
+			Assert.True(Child(hud, "DirPoint1").activeSelf);
+			Engine.Run(30);
+			Assert.IsAssignableFrom<CharCtrlState_Run>(hero.GetCurrentCtrlState());
+			Assert.InRange(hero.GetPosition().x - x, 0.85f, 1f);
+			Assert.Equal(90f, hero.transform.eulerAngles.y, 1);
+
+			// Let go, it stops where it is.
+			UICamera.Notify(stick, "OnPress", false);
+			Assert.False(Child(hud, "DirPoint1").activeSelf);
+			Engine.Run(3);
+			x = hero.GetPosition().x;
+			Engine.Run(30);
+			Assert.Equal(x, hero.GetPosition().x);
+			Assert.IsType<CharCtrlState_Manual>(hero.GetCurrentCtrlState());
+		}
+
+		[Fact]
 		public void TheHudsButtonsDriveTheHeroPlayed()
 		{
 			EnterDungeon(101);
@@ -108,16 +137,6 @@ namespace Game.Tests
 			Assert.Equal(AutoButton_Kinds.Active_Skill, IContents.Auto);
 			Click(hud, "AutoAttackBtn");
 			Assert.False(hero.IsAuto);
-
-			// The stick: held up, the hero is moved up and the upward mark shows.
-			GameObject stick = Child(hud, "Bar");
-			UICamera.Notify(stick, "OnPress", true);
-			UICamera.Notify(stick, "OnDrag", new Vector2(0f, 30f));
-			Assert.True(Child(hud, "DirPoint3").activeSelf);
-			Assert.Equal(new Vector3(0f, 0f, 1f), MonoSingletonWithCreate<InputManager>.Instance.MoveDirection);
-			UICamera.Notify(stick, "OnPress", false);
-			Assert.False(Child(hud, "DirPoint3").activeSelf);
-			Assert.False(MonoSingletonWithCreate<InputManager>.Instance.IsMove);
 		}
 
 		[Fact]

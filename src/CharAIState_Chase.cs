@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The AI runs at its target until it is within the range (the first parameter), then chooses
-/// what to do.
+/// what to do. A unit still coming in (spawning) is in once it chases: it is ready, and plays by
+/// itself.
 /// </summary>
 public class CharAIState_Chase : CharAIState
 {
@@ -12,6 +13,13 @@ public class CharAIState_Chase : CharAIState
 	{
 		base.SetParams(stateParams);
 		m_fRange = GetParam<float>(0);
+	}
+
+	public override void OnEnter()
+	{
+		base.OnEnter();
+		if (Owner.IsCurrentCtrlState(typeof(CharCtrlState_Spawn)))
+			Owner.SetCtrlState(typeof(CharCtrlState_Ready));
 	}
 
 	public override void OnUpdate()

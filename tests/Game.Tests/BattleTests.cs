@@ -77,6 +77,20 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void ASpawnedMonsterChasesAndAttacksAHeroThatStandsStill()
+		{
+			EnterDungeon();
+			MonsterUnit monster = Object.FindObjectOfType<MonsterUnit>();
+			PlayerUnit hero = AutoHero(monster.GetPosition().x - 3f);
+			hero.IsAuto = false;
+			Engine.Run(300);
+			Assert.IsType<CharCtrlState_Manual>(hero.GetCurrentCtrlState());
+			Assert.True(hero.GetPosition().x - monster.GetPosition().x > -2f);
+			Assert.True(hero.Status.CurHp < 500f);
+			Assert.IsNotType<MonsterCtrlState_Spawn>(monster.GetCurrentCtrlState());
+		}
+
+		[Fact]
 		public void TheHeroPlaysByItself()
 		{
 			EnterDungeon();

@@ -131,7 +131,15 @@ public class GameUnitManager : MonoSingletonWithCreateDontDestory<GameUnitManage
 		}
 	}
 
-	/// <summary>The heroes of that side in the order they were made, the one played first.</summary>
+	/// <summary>The two units take each other's places in the order they are kept.</summary>
+	public void Swap(GameUnit p_unit, GameUnit p_other)
+	{
+		int index = m_Units.IndexOf(p_unit);
+		m_Units[m_Units.IndexOf(p_other)] = p_unit;
+		m_Units[index] = p_other;
+	}
+
+	/// <summary>The heroes of that side in their order in the party (a tag swaps two), the one played first.</summary>
 	public List<PlayerUnit> GetPlayers(int p_team)
 	{
 		List<PlayerUnit> players = new List<PlayerUnit>();

@@ -170,7 +170,8 @@ public class csSceneMgr : MonoBehaviour
 
 	/// <summary>
 	/// The hero in that place of the side's party comes in where the hero played stands, and is
-	/// played from now on; the other one leaves. The HUD is told (SET_MY_CHAR).
+	/// played from now on; the other one leaves and takes its place in the party. The HUD is told
+	/// (SET_MY_CHAR).
 	/// </summary>
 	public void Tag(int p_order, int p_team)
 	{
@@ -186,6 +187,7 @@ public class csSceneMgr : MonoBehaviour
 		incoming.SetPosition(pos);
 		incoming.IsInput = true;
 		incoming.SetCtrlState(typeof(CharCtrlState_Ready));
+		Units.Swap(outgoing, incoming);
 		IronUI.IronInGameMessage.SetMyChar();
 	}
 

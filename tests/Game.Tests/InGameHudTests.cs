@@ -17,8 +17,8 @@ namespace Game.Tests
 		/// <summary>The stage picked, the sign-in, then the dungeon scene.</summary>
 		void EnterDungeon(int p_stage)
 		{
-			Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(1).SetStar(3));
-			Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(2).SetStar(3));
+			for (int id = 1; id <= 3; id++)
+				Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(id).SetStar(3));
 			StartToLogin();
 			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
 			Login();
@@ -31,17 +31,25 @@ namespace Game.Tests
 		/// The party, as the battle's tests make heroes (the dungeon's manager that brings the party
 		/// in is not part of the code), and the HUD told of the hero played as a tag tells it.
 		/// </summary>
-		PlayerUnit[] Party()
+		PlayerUnit[] Party(int p_count = 2)
 		{
 			foreach (QuaroRo.Heroine heroine in IContents.MyHero.HeroineList.Values)
 				heroine.Ability.HP = 500;
-			PlayerUnit lead = Units.CreatePlayer("Hero1", IContents.MyHero.FindHeroine(1), GameUnitType.Player, false, 1f);
-			PlayerUnit second = Units.CreatePlayer("Hero2", IContents.MyHero.FindHeroine(2), GameUnitType.Player, true, 1f);
-			lead.SetCtrlState(typeof(CharCtrlState_Ready));
-			second.gameObject.SetActive(false);
+			PlayerUnit[] party = new PlayerUnit[p_count];
+			for (int i = 0; i < p_count; i++)
+			{
+				party[i] = Units.CreatePlayer("Hero" + (i + 1), IContents.MyHero.FindHeroine(i + 1), GameUnitType.Player, i > 0, 1f);
+				party[i].gameObject.SetActive(i == 0);
+			}
+			party[0].SetCtrlState(typeof(CharCtrlState_Ready));
 			IronUI.IronInGameMessage.SetMyChar();
 			Engine.Run(2);
-			return new[] { lead, second };
+			return party;
+		}
+
+		static string Portrait(GameObject p_hud, string p_team)
+		{
+			return Child(Child(p_hud, p_team), "Image").GetComponent<UISprite>().spriteName;
 		}
 
 		[Fact]
@@ -66,6 +74,29 @@ namespace Game.Tests
 			Assert.False(party[0].gameObject.activeSelf);
 			Assert.Equal("Symbol_1", Child(Child(hud, "Team2"), "Image").GetComponent<UISprite>().spriteName);
 			Assert.Same(party[1], csSceneMgr.instance.GetGameManager().Avatar);
+		}
+
+		[Fact]
+		public void WithThreeHeroesATagBringsTheHeroTappedAndSwapsTheirPlaces()
+		{
+			EnterDungeon(101);
+			PlayerUnit[] party = Party(3);
+			GameObject hud = Root("InGameHUD");
+			Assert.Equal("Symbol_3", Portrait(hud, "Team3"));
+
+			// The third hero comes in; the first takes its place in the party and on its portrait.
+			Click(hud, "Team3");
+			Engine.Run(1);
+			Assert.Same(party[2], csSceneMgr.instance.GetGameManager().Avatar);
+			Assert.Equal("Symbol_2", Portrait(hud, "Team2"));
+			Assert.Equal("Symbol_1", Portrait(hud, "Team3"));
+
+			Click(hud, "Team2");
+			Engine.Run(1);
+			Assert.Same(party[1], csSceneMgr.instance.GetGameManager().Avatar);
+			Assert.False(party[2].gameObject.activeSelf);
+			Assert.Equal("Symbol_3", Portrait(hud, "Team2"));
+			Assert.Equal("Symbol_1", Portrait(hud, "Team3"));
 		}
 
 		[Fact]

@@ -49,6 +49,7 @@ public static class Program
 
 		AddScenes();
 		SceneManager.LoadScene(0);
+		System.Diagnostics.Stopwatch clock = System.Diagnostics.Stopwatch.StartNew();
 		for (int frame = 1; frame <= frames && !Engine.HasQuit; frame++)
 		{
 			foreach (KeyValuePair<int, Action> input in inputs)
@@ -57,6 +58,10 @@ public static class Program
 			Engine.Step();
 			if (inputs.Exists(input => input.Key == frame))
 				PrintScreen();
+			// Each frame takes its 1/30 s of real time, as Unity's loop gives it.
+			TimeSpan left = TimeSpan.FromSeconds(frame * Engine.FrameTime) - clock.Elapsed;
+			if (left > TimeSpan.Zero)
+				System.Threading.Thread.Sleep(left);
 		}
 		Console.WriteLine(Engine.HasQuit ? "Quit at frame " + Time.frameCount : "Ran " + Time.frameCount + " frames");
 		return 0;
@@ -104,33 +109,22 @@ public static class Program
 	}
 
 	/// <summary>
-	/// The dungeon: its map (the walls, and the navigation with a respawn point and a move point),
-	/// the camera, the map's trigger manager, the game manager, a monster spawner, a prop, the
-	/// in-game HUD and the stage's title.
+	/// The dungeon: the camera, the map's trigger manager, the game manager (which loads the map
+	/// of its map row), a monster spawner, a prop, the in-game HUD and the stage's title.
 	/// </summary>
 	static void AddDungeon()
 	{
-		GameObject map = new GameObject("Map");
-		map.SetActive(false);
-		GameObject navi = new GameObject("Navigation");
-		navi.transform.SetParent(map.transform, false);
-		NAVI_DATA spawn = NaviPoint(navi, NAVI_SRC_TYPE.RESPAWN_POINT, new Vector3(0f, 0f, 0f));
-		NaviPoint(navi, NAVI_SRC_TYPE.MOVE_POINT, new Vector3(12f, 0f, 0f));
-		Wall(map, new Vector3(-8f, 0f, 0f), new Vector3(0.5f, 2f, 10f));
-		Wall(map, new Vector3(20f, 0f, 0f), new Vector3(0.5f, 2f, 10f));
-		Wall(map, new Vector3(6f, 0f, 3f), new Vector3(30f, 2f, 0.5f));
-		Wall(map, new Vector3(6f, 0f, -3f), new Vector3(30f, 2f, 0.5f));
-		map.AddComponent<WorldUtil>().m_ownNavigation = navi.AddComponent<Navigation>();
-
 		GameObject camera = new GameObject("Main Camera");
 		camera.tag = "MainCamera";
 		camera.transform.position = new Vector3(6f, 2f, -12f);
 		camera.AddComponent<Camera>();
 		camera.AddComponent<CustomCamera>();
 
-		new GameObject("TriggerMgr").AddComponent<csTriggerMgr>().m_Navigation = navi.GetComponent<Navigation>();
-		new GameObject("PveManager").AddComponent<csPveManager>().m_objDefaultSpawnPoint = spawn;
-		map.SetActive(true);
+		new GameObject("TriggerMgr").AddComponent<csTriggerMgr>();
+		GameObject manager = new GameObject("PveManager");
+		manager.SetActive(false);
+		manager.AddComponent<csPveManager>().m_nMapIndex = 1;
+		manager.SetActive(true);
 
 		GameObject spawner = new GameObject("MonsterCreater");
 		spawner.transform.position = new Vector3(6f, 0f, 0f);
@@ -148,25 +142,6 @@ public static class Program
 
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Ingame/InGameHUD")).name = "InGameHUD";
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Ingame/LobbyName")).name = "LobbyName";
-	}
-
-	static NAVI_DATA NaviPoint(GameObject p_navi, NAVI_SRC_TYPE p_type, Vector3 p_pos)
-	{
-		GameObject point = new GameObject(p_type.ToString());
-		point.transform.SetParent(p_navi.transform, false);
-		point.transform.position = p_pos;
-		NAVI_DATA data = point.AddComponent<NAVI_DATA>();
-		data.eType = p_type;
-		data.nID = 1;
-		return data;
-	}
-
-	static void Wall(GameObject p_map, Vector3 p_pos, Vector3 p_size)
-	{
-		GameObject wall = new GameObject("Wall");
-		wall.transform.SetParent(p_map.transform, false);
-		wall.transform.position = p_pos;
-		wall.AddComponent<BoxCollider>().bounds = new Bounds(p_pos, p_size);
 	}
 
 	static string Setting(string name, string fallback)

@@ -269,6 +269,11 @@ public class ResourceManager
 		return Table<ResSkill>().FindAll(row => row.Class == p_class);
 	}
 
+	public ResMap GetResMap(int p_index)
+	{
+		return Table<ResMap>().Find(row => row.Index == p_index);
+	}
+
 	public ResLobbyNpc GetLobbyNpc(int p_index)
 	{
 		return Table<ResLobbyNpc>().Find(row => row.Index == p_index);

@@ -16,6 +16,19 @@ public class csPveManager : csGameManager_Root
 		}
 	}
 
+	/// <summary>The row of the map table that the dungeon is played on.</summary>
+	public int m_nMapIndex;
+
+	public MapManager m_MapManager = new MapManager();
+
+	/// <summary>The map comes in and is switched on; units come in at its respawn point.</summary>
+	void Awake()
+	{
+		m_MapManager.Load(ResourceManager.instance.GetResMap(m_nMapIndex));
+		m_MapManager.InitMapInfo(0);
+		m_objDefaultSpawnPoint = csTriggerMgr.instance.m_Navigation.GetNaviDataByTypeID(NAVI_SRC_TYPE.RESPAWN_POINT, 1);
+	}
+
 	void Start()
 	{
 		csSceneMgr.instance.SetSceneType(GAME_SCENE_TYPE.DUNGEON);

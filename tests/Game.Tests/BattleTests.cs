@@ -358,7 +358,12 @@ namespace Game.Tests
 		public void TheMapsWallsBoundItAndSwitchWithTheMap()
 		{
 			EnterDungeon();
+			// The dungeon's map is the view of its map row; units come in at its respawn point.
 			WorldUtil world = Object.FindObjectOfType<WorldUtil>();
+			MapManager maps = csPveManager.instance.m_MapManager;
+			Assert.Same(world.gameObject, maps.m_CurrentMap.m_BgInfo.BG);
+			Assert.Equal("Stage_1_1", maps.m_CurrentMap.m_ownMapData.Name);
+			Assert.Same(world.m_ownNavigation.GetNaviDataByTypeID(NAVI_SRC_TYPE.RESPAWN_POINT, 1), csPveManager.instance.m_objDefaultSpawnPoint);
 			Assert.Equal(-8f, world.Walls[0].transform.position.x);
 			Assert.Equal(3f, world.WallRect.max.z, 3);
 			Assert.Equal(20f, world.Walls[1].transform.position.x);
@@ -372,20 +377,15 @@ namespace Game.Tests
 			Assert.Equal(-8f, csTriggerMgr.instance.MapRect.min.x, 3);
 			Assert.Equal(20f, csTriggerMgr.instance.MapRect.max.x, 3);
 
-			// The map manager switches the map on: its navigation and bounds become the trigger manager's.
-			csTriggerMgr.instance.MapRect = new Bounds();
-			MapManager maps = new MapManager();
-			Map map = new Map(new ResMap());
-			map.m_BgInfo.BG = world.gameObject;
-			maps.m_listMap.Add(map);
-			maps.InitMapInfo(0);
-			Assert.Same(world.m_ownNavigation, csTriggerMgr.instance.m_Navigation);
-			Assert.Same(Camera.main.GetComponent<CustomCamera>().ColliderWalls[0], world.Walls[0]);
+			// The map manager switches the map off and on: its navigation and bounds become the trigger manager's.
 			maps.InitMapInfo(1);
-			map.DeacitveMapInfo();
 			Assert.False(world.gameObject.activeSelf);
 			Assert.Null(csTriggerMgr.instance.m_Navigation);
-			map.ActiveMapInfo();
+			csTriggerMgr.instance.MapRect = new Bounds();
+			maps.InitMapInfo(0);
+			Assert.True(world.gameObject.activeSelf);
+			Assert.Same(world.m_ownNavigation, csTriggerMgr.instance.m_Navigation);
+			Assert.Same(Camera.main.GetComponent<CustomCamera>().ColliderWalls[0], world.Walls[0]);
 
 			// A hero kept within the map stops at its bounds.
 			PlayerUnit hero = AutoHero(0f);

@@ -41,11 +41,6 @@ public class CharStatus
 		return max <= 0f ? 1f : CurHp / max;
 	}
 
-	/// <summary>Takes the level, star and basic stats of another unit.</summary>
-	public virtual void CopyBasicStats(GameUnit owner)
-	{
-	}
-
 	/// <summary>How long a combo lasts after its last hit.</summary>
 	public const float ComboKeepTime = 2f;
 

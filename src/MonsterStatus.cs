@@ -121,7 +121,7 @@ public class MonsterStatus : CharStatus
     /// <summary>
     /// Copies only for a PlayerUnit owner. Any other owner leaves Level, Star and Stats unchanged.
     /// </summary>
-    public override void CopyBasicStats(GameUnit owner)
+    public void CopyBasicStats(GameUnit owner)
     {
         PlayerUnit player = owner as PlayerUnit;
         if (player != null)

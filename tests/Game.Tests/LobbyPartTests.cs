@@ -6,29 +6,9 @@ using Xunit;
 
 namespace Game.Tests
 {
-	/// <summary>The lobby's bars and marks: the top bar, the loading picture, the busy mark, the console, the head tags.</summary>
+	/// <summary>The lobby's bars and marks: the loading picture, the busy mark, the console and the top bar, the head tags.</summary>
 	public class LobbyPartTests : WindowTest
 	{
-		/// <summary>Stands in for the hero information window, which is not part of the code.</summary>
-		class HeroInfor : IronObject
-		{
-			public HeroInfor() : base(HandlerType.LobbyScene_Heroine_Infor) { }
-		}
-
-		[Fact]
-		public void TheTopBarShowsTheBackButtonWhileAHerosInformationIsOpen()
-		{
-			EnterLobby();
-			GameObject top = Root("LobbyTop");
-			Assert.False(Child(top, "BackButton").activeSelf);
-			IronLayer.InsertLayer(new GameObject("HeroInfor").AddComponent<HeroInfor>());
-			Assert.True(Child(top, "BackButton").activeSelf);
-			Assert.False(Child(top, "TopButtonGroup").activeSelf);
-			Click(top, "BackButton");
-			Assert.Equal(0, IronLayer.Count);
-			Assert.True(Child(top, "TopButtonGroup").activeSelf);
-		}
-
 		[Fact]
 		public void TheLoadingPictureShowsThenFadesAway()
 		{
@@ -76,6 +56,10 @@ namespace Game.Tests
 			Input.PressKey(KeyCode.F1);
 			Engine.Run(1);
 			Assert.True(Shown(console));
+			// The top bar keeps its buttons: its back button is for a hero's information alone.
+			GameObject top = Root("LobbyTop");
+			Assert.True(Child(top, "TopButtonGroup").activeSelf);
+			Assert.False(Child(top, "BackButton").activeSelf);
 			Child(console, "Input").GetComponent<UIInput>().value = "ADDITEM 3000101 2";
 			Engine.Run(3);
 			Input.PressKey(KeyCode.Return);

@@ -14,8 +14,8 @@ using Xunit;
 namespace Game.Tests
 {
 	/// <summary>
-	/// The lobby's windows (gap map 1): each opens from its event, fills its labels from the
-	/// player's data, and its buttons do their work, with the servers' stand-ins behind them.
+	/// The lobby's windows: each opens from its event, fills its labels from the player's data,
+	/// and its buttons do their work, with the servers' stand-ins behind them.
 	/// </summary>
 	public class LobbyWindowTests : ModelTest
 	{

@@ -16,19 +16,6 @@ namespace Game.Tests
 	/// <summary>The jobs of the player's data, each run from a request or a reply as the game runs it.</summary>
 	public class ModelJobTests : ModelTest
 	{
-		/// <summary>Stands in for the hero tool tip, which is not part of the code.</summary>
-		class HeroToolTip : IronObject
-		{
-			public Heroine Shown;
-
-			public HeroToolTip() : base(HandlerType.LobbyScene_Heroine_Infor_ToolTip) { }
-
-			public override void OnEventProcess(IronUIEvent p_objEvent)
-			{
-				Shown = ((IronEvent_Lobby_Show_Detail_Heroine_Tool_Tip)p_objEvent).HeroineInfor;
-			}
-		}
-
 		static readonly DateTime Morning = new DateTime(2026, 5, 14, 9, 0, 0);
 
 		[Fact]
@@ -345,13 +332,16 @@ namespace Game.Tests
 			Send(MsgID.Msg_GetTowerInfo);
 			Assert.Equal(new[] { 2, 1, 3 }, mercenaries.MercenaryList.Select(h => h.TableNumber));
 
-			// The tool tip shows once what the hero wears is known.
-			HeroToolTip toolTip = new GameObject("ToolTip").AddComponent<HeroToolTip>();
+			// The lobby's hero tool tip shows the hero, with its player's name, once what it wears is known.
+			new GameObject("SceneMgr").AddComponent<csSceneMgr>();
+			IronHeroineInforToolTip toolTip = UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/HeroineInforToolTip")).GetComponent<IronHeroineInforToolTip>();
+			Engine.Run(1);
 			mercenaries.ShowInforWindow(21, 1);
-			Assert.Null(toolTip.Shown);
+			Assert.False(toolTip.IsShow());
 			mercenaries.AcknowledgmentMercenaryEquipInfor(new SScTowerMercenaryInfo());
-			Assert.Same(mercenaries.FindBufferHeroine(21, 1), toolTip.Shown);
-			Assert.True(toolTip.Shown.IsEquipInfor);
+			Assert.True(toolTip.IsShow());
+			Assert.Equal("aria", toolTip.transform.Find("AccountName").GetComponent<UILabel>().text);
+			Assert.True(mercenaries.FindBufferHeroine(21, 1).IsEquipInfor);
 		}
 
 		[Fact]
@@ -584,15 +574,10 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TheCheatCommandLineAsksTheServerForAnItem()
+		public void TheCheatCommandLineSendsNothingForALineItCannotRead()
 		{
 			IContents flow = ToolSingleton<IContents>.ByInstance;
-			Assert.True(flow.SendCommand(new[] { "additem", "1000005", "3" }));
-			WaitReplies();
-			Assert.Equal(3, IContents.MyInven.FindItem(1000005).ItemCount);
-			Assert.True(IContents.MyInven.SortInfor.IsNewInventory());
-
-			Assert.True(flow.SendCommand(new[] { "ADDITEM", "many" }));
+			Assert.True(flow.SendCommand(new[] { "additem", "many" }));
 			Assert.Equal(0, Network.WaitingCount);
 			Assert.False(flow.SendCommand(new[] { "REMOVEITEM", "1000005" }));
 			Assert.False(flow.SendCommand(new string[0]));

@@ -301,40 +301,18 @@ namespace Game.Tests
 			Assert.Empty(CUtil.Instance.Decompress(CUtil.Instance.Compress(new byte[0])));
 		}
 
-		/// <summary>CItemProto_Ext takes its item kind from a record that derives from it.</summary>
-		class ItemExt : CItemProto_Ext
-		{
-			public ItemExt(ITEM_TYPE type)
-			{
-				Type = (byte)type;
-			}
-		}
-
 		[Fact]
 		public void TableRecordsWriteAndReadBackThroughADataBuffer()
 		{
 			CDataBuffer buffer = new CDataBuffer();
 			new SpawnCondition { ID = -7, SpawnType = SPAWN_TYPE.DEATH_RATE, Range = CONDITION_RANGE.INTER_RANGE, Value = new[] { 0.5f, -1f, 0f, 3e8f, 2f } }.ToBuffer(ref buffer);
 			new CItemUpgradeProto_Sub { IPID = 1001, Count = 12 }.ToBuffer(ref buffer);
-			ItemExt weapon = new ItemExt(ITEM_TYPE.IT_WEAPON);
-			weapon.Weapon.PAttack = 120;
-			weapon.Weapon.SkillEffect = 9;
-			weapon.Weapon.PartsTableLinkNumber2 = -4;
-			weapon.ToBuffer(ref buffer);
-			ItemExt armor = new ItemExt(ITEM_TYPE.IT_CASH_ARMOR);
-			armor.Armor.MDefense = 33;
-			armor.Armor.OptionID5 = 5;
-			armor.ToBuffer(ref buffer);
-			ItemExt accessory = new ItemExt(ITEM_TYPE.IT_ACCESSORY);
-			accessory.Accessory.HP = 250;
-			accessory.ToBuffer(ref buffer);
-			ItemExt scroll = new ItemExt(ITEM_TYPE.IT_SCROLL);
-			scroll.ETC.ExtType = 2;
-			scroll.ToBuffer(ref buffer);
-			ItemExt rune = new ItemExt(ITEM_TYPE.IT_RUNE);
-			rune.Rune.MaxSocket = 3;
-			rune.ToBuffer(ref buffer);
-			new ItemExt(ITEM_TYPE.IT_EXP_UP).ToBuffer(ref buffer);
+			new CItemProto_Weapon { PAttack = 120, SkillEffect = 9, PartsTableLinkNumber2 = -4 }.ToBuffer(ref buffer);
+			new CItemProto_Armor { MDefense = 33, OptionID5 = 5 }.ToBuffer(ref buffer);
+			new CItemProto_Accessory { HP = 250 }.ToBuffer(ref buffer);
+			new CItemProto_ETC { ExtType = 2 }.ToBuffer(ref buffer);
+			new CItemProto_Rune { MaxSocket = 3 }.ToBuffer(ref buffer);
+			new CItemProto_Ext().ToBuffer(ref buffer);
 			buffer.AddByte(0xAB);
 
 			CDataBuffer read = new CDataBuffer(buffer.ToArray());
@@ -348,15 +326,23 @@ namespace Game.Tests
 			upgrade.FromBuffer(ref read);
 			Assert.Equal(1001, upgrade.IPID);
 			Assert.Equal(12, upgrade.Count);
-			ItemExt[] back = { new ItemExt(ITEM_TYPE.IT_WEAPON), new ItemExt(ITEM_TYPE.IT_CASH_ARMOR), new ItemExt(ITEM_TYPE.IT_ACCESSORY), new ItemExt(ITEM_TYPE.IT_SCROLL), new ItemExt(ITEM_TYPE.IT_RUNE), new ItemExt(ITEM_TYPE.IT_EXP_UP) };
-			foreach (ItemExt item in back)
-				item.FromBuffer(ref read);
-			Assert.Equal(new int[] { 120, 9, -4 }, new int[] { back[0].PAttack, back[0].SkillEffect, back[0].PartsTableLinkNumber2 });
-			Assert.Equal(new int[] { 33, 5, 0 }, new int[] { back[1].MDefense, back[1].OptionID5, back[1].PAttack });
-			Assert.Equal(250, back[2].HP);
-			Assert.Equal(2, back[3].ExtType);
-			Assert.Equal(3, back[4].MaxSocket);
-			// An item kind with no record writes and reads its flag byte alone.
+			CItemProto_Weapon weapon = new CItemProto_Weapon();
+			weapon.FromBuffer(ref read);
+			Assert.Equal(new int[] { 120, 9, -4 }, new int[] { weapon.PAttack, weapon.SkillEffect, weapon.PartsTableLinkNumber2 });
+			CItemProto_Armor armor = new CItemProto_Armor();
+			armor.FromBuffer(ref read);
+			Assert.Equal(new int[] { 33, 5 }, new int[] { armor.MDefense, armor.OptionID5 });
+			CItemProto_Accessory accessory = new CItemProto_Accessory();
+			accessory.FromBuffer(ref read);
+			Assert.Equal(250, accessory.HP);
+			CItemProto_ETC etc = new CItemProto_ETC();
+			etc.FromBuffer(ref read);
+			Assert.Equal(2, etc.ExtType);
+			CItemProto_Rune rune = new CItemProto_Rune();
+			rune.FromBuffer(ref read);
+			Assert.Equal(3, rune.MaxSocket);
+			// An item with no record of its kind writes and reads its flag byte alone.
+			new CItemProto_Ext().FromBuffer(ref read);
 			Assert.Equal(0xAB, read.GetByte());
 		}
 	}

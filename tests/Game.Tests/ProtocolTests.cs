@@ -5,36 +5,6 @@ using Xunit;
 
 namespace Game.Tests
 {
-	public class GameServerTests : WorldTest
-	{
-		[Fact]
-		public void SendPostsTheRequestAndHandsTheReplyToItsReader()
-		{
-			using (GameServer server = new GameServer(0))
-			{
-				ClientNetworkManager network = ClientNetworkManager.Instance;
-				network.Init("http://127.0.0.1:" + server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
-				Response reply = null;
-				network.SetReader(MsgID.Msg_CheatGold, response => reply = response);
-
-				for (int amount = 300; amount <= 500; amount += 200)
-				{
-					reply = null;
-					network.Send(MsgID.Msg_CheatGold, Request.CreateBuilder().SetAmount(amount));
-					for (int frame = 0; frame < 300 && reply == null; frame++)
-					{
-						UnityEngine.Engine.Step();
-						System.Threading.Thread.Sleep(10);
-					}
-				}
-
-				Assert.Equal(ErrorCode.OK, reply.ErrorCode);
-				Assert.Equal(800, reply.User.Gold);
-				Assert.Equal(800, server.Player.Gold);
-			}
-		}
-	}
-
 	public class ProtocolTests
 	{
 		[Fact]

@@ -11,7 +11,6 @@ namespace JalmeRia.Protocol {
   /// <summary>
   /// The result of an adventure stage. Nothing in the client reads a field of it, but
   /// Response.IsInitialized checks it, so it has one required field, is_win.
-  /// The field numbers are this project's own: web.proto is not in the first commit.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class AdventureResult : pb::GeneratedMessageLite<AdventureResult, AdventureResult.Builder> {

@@ -10,7 +10,6 @@ namespace JalmeRia.Protocol {
   #region Messages
   /// <summary>
   /// The daily attendance state shown by the attendance window.
-  /// The field numbers are this project's own: web.proto is not in the first commit.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Attendance : pb::GeneratedMessageLite<Attendance, Attendance.Builder> {

@@ -11,7 +11,6 @@ namespace JalmeRia.Protocol {
   /// <summary>
   /// Carried in Request.hero_state and TowerInfo.hero_state. No field of it is read or set
   /// by the client.
-  /// It has no fields: web.proto is not in the first commit, and nothing needs one.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class HeroState : pb::GeneratedMessageLite<HeroState, HeroState.Builder> {

@@ -11,7 +11,6 @@ namespace JalmeRia.Protocol {
   /// <summary>
   /// Carried in Item.static_option and Item.random_option. No field of it is read or set by
   /// the client.
-  /// It has no fields: web.proto is not in the first commit, and nothing needs one.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Option : pb::GeneratedMessageLite<Option, Option.Builder> {

@@ -10,7 +10,6 @@ namespace JalmeRia.Protocol {
   #region Messages
   /// <summary>
   /// Carried in Hero.skills. No field of it is read or set by the client.
-  /// It has no fields: web.proto is not in the first commit, and nothing needs one.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class Skill : pb::GeneratedMessageLite<Skill, Skill.Builder> {

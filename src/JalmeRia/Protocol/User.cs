@@ -11,7 +11,6 @@ namespace JalmeRia.Protocol {
   /// <summary>
   /// The player's currencies and box counters. crystal is required, so Response.IsInitialized
   /// (which checks user) has a field to check.
-  /// The field numbers are this project's own: web.proto is not in the first commit.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class User : pb::GeneratedMessageLite<User, User.Builder> {

@@ -10,7 +10,6 @@ namespace JalmeRia.Protocol {
   #region Messages
   /// <summary>
   /// An item id and amount handed out by a reward.
-  /// The field numbers are this project's own: web.proto is not in the first commit.
   /// </summary>
   [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
   public sealed class VirtualItem : pb::GeneratedMessageLite<VirtualItem, VirtualItem.Builder> {

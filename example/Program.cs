@@ -98,7 +98,7 @@ public static class Program
 			"InvenToolTip", "HeroineToolTip", "ItemAssembleResult", "RepresentInfor", "BuffReinforce", "BuyRandomBox", "Counter", "PopupLink",
 			"MonthFixed", "ShopBuyItem", "ShopReset", "ResourceShop", "RefreshPriceMessage", "EditorTool", "AssembleToolTip", "EquipToolTip",
 			"BuyShopItemMessageBox", "CashShortageBuyErrorWindow", "CountShortageBuyErrorWindow", "ForgeListWindow", "ForgeStatusWindow",
-			"ForgeResultWindow", "ForgeTeamManager", "GuildRecommandWindow", "GuildInformationWindow", "GuildInformationChangedWindow",
+			"ForgeResultWindow", "ForgeTeamManager", "GuildRecommandWindow", "GuildCreateWindow", "GuildInformationWindow", "GuildInformationChangedWindow",
 			"GuildMercenaryWindow", "GuildMercenaryMessageBox", "HeroineInforToolTip" })
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/" + window)).name = window;
 	}

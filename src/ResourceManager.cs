@@ -351,4 +351,11 @@ public class ResourceManager
 		ResGuildMark row = Table<ResGuildMark>().Find(r => r.Position == p_position && r.Symbol == p_symbol);
 		return row == null ? string.Empty : row.ImageName;
 	}
+
+	/// <summary>The first symbol the mark table holds for that part of a guild's mark (0 for none).</summary>
+	public int GetFirstMarkSymbol(int p_position)
+	{
+		ResGuildMark row = Table<ResGuildMark>().Find(r => r.Position == p_position);
+		return row == null ? 0 : row.Symbol;
+	}
 }

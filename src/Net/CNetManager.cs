@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Net.Common.Data.Interface;
+using Net.Common.Data.PacketData.Guild;
 using Net.Common.Data.PacketData.Mail;
 using Net.Common.Data.PacketData.PVP;
 using Net.Common.Data.PacketData.Plunder;
@@ -24,8 +25,8 @@ namespace Net
     /// <summary>
     /// The client's side of the packet server. Send queues a request for the worker thread, which
     /// carries it to the server and queues the reply; Update, once a frame on the main thread,
-    /// hands one reply to Parsing, which decodes it into the C_S_ class of its number and keeps
-    /// the last reply of each kind.
+    /// hands one reply to Parsing, which decodes it into the C_S_ class of its number, keeps
+    /// the last reply of each kind and hands the guild replies to the player's guild data.
     /// </summary>
     public class CNetManager : ToolSingleton<CNetManager>
     {
@@ -114,6 +115,7 @@ namespace Net
             C_S_USER_CONFIG_LOAD kConfig = kReply as C_S_USER_CONFIG_LOAD;
             if (kConfig != null)
                 m_User.UserConfig = kConfig;
+            IContents.GuildInfor.ReadReply(kReply);
         }
 
         /// <summary>
@@ -133,6 +135,18 @@ namespace Net
                 case P_S_DEF.P_S_MAIL_LIST:                       return new C_S_MAIL_LIST();
                 case P_S_DEF.P_S_MAIL_GET:                        return new C_S_MAIL_GET();
                 case P_S_DEF.P_S_STAMINA_UPDATE:                  return new C_S_STAMINA_UPDATE();
+                case P_S_DEF.P_S_GUILD_LIST:                      return new C_S_GUILD_LIST();
+                case P_S_DEF.P_S_GUILD_CREATE:                    return new C_S_GUILD_CREATE();
+                case P_S_DEF.P_S_GUILD_LEAVE:                     return new C_S_GUILD_LEAVE();
+                case P_S_DEF.P_S_GUILD_KICK:                      return new C_S_GUILD_KICK();
+                case P_S_DEF.P_S_GUILD_JOIN:                      return new C_S_GUILD_JOIN();
+                case P_S_DEF.P_S_GUILD_APPLY:                     return new C_S_GUILD_APPLY();
+                case P_S_DEF.P_S_GUILD_MASTER_CHANGE:             return new C_S_GUILD_MASTERCHANGE();
+                case P_S_DEF.P_S_GUILD_SETTING:                   return new C_S_GUILD_SETTING();
+                case P_S_DEF.P_S_GUILD_ACCEPT:                    return new C_S_GUILD_ACCEPT();
+                case P_S_DEF.P_S_GUILD_INFO:                      return new C_S_GUILD_INFO();
+                case P_S_DEF.P_S_GUILD_APPLY_LIST:                return new C_S_GUILD_APPLYLIST();
+                case P_S_DEF.P_S_GUILD_APPLY_CANCEL:              return new C_S_GUILD_APPLYCANCEL();
                 case P_S_DEF.P_S_USER_EXP:                        return new C_S_USER_EXP();
                 case P_S_DEF.P_S_USER_DETAIL_INFO:                return new C_S_USER_DETAIL_INFO();
                 case P_S_DEF.P_S_STAGE_LOAD:                      return new C_S_STAGE_LOAD();

@@ -1,14 +1,35 @@
 using System.Collections.Generic;
 using Net.Common.Data.Guild;
+using Net.Common.Data.Interface;
+using Net.Common.Data.PacketData.Guild;
 
 namespace QuaroRo
 {
 	/// <summary>
 	/// The player's guild and the guilds shown to the player: the ones recommended (as the packet
 	/// server lists them) and the ones the player asked to join, and the one picked to look at.
+	/// Requests go to the packet server; what they change is read from its replies.
 	/// </summary>
 	public class MyGuild
 	{
+		/// <summary>The message a refused request shows when its result code has none of its own.</summary>
+		const int CouldNotMessage = 538;
+
+		/// <summary>The message each refusal shows, by the reply and its result code.</summary>
+		static readonly Dictionary<System.Type, int[]> s_refusals = new Dictionary<System.Type, int[]>
+		{
+			{ typeof(C_S_GUILD_CREATE),       new[] { 0, CouldNotMessage, 534, 531 } },
+			{ typeof(C_S_GUILD_LEAVE),        new[] { 0, CouldNotMessage, 536, 524 } },
+			{ typeof(C_S_GUILD_KICK),         new[] { 0, CouldNotMessage, 535, 524 } },
+			{ typeof(C_S_GUILD_JOIN),         new[] { 0, CouldNotMessage, 532, 531 } },
+			{ typeof(C_S_GUILD_APPLY),        new[] { 0, CouldNotMessage, 532, 531, 539 } },
+			{ typeof(C_S_GUILD_MASTERCHANGE), new[] { 0, CouldNotMessage, 535, 524, 537 } },
+			{ typeof(C_S_GUILD_SETTING),      new[] { 0, CouldNotMessage, 535, 524 } },
+			{ typeof(C_S_GUILD_ACCEPT),       new[] { 0, CouldNotMessage, 535, 524, 523 } },
+			{ typeof(C_S_GUILD_INFO),         new[] { 0, CouldNotMessage, CouldNotMessage, 524 } },
+			{ typeof(C_S_GUILD_APPLYCANCEL),  new[] { 0, CouldNotMessage, 522, 532 } },
+		};
+
 		private List<Guild> m_pRequestGuildList = new List<Guild>();
 		private List<Guild> m_pRecommandGuildList = new List<Guild>();
 
@@ -54,26 +75,35 @@ namespace QuaroRo
 		/// </summary>
 		public void SetRecommandGuildList(IList<CGuildInfo> p_list)
 		{
-			m_pRecommandGuildList.Clear();
+			FillGuildList(m_pRecommandGuildList, p_list);
+		}
+
+		/// <summary>The guilds the player has asked to join, as the packet server lists them.</summary>
+		public void SetRequestGuildList(IList<CGuildInfo> p_list)
+		{
+			FillGuildList(m_pRequestGuildList, p_list);
+		}
+
+		static void FillGuildList(List<Guild> p_guilds, IList<CGuildInfo> p_list)
+		{
+			p_guilds.Clear();
 			for (int i = 0; i < p_list.Count; i++)
 			{
 				Net.CNetManager.Instance.GuildManager.SetGuildInfo(p_list[i]);
 				Guild guild = new Guild();
 				guild.SetDBInfor(p_list[i]);
 				guild.Order = i;
-				m_pRecommandGuildList.Add(guild);
+				p_guilds.Add(guild);
 			}
 		}
 
-		/// <summary>Asks to join a recommended guild; it is listed among the requests.</summary>
+		/// <summary>Asks to join a recommended guild (or, where its master accepts each player, to be accepted).</summary>
 		public void RequestJoinGuild(int p_order)
 		{
 			Guild guild = FindRecommandGuildInfor(p_order);
 			if (guild == null)
 				return;
 			Net.CNetManager.Instance.NetFunction.Guild_Join((short)guild.DBInfor.GUID);
-			if (!m_pRequestGuildList.Contains(guild))
-				m_pRequestGuildList.Add(guild);
 		}
 
 		public Guild FindRecommandGuildInfor(int p_order)
@@ -93,7 +123,7 @@ namespace QuaroRo
 			Flow(IronInterface.HandlerType.LobbyScene_Guild_Information_Window, IronEvent.SHOW_GUILD_INFORMATION_WINDOW);
 		}
 
-		/// <summary>The master accepts a player who asked to join: the player becomes a member.</summary>
+		/// <summary>The master accepts a player who asked to join.</summary>
 		public void OnAcceptGuildMember(long p_accountKey)
 		{
 			if (MyGuildInfor == null)
@@ -102,7 +132,6 @@ namespace QuaroRo
 			if (member == null)
 				return;
 			Net.CNetManager.Instance.NetFunction.Guild_Accept((ulong)p_accountKey);
-			MyGuildInfor.ChangedTabRequestMember(member);
 		}
 
 		private System.DateTime m_stMercenaryTime;
@@ -126,8 +155,6 @@ namespace QuaroRo
 			if (m_pRequestGuildList.Count == 0)
 				return;
 			Net.CNetManager.Instance.NetFunction.Guild_ApplyCancel((short)m_pRequestGuildList[0].DBInfor.GUID);
-			m_pRequestGuildList.RemoveAt(0);
-			Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.UPDATE_REQUEST_GUILD_LIST);
 		}
 
 		public void OnKickMember(long p_accountKey)
@@ -136,8 +163,6 @@ namespace QuaroRo
 			if (member == null)
 				return;
 			Net.CNetManager.Instance.NetFunction.Guild_Kick((ulong)p_accountKey);
-			MyGuildInfor.RemoveMember(member);
-			MyGuildInfor.m_pGuildVisualMemberList.Clear();
 		}
 
 		/// <summary>The master hands the guild to that member.</summary>
@@ -180,8 +205,6 @@ namespace QuaroRo
 			if (MyGuildInfor == null)
 				return;
 			Net.CNetManager.Instance.NetFunction.Guild_Setting(p_notice, p_autoJoin, MyGuildInfor.DBInfor.Icon);
-			MyGuildInfor.DBInfor.Notice = p_notice;
-			MyGuildInfor.DBInfor.AutoJoin = p_autoJoin;
 		}
 
 		/// <summary>The hero at that place of the hero list is picked to lend: the player is asked to confirm.</summary>
@@ -219,6 +242,133 @@ namespace QuaroRo
 			ResGlobalData data = ResourceManager.instance.GetGlobalData();
 			MercenaryRewardGold = MyMercenary == null ? 0 : data.MercenaryRegGold;
 			MercenaryTimeRewardGold = MyMercenary == null ? 0 : (int)MercenaryGabTimer.TotalHours * data.MercenaryHourGold;
+		}
+
+		/// <summary>
+		/// A reply of the packet server to a guild request (other replies pass by): the guilds
+		/// listed, the player's guild, or what became of a request. A refused request tells the
+		/// player why; a done one is followed by what it changed.
+		/// </summary>
+		public void ReadReply(IPacketData p_reply)
+		{
+			switch (p_reply)
+			{
+				case C_S_GUILD_LIST list:
+					SetRecommandGuildList(list.GuildList);
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.SHOW_RECOMMAND_GUILD_WINDOW);
+					break;
+
+				case C_S_GUILD_APPLYLIST applied:
+					SetRequestGuildList(applied.GuildList);
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.UPDATE_REQUEST_GUILD_LIST);
+					break;
+
+				case C_S_GUILD_INFO info:
+					if (Refused(info, info.Result))
+						return;
+					List<SGuildMemberDb> members = new List<SGuildMemberDb>();
+					foreach (CGuildMember member in info.Guild.MemberList)
+						members.Add(ToMemberRow(member, true));
+					foreach (CGuildMember member in info.RequestList)
+						members.Add(ToMemberRow(member, false));
+					SetMyGuild(ToGuildRow(info.Guild), members);
+					SelectedGuildInfor = MyGuildInfor;
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Information_Window, IronEvent.SHOW_GUILD_INFORMATION_WINDOW);
+					break;
+
+				case C_S_GUILD_CREATE create:
+					if (Refused(create, create.Result))
+						return;
+					SetCreatedGuild(ToGuildRow(create.Guild));
+					SelectedGuildInfor = MyGuildInfor;
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.SUCCESS_GUILD_CREATE);
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Create_Window, IronEvent.SUCCESS_GUILD_CREATE);
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Information_Window, IronEvent.SUCCESS_GUILD_CREATE);
+					break;
+
+				case C_S_GUILD_JOIN join:
+					if (Refused(join, join.Result))
+						return;
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.GUILD_JOIN_EVENT);
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Information_Window, IronEvent.GUILD_JOIN_EVENT);
+					Net.CNetManager.Instance.NetFunction.GetGuildInfo();
+					break;
+
+				case C_S_GUILD_LEAVE leave:
+					if (Refused(leave, leave.Result))
+						return;
+					MyGuildInfor = null;
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Recommand_Window, IronEvent.GUILD_LEAVE_EVENT);
+					Flow(IronInterface.HandlerType.LobbyScene_Guild_Information_Window, IronEvent.GUILD_LEAVE_EVENT);
+					break;
+
+				case C_S_GUILD_APPLY apply:
+					if (!Refused(apply, apply.Result))
+						Net.CNetManager.Instance.NetFunction.GetApplyList();
+					break;
+
+				case C_S_GUILD_APPLYCANCEL cancel:
+					if (!Refused(cancel, cancel.Result))
+						Net.CNetManager.Instance.NetFunction.GetApplyList();
+					break;
+
+				// The master's acts: the guild is read again as the server now holds it.
+				case C_S_GUILD_KICK kick:
+					if (!Refused(kick, kick.Result))
+						Net.CNetManager.Instance.NetFunction.GetGuildInfo();
+					break;
+
+				case C_S_GUILD_ACCEPT accept:
+					if (!Refused(accept, accept.Result))
+						Net.CNetManager.Instance.NetFunction.GetGuildInfo();
+					break;
+
+				case C_S_GUILD_MASTERCHANGE master:
+					if (!Refused(master, master.Result))
+						Net.CNetManager.Instance.NetFunction.GetGuildInfo();
+					break;
+
+				case C_S_GUILD_SETTING setting:
+					if (!Refused(setting, setting.Result))
+						Net.CNetManager.Instance.NetFunction.GetGuildInfo();
+					break;
+			}
+		}
+
+		/// <summary>A result other than success (0): the player is told why.</summary>
+		static bool Refused(IPacketData p_reply, byte p_result)
+		{
+			if (p_result == 0)
+				return false;
+			int[] messages = s_refusals[p_reply.GetType()];
+			IronUI.MessageBox.Show(p_result < messages.Length ? messages[p_result] : CouldNotMessage);
+			return true;
+		}
+
+		static SGuildDb ToGuildRow(CGuildInfo p_guild)
+		{
+			SGuildDb row = new SGuildDb();
+			row.GUID = p_guild.GUID;
+			row.Name = p_guild.GuildName;
+			row.Notice = p_guild.Notice;
+			row.Icon = p_guild.Icon;
+			row.AutoJoin = p_guild.AutoJoin;
+			row.MasterUID = (long)p_guild.LeaderUUID;
+			row.MasterID = p_guild.LeaderName;
+			row.MemberCnt = p_guild.MemberCount;
+			row.MaxMemberCnt = p_guild.MaxMemberCount;
+			return row;
+		}
+
+		static SGuildMemberDb ToMemberRow(CGuildMember p_member, bool p_joined)
+		{
+			SGuildMemberDb row = new SGuildMemberDb();
+			row.UID = (long)p_member.UUID;
+			row.ID = p_member.Nick;
+			row.RepChar.CharCode = p_member.CPID;
+			row.Joined = p_joined;
+			row.JoinTime = p_member.JoinTime;
+			return row;
 		}
 
 		static void Flow(IronInterface.HandlerType p_handler, IronEvent p_event)

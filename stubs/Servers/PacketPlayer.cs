@@ -46,7 +46,7 @@ using Net.Common.Data.Packet_Client.WorkShop;
 using Net.Common.Global;
 using Net.Common.Packet;
 
-public class PacketPlayer
+public partial class PacketPlayer
 {
 	const short StaminaMax = 100;
 	const byte SkillPointMax = 10;
@@ -142,6 +142,8 @@ public class PacketPlayer
 
 	IPacketData Handle(P_C_DEF number, IPacketData body, ref P_S_DEF replyNumber)
 	{
+		if (number >= P_C_DEF.P_C_GUILD_LIST && number <= P_C_DEF.P_C_GUILD_APPLY_CANCEL)
+			return Guild(number, body);
 		switch (number)
 		{
 			case P_C_DEF.P_C_DATA_HASH_INFO:

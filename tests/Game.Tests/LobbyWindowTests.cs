@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading;
 using IronInterface;
 using JalmeRia.Protocol;
-using Net.Common.Data.Guild;
 using Net.Common.Data.Packet_Client.Guild;
 using Net.Common.Global;
 using QuaroRo;
@@ -64,6 +63,7 @@ namespace Game.Tests
 		PacketServer PacketServer()
 		{
 			PacketServer server = new PacketServer(0);
+			Net.CNetManager.Instance.User.UUID = (ulong)IContents.Account.UID; // the player, as the sign-in makes it known to both servers
 			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", server.Port.ToString());
 			return server;
 		}
@@ -78,12 +78,15 @@ namespace Game.Tests
 			return (T)p_server.Player.Requests.Last(r => r.Key == p_number).Value;
 		}
 
-		static CGuildInfo Knights()
+		/// <summary>Runs frames until done, as the host would while the packet server answers.</summary>
+		static void Until(Func<bool> p_done)
 		{
-			CGuildInfo guild = new CGuildInfo { GUID = 7, GuildName = "Knights", Notice = "Be kind", Icon = "3/12/7", AutoJoin = 1, LeaderUUID = 55, LeaderName = "Arthur", MemberCount = 12, MaxMemberCount = 50 };
-			guild.MemberList.Add(new CGuildMember { CPID = 1 });
-			guild.MemberList.Add(new CGuildMember { CPID = 2 });
-			return guild;
+			for (int i = 0; i < 2000 && !p_done(); i++)
+			{
+				Engine.Step();
+				Thread.Sleep(2);
+			}
+			Assert.True(p_done());
 		}
 
 		void HeroesLogin()
@@ -293,77 +296,143 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void RecommendedGuildsAreListedAndSearchedOnThePacketServer()
+		public void GuildsFoundOnThePacketServerAreJoinedLookedAtAndLeft()
 		{
 			using (PacketServer packets = PacketServer())
 			{
 				Lobby();
-				IContents.GuildInfor.SetRecommandGuildList(new List<CGuildInfo> { Knights() });
 				Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Recommand_Window, 0, new IronUIEvent(IronEvent.SHOW_RECOMMAND_GUILD_WINDOW));
 				IronGuildRecommandWindow window = Window<IronGuildRecommandWindow>();
-				Transform row = Child(window, "ListMgr").GetChild(0);
-				Assert.Equal("Knights", Text(row, "GuildName"));
-				Assert.Equal("Master: Arthur", Text(row, "GuildMasterName"));
-				Assert.Equal("12/50", Text(row, "GuildMemberCount"));
-				Assert.Equal("guild_front_03", Child(row, "Mark1").GetComponent<UISprite>().spriteName);
-				Assert.False(Child(window, "ListMgr").GetChild(1).gameObject.activeSelf);
+				Transform list = Child(window, "ListMgr");
 
-				Child(window, "FindContents").GetComponent<UIInput>().value = "Round";
+				// An empty field sends nothing; a name finds the guilds whose name holds it.
 				Click(window, "FindButton");
-				Assert.Equal("Round", Received<C_C_GUILD_LIST>(packets, P_C_DEF.P_C_GUILD_LIST).SearchKey);
+				Child(window, "FindContents").GetComponent<UIInput>().value = "owl";
+				Click(window, "FindButton");
+				Until(() => IContents.GuildInfor.RecommandGuildList.Count > 0);
+				Assert.Equal(new[] { "owl" }, packets.Player.Requests.Where(r => r.Key == P_C_DEF.P_C_GUILD_LIST).Select(r => ((C_C_GUILD_LIST)r.Value).SearchKey));
+				Assert.Equal("Night Owls", Text(list.GetChild(0), "GuildName"));
+				Assert.False(list.GetChild(1).gameObject.activeSelf);
+
+				Click(window, "Btn_Refresh");
+				Until(() => IContents.GuildInfor.RecommandGuildList.Count == 3);
+				Transform knights = list.GetChild(0);
+				Assert.Equal("Knights", Text(knights, "GuildName"));
+				Assert.Equal("Master: Arthur", Text(knights, "GuildMasterName"));
+				Assert.Equal("2/50", Text(knights, "GuildMemberCount"));
+				Assert.Equal("guild_front_03", Child(knights, "Mark1").GetComponent<UISprite>().spriteName);
+
+				// Knights takes players at once: the player joins, and its window shows it as the player's guild.
+				Click(knights, "ActionButton");
+				IronGuildInformationWindow information = Window<IronGuildInformationWindow>();
+				Assert.True(Shown(information, "OtherGuildButtonGroup"));
+				Click(information, "Btn_Join");
+				Assert.Equal("Join Knights?", Text(Window<IronMessageBox>(), "Contents"));
+				Click(Window<IronMessageBox>(), "Btn_OK");
+				Until(() => IContents.GuildInfor.MyGuildInfor != null);
+				Assert.False(window.IsShow());
+				Assert.True(information.IsShow());
+				Assert.Equal("Knights", Text(information, "GuildName"));
+				Assert.Equal("Members (3)", Text(information, "GuildMemberTitle"));
+				Assert.True(Shown(information, "MyGuildButtonGroup"));
+				Assert.False(Shown(information, "GuildMasterButtonGroup"));
+
+				Click(information, "Btn_Leave");
+				Assert.Equal("Leave Knights?", Text(Window<IronMessageBox>(), "Contents"));
+				Click(Window<IronMessageBox>(), "Btn_OK");
+				Until(() => IContents.GuildInfor.MyGuildInfor == null);
+				Assert.False(information.IsShow());
+			}
+		}
+
+		[Fact]
+		public void APlayerWithTheLevelAndGoldMakesAGuildAndChangesItsNotice()
+		{
+			using (PacketServer packets = PacketServer())
+			{
+				Lobby();
+				Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Recommand_Window, 0, new IronUIEvent(IronEvent.SHOW_RECOMMAND_GUILD_WINDOW));
+				IronGuildRecommandWindow window = Window<IronGuildRecommandWindow>();
+				IronMessageBox box = Window<IronMessageBox>();
 
 				// Too low a level to make a guild: the player is told what it takes.
 				Click(window, "Btn_Create");
-				Assert.Equal("A guild needs account level 10 and 50,000 gold.", Text(Window<IronMessageBox>(), "Contents"));
-			}
-		}
-
-		[Fact]
-		public void AGuildsInformationShowsItsMembersAndAsksToJoin()
-		{
-			using (PacketServer packets = PacketServer())
-			{
-				Lobby();
-				IContents.GuildInfor.SetRecommandGuildList(new List<CGuildInfo> { Knights() });
-				Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Recommand_Window, 0, new IronUIEvent(IronEvent.SHOW_RECOMMAND_GUILD_WINDOW));
-				Click(Child(Window<IronGuildRecommandWindow>(), "ListMgr").GetChild(0), "ActionButton");
-
-				IronGuildInformationWindow window = Window<IronGuildInformationWindow>();
-				Assert.True(window.IsShow());
-				Assert.Equal("Knights", Text(window, "GuildName"));
-				Assert.Equal("Be kind", Text(window, "NoticeContents"));
-				Assert.Equal("Members (2)", Text(window, "GuildMemberTitle"));
-				Assert.True(Shown(window, "OtherGuildButtonGroup"));
-				Assert.False(Shown(window, "GuildMasterButtonGroup"));
-
-				Click(window, "Btn_Join");
-				IronMessageBox box = Window<IronMessageBox>();
-				Assert.Equal("Join Knights?", Text(box, "Contents"));
+				Assert.Equal("A guild needs account level 10 and 50,000 gold.", Text(box, "Contents"));
 				Click(box, "Btn_OK");
-				Assert.Equal(7, Received<C_C_GUILD_JOIN>(packets, P_C_DEF.P_C_GUILD_JOIN).GUID);
+				Assert.True(window.IsShow());
+
+				IContents.Account.AccountLevel = 10;
+				IContents.Account.MyGold = 50000;
+				Click(window, "Btn_Create");
+				IronGuildCreateWindow create = Window<IronGuildCreateWindow>();
+				Assert.True(create.IsShow());
+				Assert.False(window.IsShow());
+
+				// A name taken already is refused by the packet server.
+				Child(create, "GuildName").GetComponent<UIInput>().value = "knights";
+				Click(create, "Btn_OK");
+				Until(() => Text(box, "Contents") == "A guild has that name already.");
+				Assert.True(create.IsShow());
+				Click(box, "Btn_OK");
+
+				Child(create, "GuildName").GetComponent<UIInput>().value = "Larks";
+				Child(create, "GuildNotice").GetComponent<UIInput>().value = "Up at dawn";
+				Click(create, "AutoFalse");
+				Click(create, "Btn_OK");
+				Until(() => IContents.GuildInfor.MyGuildInfor != null);
+				IronGuildInformationWindow information = Window<IronGuildInformationWindow>();
+				Assert.False(create.IsShow());
+				Assert.True(information.IsShow());
+				Assert.Equal("Larks", Text(information, "GuildName"));
+				Assert.Equal("Up at dawn", Text(information, "NoticeContents"));
+				Assert.Equal("The master accepts each request", Text(information, "GuildAcceptRule"));
+				Assert.Equal("guild_front_03", Child(information, "GuildMark1").GetComponent<UISprite>().spriteName);
+				Assert.True(Shown(information, "GuildMasterButtonGroup"));
+
+				Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Information_Changed_Window, 0, new IronUIEvent(IronEvent.SHOW_GUILD_INFOR_CHANGED_WINDOW));
+				IronGuildInformationChangedWindow changed = Window<IronGuildInformationChangedWindow>();
+				Assert.True(Child(changed, "AutoFalse").GetComponent<UIToggle>().value);
+				Child(changed, "GuildNotice").GetComponent<UIInput>().value = "Raid at nine";
+				Click(changed, "Btn_OK");
+				Assert.False(changed.IsShow());
+				Until(() => IContents.GuildInfor.MyGuildInfor.DBInfor.Notice == "Raid at nine");
+				Assert.Equal("Raid at nine", Text(information, "NoticeContents"));
+				Assert.True(information.IsShow());
 			}
 		}
 
 		[Fact]
-		public void TheMasterChangesTheNoticeOnThePacketServer()
+		public void AskingAGuildWhoseMasterAcceptsEachPlayerIsListedUntilTakenBack()
 		{
 			using (PacketServer packets = PacketServer())
 			{
 				Lobby();
-				IContents.GuildInfor.SetCreatedGuild(new SGuildDb { GUID = 7, Name = "Knights", Notice = "Be kind", Icon = "3/12/7", AutoJoin = 1 });
-				Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Information_Changed_Window, 0, new IronUIEvent(IronEvent.SHOW_GUILD_INFOR_CHANGED_WINDOW));
-				IronGuildInformationChangedWindow window = Window<IronGuildInformationChangedWindow>();
-				UIInput notice = Child(window, "GuildNotice").GetComponent<UIInput>();
-				Assert.Equal("Be kind", notice.value);
-				Assert.True(Child(window, "AutoTrue").GetComponent<UIToggle>().value);
+				Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Recommand_Window, 0, new IronUIEvent(IronEvent.SHOW_RECOMMAND_GUILD_WINDOW));
+				IronGuildRecommandWindow window = Window<IronGuildRecommandWindow>();
+				Click(window, "Btn_Refresh");
+				Until(() => IContents.GuildInfor.RecommandGuildList.Count == 3);
 
-				notice.value = "Raid at nine";
-				Click(window, "AutoFalse");
-				Click(window, "Btn_OK");
-				C_C_GUILD_SETTING setting = Received<C_C_GUILD_SETTING>(packets, P_C_DEF.P_C_GUILD_SETTING);
-				Assert.Equal("Raid at nine", setting.Notice);
-				Assert.Equal(0, setting.AutoJoin);
-				Assert.False(window.IsShow());
+				Click(Child(window, "ListMgr").GetChild(1), "ActionButton");
+				IronGuildInformationWindow information = Window<IronGuildInformationWindow>();
+				Assert.Equal("The master accepts each request", Text(information, "GuildAcceptRule"));
+				Click(information, "Btn_Join");
+				Assert.Equal("Ask to join Round Table?", Text(Window<IronMessageBox>(), "Contents"));
+				Click(Window<IronMessageBox>(), "Btn_OK");
+				Until(() => IContents.GuildInfor.RequestGuildList.Count == 1);
+				Transform request = Child(window, "RequestListMgr").GetChild(0);
+				Assert.True(request.gameObject.activeSelf);
+				Assert.Equal("Round Table", Text(request, "GuildName"));
+				Assert.Null(IContents.GuildInfor.MyGuildInfor);
+
+				// One request at a time: the player is told of the one asked.
+				Click(information, "Btn_Join");
+				Assert.Equal("You have asked to join Round Table already.", Text(Window<IronMessageBox>(), "Contents"));
+				Click(Window<IronMessageBox>(), "Btn_OK");
+
+				Click(request, "Btn_Cancel");
+				Until(() => IContents.GuildInfor.RequestGuildList.Count == 0);
+				Assert.False(request.gameObject.activeSelf);
+				Assert.Equal(2, Received<C_C_GUILD_APPLYCANCEL>(packets, P_C_DEF.P_C_GUILD_APPLY_CANCEL).GUID);
 			}
 		}
 

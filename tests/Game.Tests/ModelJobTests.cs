@@ -187,11 +187,6 @@ namespace Game.Tests
 			Assert.Same(ally, guild.FindVisualMember(1));
 			Assert.Equal("newbie", guild.FindRequestMember(102L).AccountName);
 
-			IContents.GuildInfor.OnAcceptGuildMember(102);
-			Assert.Equal(3, guild.MemberList.Count);
-			Assert.Empty(guild.RequestList);
-			Assert.True(guild.FindMember(102L).IsJoined);
-
 			CGuildInfo listed = new CGuildInfo { GUID = 901, GuildName = "Wolves", Icon = "5//8/", LeaderUUID = 200, LeaderName = "wolf", MemberCount = 1, MaxMemberCount = 20, AutoJoin = 1 };
 			listed.MemberList.Add(new CGuildMember { CPID = 4 });
 			IContents.GuildInfor.SetRecommandGuildList(new List<CGuildInfo> { listed });
@@ -205,8 +200,6 @@ namespace Game.Tests
 
 			IContents.GuildInfor.ShowGuildInfor(0);
 			Assert.Same(wolves, IContents.GuildInfor.SelectedGuildInfor);
-			IContents.GuildInfor.RequestJoinGuild(0);
-			Assert.Same(wolves, IContents.GuildInfor.FindRequestGuildInfor(0));
 
 			// A guild just made: the player is its master and only member.
 			Send(MsgID.Msg_CheatHeroLevel, Request.CreateBuilder().SetHeroId(1).SetValue(12));

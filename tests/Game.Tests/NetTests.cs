@@ -167,7 +167,7 @@ namespace Game.Tests
 			Assert.Same(CNetManager.Instance.GetReply<C_S_USER_CONFIG_LOAD>(), CNetManager.Instance.User.UserConfig);
 
 			// A number with no reply body here, or no packet at all, is passed over.
-			CNetManager.Instance.Parsing(new CPacket_Recv((ushort)P_S_DEF.P_S_GUILD_LIST, new byte[] { 1, 2 }));
+			CNetManager.Instance.Parsing(new CPacket_Recv((ushort)P_S_DEF.P_S_GOLD_CHARGE, new byte[] { 1, 2 }));
 			CNetManager.Instance.Parsing(null);
 		}
 

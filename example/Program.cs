@@ -83,6 +83,7 @@ public static class Program
 		{
 			new GameObject("LoginManager").AddComponent<csLoginMgr>();
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/SystemMessage"));
 		});
 		SceneManager.AddScene("Lobby", AddLobby);
 		SceneManager.AddScene("Dungeon", AddDungeon);
@@ -93,6 +94,7 @@ public static class Program
 	{
 		new GameObject("LobbyManager").AddComponent<csLobbyManager>();
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
+		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/SystemMessage"));
 		UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/WaitMark")).name = "WaitMark";
 		foreach (string window in new[] { "LobbyTop", "PrevLoadingPage", "HeadID", "SuperCommandLine", "WorldMap", "ReinforceWindow",
 			"InvenToolTip", "HeroineToolTip", "ItemAssembleResult", "RepresentInfor", "BuffReinforce", "BuyRandomBox", "Counter", "PopupLink",

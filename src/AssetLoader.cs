@@ -19,12 +19,10 @@ public class AssetLoader : ToolSingleton<AssetLoader>
 	/// </summary>
 	public bool AddUI(PATH p_path, string p_name, LoadedCallback p_loaded)
 	{
-		string name = System.IO.Path.GetFileName(p_name);
-		if (GameObject.Find(name) != null)
+		IContents contents = ToolSingleton<IContents>.ByInstance;
+		if (contents.FindUI(p_name) != null)
 			return true;
-		GameObject view = Resources.Load<GameObject>("UI/" + p_name);
-		if (view != null)
-			Object.Instantiate(view).name = name;
+		contents.MakeUI(p_name);
 		if (p_loaded != null)
 			p_loaded();
 		return false;

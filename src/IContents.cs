@@ -119,6 +119,8 @@ public class IContents : ToolSingleton<IContents>
 	public string LastCallUI { get; private set; }
 
 	private CommandText m_pCommandText;
+	/// <summary>The windows made from their views by their path, shown or hidden.</summary>
+	private Dictionary<string, GameObject> m_pUIList = new Dictionary<string, GameObject>();
 
 	void ClearFlow()
 	{
@@ -136,19 +138,32 @@ public class IContents : ToolSingleton<IContents>
 	public void CallUI_Common(string p_path, IronEvent p_event, bool p_isHideLobby = false, bool p_isStack = false)
 	{
 		LastCallUI = p_path;
-		string name = System.IO.Path.GetFileName(p_path);
-		if (GameObject.Find(name) == null)
+		if (FindUI(p_path) == null && MakeUI(p_path) != null)
 		{
-			GameObject view = Resources.Load<GameObject>("UI/" + p_path);
-			if (view != null)
-			{
-				Object.Instantiate(view).name = name;
-				// A window just made listens from its Start on: its event goes out the next frame.
-				MonoSingletonWithCreateDontDestory<ApplicationManager>.Instance.StartCoroutine(SendNextFrame(p_event));
-				return;
-			}
+			// A window just made listens from its Start on: its event goes out the next frame.
+			MonoSingletonWithCreateDontDestory<ApplicationManager>.Instance.StartCoroutine(SendNextFrame(p_event));
+			return;
 		}
 		IronUI.UIEvent.Send(p_event);
+	}
+
+	/// <summary>The window made from the view of that path (under UI/), even hidden; null until it is made.</summary>
+	public GameObject FindUI(string p_path)
+	{
+		GameObject window;
+		return m_pUIList.TryGetValue(p_path, out window) && window != null ? window : null;
+	}
+
+	/// <summary>Makes the window of that path from its view; null when there is no such view.</summary>
+	public GameObject MakeUI(string p_path)
+	{
+		GameObject view = Resources.Load<GameObject>("UI/" + p_path);
+		if (view == null)
+			return null;
+		GameObject window = (GameObject)Object.Instantiate(view);
+		window.name = System.IO.Path.GetFileName(p_path);
+		m_pUIList[p_path] = window;
+		return window;
 	}
 
 	/// <summary>Opens the world map at the stage a quest's shortcut names (ShortcutStageIndex).</summary>

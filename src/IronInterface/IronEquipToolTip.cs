@@ -53,6 +53,8 @@ namespace IronInterface
 			AddName(NameTag);
 			AddName(Head);
 			BuildName();
+			// The inventory's and the assemble tool tips take this one away with them.
+			Collector.Current.AddCatchEvent(IronEvent.HIDE_COMPARE_TOOL_TIP, this);
 
 			// One color per grade, indexed by grade minus one, so grade 1 is at 0 and grade 5 at
 			// 4. Values are given as 0-255 and scaled to Unity's 0-1 by GetColor.

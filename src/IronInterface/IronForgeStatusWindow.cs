@@ -47,6 +47,8 @@ namespace IronInterface
         {
             Collector.Current.AddCatchEvent(IronEvent.SHOW_FORGE_STATUS_WINDOW, this.gameObject.GetComponent<IronInterpreter>());
             Collector.Current.AddCatchEvent(IronEvent.HIDE_CRAFTINGWINDOW, this.gameObject.GetComponent<IronInterpreter>());
+            Collector.Current.AddCatchEvent(IronEvent.SHOW_CRAFTSTOP, this.gameObject.GetComponent<IronInterpreter>());
+            Collector.Current.AddCatchEvent(IronEvent.SHOW_CRAFTINSTANTCOMPLETE, this.gameObject.GetComponent<IronInterpreter>());
         }
 
         /// <summary>
@@ -247,6 +249,27 @@ namespace IronInterface
                 // Closes through the same path as the close button.
                 case IronEvent.HIDE_CRAFTINGWINDOW:
                     OnClickCloseButton();
+                    break;
+                // The player is asked first; on OK the window closes and the model sends the request.
+                case IronEvent.SHOW_CRAFTSTOP:
+                    IronUI.MessageBox.Show(Localization.Get("CraftStop"), IronUI.MessageBox.BtnType.Type_2Btn, p_isOk =>
+                    {
+                        if (p_isOk)
+                        {
+                            OnClickCloseButton();
+                            IContents.MyCraftInfor.StopCraftEvent();
+                        }
+                    });
+                    break;
+                case IronEvent.SHOW_CRAFTINSTANTCOMPLETE:
+                    IronUI.MessageBox.Show(Localization.Get("CraftInstantComplete"), IronUI.MessageBox.BtnType.Type_2Btn, p_isOk =>
+                    {
+                        if (p_isOk)
+                        {
+                            OnClickCloseButton();
+                            IContents.MyCraftInfor.CompleteImmediatelyCraftEvent();
+                        }
+                    });
                     break;
             }
         }

@@ -35,6 +35,10 @@ namespace IronInterface
             AddGroupName(MyHeroine);
 
             BuildName();
+
+            // The forge list opens and closes this panel with it.
+            Collector.Current.AddCatchEvent(IronEvent.SHOW_FORGE_TEAM_MGR, this);
+            Collector.Current.AddCatchEvent(IronEvent.HIDE_FORGE_TEAM_MGR, this);
         }
 
         public void CloseButtonClick()
@@ -119,10 +123,20 @@ namespace IronInterface
         }
 
         /// <summary>
-        /// Subscribes to no events, so it is driven only by layer changes.
+        /// Put on a layer it shows and refreshes (when it reaches layer number 0); taken off, it
+        /// hides.
         /// </summary>
         public override void OnEventProcess(IronUIEvent p_objEvent)
         {
+            switch (p_objEvent.Type)
+            {
+                case IronEvent.SHOW_FORGE_TEAM_MGR:
+                    IronLayer.InsertLayer(this);
+                    break;
+                case IronEvent.HIDE_FORGE_TEAM_MGR:
+                    IronLayer.DeleteLayer(this);
+                    break;
+            }
         }
     }
 }

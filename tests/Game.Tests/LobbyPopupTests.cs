@@ -26,7 +26,7 @@ namespace Game.Tests
 			IronWorldMap world = map.GetComponent<IronWorldMap>();
 			world.m_iSelectedDungeonName = 102;
 			Click(map, "BtnReady");
-			Assert.Equal("Opens at level 5.", SystemMessages.Last());
+			Assert.Equal("Opens at level 5.", SystemMessage);
 			Catch(IronEvent.SHOW_DUNGEON_PAGE);
 			world.m_iSelectedDungeonName = 101;
 			Click(map, "BtnReady");
@@ -147,7 +147,7 @@ namespace Game.Tests
 			Click(window, "LineIcon0");
 			Assert.Equal(picked, IContents.MyInven.ReinforceInfor.TargetNumber);
 			Click(window, "BtnListArmor");
-			Assert.Equal("Put the item picked down first.", SystemMessages.Last());
+			Assert.Equal("Put the item picked down first.", SystemMessage);
 		}
 
 		[Fact]
@@ -174,9 +174,9 @@ namespace Game.Tests
 			Assert.Equal("26 h 10 min left", Text(shop, "RenewalTimer"));
 
 			Click(shop, "Tab2");
-			Assert.Equal("Opens at level 10.", SystemMessages.Last());
+			Assert.Equal("Opens at level 10.", SystemMessage);
 			Click(shop, "Tab4");
-			Assert.Equal("Coming soon.", SystemMessages.Last());
+			Assert.Equal("Coming soon.", SystemMessage);
 
 			// The refresh asks first, at the price of the shop's next reset.
 			Click(shop, "BtnRefresh");
@@ -264,7 +264,7 @@ namespace Game.Tests
 
 			IContents.MyDungeonBuff.GetBuffData(101).BuffLevel = 3;
 			Click(buff, "BtnConfirm");
-			Assert.Equal("The buff is at its highest level.", SystemMessages.Last());
+			Assert.Equal("The buff is at its highest level.", SystemMessage);
 			Assert.False(Shown(buff));
 		}
 
@@ -332,7 +332,7 @@ namespace Game.Tests
 
 			// Each currency's popup leads to where it is got: the exchange opens at its level.
 			ConfirmLink(IronEvent.SHOW_POPUP_LINK_FROMGOLD);
-			Assert.Equal("The exchange opens at level 5.", SystemMessages.Last());
+			Assert.Equal("The exchange opens at level 5.", SystemMessage);
 			ConfirmLink(IronEvent.SHOW_POPUP_LINK_FROMCRYSTAL);
 			Assert.Equal("Common/SubLoaderCrystalBuyWindow", ToolSingleton<IContents>.ByInstance.LastCallUI);
 			ConfirmLink(IronEvent.SHOW_POPUP_LINK_FROMPVPCOIN);
@@ -394,7 +394,7 @@ namespace Game.Tests
 			tile.GetComponent<IronPopupPackageBox>().SetData(starter);
 			Assert.Equal("0 left", Text(tile, "BuyCountLabel"));
 			Click(tile, "BtnBuy");
-			Assert.Equal("Sold out.", SystemMessages.Last());
+			Assert.Equal("Sold out.", SystemMessage);
 		}
 
 		[Fact]

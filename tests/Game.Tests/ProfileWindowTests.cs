@@ -114,7 +114,7 @@ namespace Game.Tests
 			{
 				Type(popup, "NicknameField", name[0]);
 				Click(popup, "BtnSubmit");
-				Assert.Equal(name[1], SystemMessages[SystemMessages.Count - 1]);
+				Assert.Equal(name[1], SystemMessage);
 			}
 			Assert.Equal(0, Network.WaitingCount);
 
@@ -140,10 +140,10 @@ namespace Game.Tests
 			GameObject popup = OpenPopup(profile, "BtnIntroduce", "SubLoaderChangeIntroduce");
 			Type(popup, "IntroduceField", "This line is far longer than twenty");
 			Click(popup, "BtnConfirm");
-			Assert.Equal("That is too long.", SystemMessages[SystemMessages.Count - 1]);
+			Assert.Equal("That is too long.", SystemMessage);
 			Type(popup, "IntroduceField", "no badword here");
 			Click(popup, "BtnConfirm");
-			Assert.Equal("That word cannot be used.", SystemMessages[SystemMessages.Count - 1]);
+			Assert.Equal("That word cannot be used.", SystemMessage);
 			Assert.True(Shown(popup));
 
 			Type(popup, "IntroduceField", "Hello there");
@@ -160,16 +160,22 @@ namespace Game.Tests
 			GameObject profile = OpenProfile();
 			Click(profile, "BtnSetting");
 			GameObject popup = OpenPopup(profile, "BtnCoupon", "SubLoaderCoupon");
+
+			// Closed and opened again, the popup is the one made first.
+			Click(popup, "BtnClose");
+			Assert.False(Shown(popup));
+			OpenPopup(profile, "BtnCoupon", "SubLoaderCoupon");
+			Assert.Single(Object.FindObjectsOfType<IronPopupCoupon>());
 			Assert.Equal("Type the coupon's code.\nIts reward comes by mail.\nA coupon works once.", Text(popup, "Contents"));
 			Type(popup, "NumberField", "SPRING-24");
 			Click(popup, "BtnSubmit");
-			Assert.Equal("Only letters and digits, please.", SystemMessages[SystemMessages.Count - 1]);
+			Assert.Equal("Only letters and digits, please.", SystemMessage);
 
 			Type(popup, "NumberField", "SPRING24");
 			Click(popup, "BtnSubmit");
 			WaitReplies();
 			Assert.Contains("SPRING24", Server.Player.UsedCoupons);
-			Assert.Equal("The coupon's reward is in your mailbox.", SystemMessages[SystemMessages.Count - 1]);
+			Assert.Equal("The coupon's reward is in your mailbox.", SystemMessage);
 			Assert.Equal(1, IContents.MyPost.List.Count);
 			Assert.False(Shown(popup));
 		}

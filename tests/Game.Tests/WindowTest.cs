@@ -10,21 +10,6 @@ namespace Game.Tests
 	/// </summary>
 	public abstract class WindowTest : ModelTest
 	{
-		/// <summary>The system messages shown (there is no system message window in the code).</summary>
-		protected readonly System.Collections.Generic.List<string> SystemMessages = new System.Collections.Generic.List<string>();
-
-		class SystemMessage : IronObject
-		{
-			public System.Collections.Generic.List<string> Shown;
-
-			public SystemMessage() : base(HandlerType.System_Message) { }
-
-			public override void OnEventProcess(IronUIEvent p_objEvent)
-			{
-				Shown.Add(((IronEvent_Show_System_Message)p_objEvent).Contents);
-			}
-		}
-
 		/// <summary>The start, the sign-in (the account's row is the sync server's), then the lobby.</summary>
 		protected void EnterLobby(byte p_accountLevel = 2)
 		{
@@ -35,7 +20,16 @@ namespace Game.Tests
 			IContents.Account.MyTownCode = 1;
 			csSceneMgr.instance.LoadScene(GAME_SCENE_TYPE.LOBBY);
 			Engine.Run(2);
-			new GameObject("SystemMessage").AddComponent<SystemMessage>().Shown = SystemMessages;
+		}
+
+		/// <summary>The text of the system message on screen; null when none is shown.</summary>
+		protected static string SystemMessage
+		{
+			get
+			{
+				GameObject window = Root("SystemMessage(Clone)");
+				return Shown(Child(window, "Panel")) ? Text(window, "Contents") : null;
+			}
 		}
 
 		/// <summary>The root of the scene of that name.</summary>

@@ -55,6 +55,12 @@ public static class ReplyReaders
 		});
 
 		Read(p_network, MsgID.Msg_GetStoreList, res => IContents.MyShopInfor.SetStoreList(res.StoreList));
+		Read(p_network, MsgID.Msg_BuyStoreItem, res =>
+		{
+			ReadReward(res, IronInterface.IronPopupGetItem1.BOX_TYPE.SHOP);
+			ShowWindow(IronInterface.HandlerType.Common_Buy_Shop_Item_MessageBox, IronEvent.SUCCESS_BUY_SHOP_ITEM);
+			ShowWindow(IronInterface.HandlerType.Common_Guild_Mercenary_Heroine_MsgBox, IronEvent.SUCCESS_BUY_SHOP_ITEM);
+		});
 		Read(p_network, MsgID.Msg_PassAdventure, ReadSweep);
 		Read(p_network, MsgID.Msg_UpgradeItem, res =>
 		{

@@ -50,7 +50,8 @@ public class ResourceManager
 		return (List<T>)table;
 	}
 
-	static List<T> ReadTable<T>() where T : new()
+	/// <summary>A table's rows, read from its file: a new list each time.</summary>
+	public static List<T> ReadTable<T>() where T : new()
 	{
 		List<T> rows = new List<T>();
 		TextAsset asset = ResManager.Load<TextAsset>("Table", typeof(T).Name + ".json", true);

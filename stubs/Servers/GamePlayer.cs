@@ -1,7 +1,8 @@
 // Stand-in for the game server's player data: one player's currencies, levels, heroes, items,
 // mail, attendance, chapters, PvP and tower standing, shops, forge and draws, profile, coupons,
 // dungeon buffs and rewards, and the other players the server knows (rankings, tower mercenaries,
-// plunder targets), kept in memory and changed as each request's fields say. The rules' numbers
+// plunder targets), kept in memory and changed as each request's fields say. The stores' goods and
+// the boxes' items come from the game's tables (ResStoreGoods, ResItem); the rules' other numbers
 // (prices, rewards) are fields, set to the game's tables.
 using System;
 using System.Collections.Generic;
@@ -28,7 +29,8 @@ public class GamePlayer
 	/// <summary>The server's clock (tests move it).</summary>
 	public Func<DateTime> Clock = () => DateTime.UtcNow;
 
-	// Draws: the free ones of each box, their prices, and what each box gives, in turn.
+	// Draws: the free ones of each box, their prices, and what each box gives, in turn (the normal
+	// box the equipment of the item table up to rare, the rare box the grades above).
 	public int NormalBoxOpenCount;
 	public long NormalBoxOpenTick;
 	public int RareBoxOpenCount;
@@ -60,8 +62,10 @@ public class GamePlayer
 	// Chapters: their stars and the star rewards taken; the stars each reward needs.
 	public readonly List<int> ChapterRewardStars = new List<int> { 5, 10, 15 };
 
-	// Shops: the goods each lists (by the shop's number), and how often each was reset.
+	// Shops: the goods each lists (by the shop's number, the store kind of the goods table), and how
+	// often each was reset.
 	public readonly Dictionary<int, List<int>> Stores = new Dictionary<int, List<int>>();
+	readonly Dictionary<int, ResStoreGoods> goodsRows = new Dictionary<int, ResStoreGoods>();
 	public readonly Dictionary<int, int> StoreResetCounts = new Dictionary<int, int>();
 	/// <summary>The goods bought, by their number, in order.</summary>
 	public readonly List<int> BoughtGoods = new List<int>();
@@ -91,6 +95,26 @@ public class GamePlayer
 	readonly List<Mail.Builder> mails = new List<Mail.Builder>();
 	readonly Dictionary<int, Chapter.Builder> chapters = new Dictionary<int, Chapter.Builder>();
 	long nextMailIdx = 1;
+	readonly Dictionary<int, ResItem> itemRows = new Dictionary<int, ResItem>();
+
+	/// <summary>A new player: the stores list the goods of the game's goods table, the boxes hold its equipment.</summary>
+	public GamePlayer()
+	{
+		foreach (ResStoreGoods good in ResourceManager.ReadTable<ResStoreGoods>())
+		{
+			List<int> store;
+			if (!Stores.TryGetValue((int)good.Type, out store))
+				Stores[(int)good.Type] = store = new List<int>();
+			store.Add(good.GoodsIdx);
+			goodsRows[good.GoodsIdx] = good;
+		}
+		foreach (ResItem item in ResourceManager.ReadTable<ResItem>())
+		{
+			itemRows[item.Index] = item;
+			if (item.EquipType != eEQUIP_TYPE.NONE)
+				(item.Grade <= ITEM_GRADE.RARE ? NormalBoxItems : RareBoxItems).Add(item.Index);
+		}
+	}
 
 	/// <summary>The answer to one request: the same message id, OK or what went wrong, and what it changed.</summary>
 	public Response Answer(Request request)
@@ -113,11 +137,7 @@ public class GamePlayer
 			case MsgID.Msg_CheatPlunderTicket: PlunderTicket += request.Amount; break;
 			case MsgID.Msg_CheatHeroLevel: reply.AddHeroes(HeroOf(request.HeroId).SetLevel(request.Value).Build()); break;
 			case MsgID.Msg_CheatHeroStar: reply.AddHeroes(HeroOf(request.HeroId).SetStar(request.Star).Build()); break;
-			case MsgID.Msg_CheatItem:
-				Item.Builder item = Item.CreateBuilder().SetItemIdx(items.Count + 1).SetItemId(request.ItemId).SetAmount(request.Amount);
-				items.Add(item);
-				reply.AddItems(item.Build());
-				break;
+			case MsgID.Msg_CheatItem: Gain(request.ItemId, request.Amount, reply); break;
 			case MsgID.Msg_CheatItemLevel:
 				Item.Builder found = items.Find(i => i.ItemIdx == request.ItemIdx);
 				if (found == null)
@@ -359,16 +379,44 @@ public class GamePlayer
 		reply.AddStore(Store.CreateBuilder().SetCategory(category).SetResetCount(resets).AddRangeGoodsId(goods));
 	}
 
-	/// <summary>A good of a store's list is bought.</summary>
+	/// <summary>
+	/// A good of a store's list is bought: its price is taken in its currency (refused when the
+	/// player has too little) and it gives its item and count. A good of no currency kept here is
+	/// bought for real money through the platform's billing, which never pays here: it is only
+	/// recorded.
+	/// </summary>
 	void BuyStoreItem(int category, int goodsId, Response.Builder reply)
 	{
 		List<int> goods;
-		if (!Stores.TryGetValue(category, out goods) || !goods.Contains(goodsId))
+		ResStoreGoods good;
+		if (!Stores.TryGetValue(category, out goods) || !goods.Contains(goodsId) || !goodsRows.TryGetValue(goodsId, out good))
 		{
 			reply.SetErrorCode(ErrorCode.BadRequest);
 			return;
 		}
+		switch (good.WealthType)
+		{
+			case WEALTH_TYPE.GOLD: Pay(ref Gold, good.SellPrice, ErrorCode.ShortGold, reply); break;
+			case WEALTH_TYPE.CRYSTAL: Pay(ref Crystal, good.SellPrice, ErrorCode.ShortCrystal, reply); break;
+			case WEALTH_TYPE.PVPCOIN: Pay(ref PvpCoin, good.SellPrice, ErrorCode.ShortCoin, reply); break;
+			case WEALTH_TYPE.TOWERCOIN: Pay(ref TowerCoin, good.SellPrice, ErrorCode.ShortCoin, reply); break;
+			default:
+				BoughtGoods.Add(goodsId);
+				return;
+		}
+		if (reply.ErrorCode != ErrorCode.OK)
+			return;
 		BoughtGoods.Add(goodsId);
+		Gain(good.IPID, good.StackCount, reply);
+	}
+
+	/// <summary>Takes the price from the purse, or answers the shortage when it holds too little.</summary>
+	static void Pay(ref int purse, int price, ErrorCode shortage, Response.Builder reply)
+	{
+		if (purse < price)
+			reply.SetErrorCode(shortage);
+		else
+			purse -= price;
 	}
 
 	/// <summary>A sweep: a ticket and a run for each pass asked, each run giving its gold.</summary>
@@ -571,8 +619,9 @@ public class GamePlayer
 	}
 
 	/// <summary>
-	/// The player gets items: gold and crystals add to the currencies, any other item to the one
-	/// held of that number (or a new one). The reply carries each and the item as it is now.
+	/// The player gets items: gold and crystals add to the currencies, a piece of equipment (of the
+	/// item table) is a new item each, any other item adds to the stack held of that number (or a
+	/// new one). The reply carries each and the item as it is now.
 	/// </summary>
 	void Gain(int itemId, int amount, Response.Builder reply)
 	{
@@ -585,6 +634,17 @@ public class GamePlayer
 		if (itemId == CrystalItem)
 		{
 			Crystal += amount;
+			return;
+		}
+		ResItem row;
+		if (itemRows.TryGetValue(itemId, out row) && row.EquipType != eEQUIP_TYPE.NONE)
+		{
+			for (int i = 0; i < amount; i++)
+			{
+				Item.Builder piece = Item.CreateBuilder().SetItemIdx(items.Count + 1).SetItemId(itemId).SetAmount(1);
+				items.Add(piece);
+				reply.AddItems(piece.Build());
+			}
 			return;
 		}
 		Item.Builder item = items.Find(i => i.ItemId == itemId);

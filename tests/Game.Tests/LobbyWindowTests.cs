@@ -117,7 +117,7 @@ namespace Game.Tests
 		public void TheBuyBoxShowsTheGoodAndTheStoreSellsIt()
 		{
 			Server.Player.Gold = 1000;
-			Server.Player.Stores[(int)MyShop.EShopTypeDef.Accessory] = new List<int> { 101, 102 };
+			Server.Player.Crystal = 30;
 			Login();
 			IContents.MyShopInfor.OpenShop(MyShop.EShopTypeDef.Accessory);
 			WaitReplies();
@@ -130,17 +130,29 @@ namespace Game.Tests
 			Assert.Equal("500", Text(box, "PriceValue"));
 			Assert.False(Shown(box, "InvenCount"));
 
+			Catch(IronEvent.SHOW_POPUP_GET_ITEM1);
 			Click(box, "Btn_OK");
 			WaitReplies();
-			Assert.Equal(new List<int> { 101 }, Server.Player.BoughtGoods);
+			Assert.Equal(500, IContents.Account.MyGold);
+			Assert.Equal(500, Server.Player.Gold);
+			Assert.Equal(1, IContents.MyInven.FindItem(3000101).ItemCount);
+			Assert.Equal(1, Server.Player.ItemAmount(3000101));
+			Assert.Equal(IronPopupGetItem1.BOX_TYPE.SHOP, ToolSingleton<IContents>.ByInstance.GetOneItemBoxType);
+			Assert.Contains(IronEvent.SHOW_POPUP_GET_ITEM1, Events);
 			Assert.False(box.IsShow());
 
-			// The crystal good costs more than the player has: the box links to the crystals instead.
+			// The crystal good costs more than the player has: the box links to the crystals instead,
+			// and the server refuses it too.
 			IronEvent_Buy_Shop_Item.Shot(1);
 			Click(box, "Btn_OK");
 			Assert.Equal("Common/SubLoaderPopupLink", ToolSingleton<IContents>.ByInstance.LastCallUI);
 			Assert.Equal(0, Network.WaitingCount);
-			Assert.Single(Server.Player.BoughtGoods);
+			int crystals = IContents.Account.MyCash;
+			Assert.InRange(crystals, 1, 49);
+			Send(MsgID.Msg_BuyStoreItem, Request.CreateBuilder().SetCategory((int)MyShop.EShopTypeDef.Accessory).SetItemId(102));
+			Assert.Equal(crystals, IContents.Account.MyCash);
+			Assert.Null(IContents.MyInven.FindItem(4000001));
+			Assert.Equal(0, Server.Player.ItemAmount(4000001));
 		}
 
 		[Fact]

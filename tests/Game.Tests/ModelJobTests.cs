@@ -257,7 +257,9 @@ namespace Game.Tests
 		[Fact]
 		public void ASweepUsesTicketsAndKeepsWhatEachRunDropped()
 		{
-			CheatItem(1000005, 5);
+			// Tickets added to those held make one stack.
+			CheatItem(1000005, 2);
+			CheatItem(1000005, 3);
 			MyAnnihilate sweep = IContents.AnnihilateInfor;
 			Assert.Equal(5, sweep.GetAnnihilationTicketCnt());
 			IContents.MyDungeonInfor.SelectDungeon(101);
@@ -501,8 +503,6 @@ namespace Game.Tests
 		[Fact]
 		public void DrawsAreFreeInTurnThenPaid()
 		{
-			Server.Player.NormalBoxItems.AddRange(new[] { 3000101, 3100101 });
-			Server.Player.RareBoxItems.Add(3200101);
 			Login();
 			MyDrawing drawing = IContents.MyDrawing;
 			IContents flow = ToolSingleton<IContents>.ByInstance;
@@ -527,7 +527,7 @@ namespace Game.Tests
 			drawing.GotoDrawing(1);
 			WaitReplies();
 			Assert.Equal(9000, IContents.Account.MyGold);
-			Assert.Equal(1, IContents.MyInven.FindItem(3100101).ItemCount);
+			Assert.Equal(1, IContents.MyInven.FindItem(3000201).ItemCount);
 
 			Catch(IronEvent.SHOW_POPUP_GET_ITEM10_FROMDRAWING);
 			drawing.GotoDrawing(2);
@@ -540,16 +540,14 @@ namespace Game.Tests
 			drawing.GotoDrawing(3);
 			WaitReplies();
 			Assert.Equal(1, drawing.FindDrawingData(3).FreeCount);
-			Assert.Equal(3200101, flow.GetOneItemIndex);
+			Assert.Equal(3000301, flow.GetOneItemIndex);
 			Assert.Equal(0, IContents.Account.MyCash - 10);
 		}
 
 		[Fact]
 		public void AShopListsTheGoodsTheServerGivesIt()
 		{
-			Server.Player.Stores[(int)MyShop.EShopTypeDef.Accessory] = new List<int> { 101, 102 };
 			Server.Player.StoreResetCounts[(int)MyShop.EShopTypeDef.Accessory] = 2;
-			Server.Player.Stores[(int)MyShop.EShopTypeDef.PvP] = new List<int> { 201 };
 			MyShop shop = IContents.MyShopInfor;
 
 			shop.OpenShop(MyShop.EShopTypeDef.Accessory);

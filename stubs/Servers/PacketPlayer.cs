@@ -1,8 +1,10 @@
 // Stand-in for the game side of the packet server: the one player it keeps, what each request
-// changes and the reply that its number calls for. Plain rules over a small state, no game tables:
-// a request whose reply has no body here gets its number alone.
+// changes and the reply that its number calls for. Plain rules over a small state and the other
+// players the server knows (PvP standing, opponents, plunder targets), no game tables: a request
+// whose reply has no body here gets its number alone.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Security.Cryptography;
 using Net.Common.Data.Interface;
 using Net.Common.Data.PacketData.Mail;
@@ -73,6 +75,12 @@ public class PacketPlayer
 	/// <summary>The table files it serves, by hash type: a table it does not serve is never out of date.</summary>
 	public readonly Dictionary<byte, byte[]> Tables = new Dictionary<byte, byte[]>();
 
+	/// <summary>The other players the server knows, with their teams (the first hero leads).</summary>
+	public readonly List<JalmeRia.Protocol.OpponentInfo.Builder> Others = new List<JalmeRia.Protocol.OpponentInfo.Builder>();
+
+	/// <summary>The player's level: a new player's, as nothing here gives experience.</summary>
+	const short UserLevel = 1;
+
 	readonly int[] wealth = new int[(int)DEF_WEALTH.MAX + 1];   // by DEF_WEALTH
 	long nextId = 1;
 	string nick = "";
@@ -103,6 +111,7 @@ public class PacketPlayer
 	byte plunderTickets;
 	byte plunderRefreshes;
 	int plunderResets;
+	int plunderTarget;
 	readonly List<C_SUB_PLUNDER_LOG_DATA> plunderLog = new List<C_SUB_PLUNDER_LOG_DATA>();
 
 	/// <summary>A new player: some cash and gold, two goods in shop 1, two buffs on sale.</summary>
@@ -218,22 +227,45 @@ public class PacketPlayer
 				about = ((C_C_USER_ABOUT)body).UserAbout;
 				return null;
 			case P_C_DEF.P_C_USER_DETAIL_INFO:
-				return new C_S_USER_DETAIL_INFO { UserLevel = 1, UserNick = nick, UserAbout = about, GuildName = "", GuildIcon = "" };
+			{
+				JalmeRia.Protocol.OpponentInfo.Builder other = Others.Find(o => o.UserIdx == ((C_C_USER_DETAIL_INFO)body).Dest_UUID);
+				if (other == null)
+					return new C_S_USER_DETAIL_INFO { UserLevel = UserLevel, UserNick = nick, UserAbout = about, GuildName = "", GuildIcon = "", CUID1 = defense1, CUID2 = defense2 };
+				JalmeRia.Protocol.Hero first = TeamHero(other, 0), second = TeamHero(other, 1);
+				return new C_S_USER_DETAIL_INFO
+				{
+					UserLevel = (short)other.UserLevel, UserNick = other.Nickname, UserAbout = other.Introduction, GuildName = "", GuildIcon = "",
+					Rep_CPID = (byte)first.HeroId, Rep_CharGrade = (byte)first.Star, Rep_CharLevel = (short)first.Level,
+					CUID1 = Cuid(other, 0), CPID1 = (byte)first.HeroId, CharGrade1 = (byte)first.Star, CharLevel1 = (short)first.Level,
+					CUID2 = Cuid(other, 1), CPID2 = (byte)second.HeroId, CharGrade2 = (byte)second.Star, CharLevel2 = (short)second.Level
+				};
+			}
 
 			case P_C_DEF.P_C_PVP_MYINFO:
 				return new C_S_PVP_MYINFO
 				{
-					Rank = 1, Point = pvpPoint, MaxUser = 1, CUID1 = defense1, CUID2 = defense2, EndTime = DateTime.Today.AddDays(7),
+					Rank = PvpRank(pvpPoint), Point = pvpPoint, MaxUser = Others.Count + 1, CUID1 = defense1, CUID2 = defense2, EndTime = DateTime.Today.AddDays(7),
 					PlayCount = pvpPlays, PlayTime = pvpPlayTime, RefreshCount = (short)pvpResets, Ent_WinCount = pvpWins, BuyTicketCount = (short)pvpTickets
 				};
 			case P_C_DEF.P_C_PVP_RANK:
 			{
 				C_S_PVP_RANK rank = new C_S_PVP_RANK();
-				rank.RankList.Add(new C_SUB_PVP_RANK { Rank = 1, UUID = (long)((C_C_PVP_RANK)body).UserInfo.UUID, Point = pvpPoint, Nick = nick, GuildName = "", GuildIcon = "", CUID1 = defense1, CUID2 = defense2, User_Level = 1 });
+				rank.RankList.Add(new C_SUB_PVP_RANK { Rank = PvpRank(pvpPoint), UUID = (long)((C_C_PVP_RANK)body).UserInfo.UUID, Point = pvpPoint, Nick = nick, GuildName = "", GuildIcon = "", CUID1 = defense1, CUID2 = defense2, User_Level = UserLevel });
+				foreach (JalmeRia.Protocol.OpponentInfo.Builder other in Others)
+				{
+					JalmeRia.Protocol.Hero first = TeamHero(other, 0), second = TeamHero(other, 1);
+					rank.RankList.Add(new C_SUB_PVP_RANK
+					{
+						Rank = PvpRank(other.RankingPoint), UUID = other.UserIdx, Point = other.RankingPoint, Nick = other.Nickname, GuildName = "", GuildIcon = "", User_Level = (short)other.UserLevel,
+						CUID1 = Cuid(other, 0), CPID1 = (byte)first.HeroId, CharGrade1 = (byte)first.Star, CharLevel1 = (short)first.Level,
+						CUID2 = Cuid(other, 1), CPID2 = (byte)second.HeroId, CharGrade2 = (byte)second.Star, CharLevel2 = (short)second.Level
+					});
+				}
+				rank.RankList.Sort((a, b) => a.Rank.CompareTo(b.Rank));
 				return rank;
 			}
 			case P_C_DEF.P_C_PVP_OPPLIST:
-				return new C_S_PVP_OPPLIST();
+				return Opponents(new C_S_PVP_OPPLIST());
 			case P_C_DEF.P_C_PVP_DEFENSE_CHAR:
 				defense1 = ((C_C_PVP_DEFENSE_CHARSET)body).CUID1;
 				defense2 = ((C_C_PVP_DEFENSE_CHARSET)body).CUID2;
@@ -253,6 +285,7 @@ public class PacketPlayer
 			case P_C_DEF.P_C_PVP_END:
 			{
 				byte result = ((C_C_PVP_END)body).Result;
+				int oldRank = PvpRank(pvpPoint);
 				if (result == (byte)DEF_PVP_RESULT.WIN)
 				{
 					pvpPoint += 10;
@@ -260,7 +293,7 @@ public class PacketPlayer
 				}
 				else if (result == (byte)DEF_PVP_RESULT.LOSE)
 					pvpPoint = (short)Math.Max(0, pvpPoint - 5);
-				return new C_S_PVP_END { WinCount = pvpWins, Old_Rank = 1, New_Rank = 1, Point = pvpPoint, WinPoint = (byte)(result == (byte)DEF_PVP_RESULT.WIN ? 10 : 0) };
+				return new C_S_PVP_END { WinCount = pvpWins, Old_Rank = oldRank, New_Rank = PvpRank(pvpPoint), Point = pvpPoint, WinPoint = (byte)(result == (byte)DEF_PVP_RESULT.WIN ? 10 : 0) };
 			}
 			case P_C_DEF.P_C_PVP_REWARDLIST:
 			{
@@ -289,9 +322,19 @@ public class PacketPlayer
 				return buy;
 			}
 			case P_C_DEF.P_C_PVP_INIT_ATT_TIME:
-				pvpResets++;
-				pvpPlayTime = DateTime.Now;
-				return new C_S_PVP_INIT_ATT_TIME { Result = (byte)DEF_PVP.RESULT_SUCCESS, RefreshCount = pvpResets, PlayTime = pvpPlayTime, NextCost = 10 * (pvpResets + 1) };
+			{
+				C_S_PVP_INIT_ATT_TIME init = new C_S_PVP_INIT_ATT_TIME { Result = (byte)DEF_PVP.RESULT_NOCASH };
+				if (Pay(DEF_WEALTH.CASH, NextCost(pvpResets)))
+				{
+					init.Result = (byte)DEF_PVP.RESULT_SUCCESS;
+					pvpResets++;
+					pvpPlayTime = DateTime.Now;
+				}
+				init.RefreshCount = pvpResets;
+				init.PlayTime = pvpPlayTime;
+				init.NextCost = NextCost(pvpResets);
+				return init;
+			}
 
 			case P_C_DEF.P_C_SHOP_LIST:
 			{
@@ -425,7 +468,7 @@ public class PacketPlayer
 				return info;
 			}
 			case P_C_DEF.P_C_TOST_OPPLIST:
-				return new C_S_TOST_OPPLIST();
+				return Opponents(new C_S_TOST_OPPLIST());
 			case P_C_DEF.P_C_TOST_BUFFSHOPLIST:
 			{
 				C_S_TOST_BUFFSHOPLIST list = new C_S_TOST_BUFFSHOPLIST();
@@ -532,23 +575,52 @@ public class PacketPlayer
 			case P_C_DEF.P_C_PLUNDER_INFO:
 				return new C_S_PLUNDER_INFO();
 			case P_C_DEF.P_C_PLUNDER_OPP:
-				return new C_S_PLUNDER_OPP();
+			{
+				if (Others.Count == 0)
+					return new C_S_PLUNDER_OPP();
+				JalmeRia.Protocol.OpponentInfo.Builder target = PlunderTarget();
+				JalmeRia.Protocol.Hero first = TeamHero(target, 0), second = TeamHero(target, 1);
+				return new C_S_PLUNDER_OPP
+				{
+					Opp_UUID = target.UserIdx, Type = WorkCreate, EndTime = DateTime.Now.AddHours(1),
+					CUID1 = Cuid(target, 0), CPID1 = (byte)first.HeroId, CharGrade1 = (byte)first.Star, CharLevel1 = (short)first.Level,
+					CUID2 = Cuid(target, 1), CPID2 = (byte)second.HeroId, CharGrade2 = (byte)second.Star, CharLevel2 = (short)second.Level
+				};
+			}
 			case P_C_DEF.P_C_PLUNDER_OPP_REFRESH:
-				return new C_S_PLUNDER_OPP_REFRESH { Result = (byte)DEF_PLUNDER.RESULT_SUCCESS, Refresh_Count = ++plunderRefreshes };
+			{
+				// The next of the others, for cash, more each time.
+				C_S_PLUNDER_OPP_REFRESH refresh = new C_S_PLUNDER_OPP_REFRESH { Result = (byte)DEF_PLUNDER.RESULT_NODEST };
+				if (Others.Count > 0 && !Pay(DEF_WEALTH.CASH, NextCost(plunderRefreshes)))
+					refresh.Result = (byte)DEF_PLUNDER.RESULT_NOCASH;
+				else if (Others.Count > 0)
+				{
+					refresh.Result = (byte)DEF_PLUNDER.RESULT_SUCCESS;
+					plunderRefreshes++;
+					plunderTarget++;
+					refresh.Opp_UUID = PlunderTarget().UserIdx;
+				}
+				refresh.Refresh_Count = plunderRefreshes;
+				return refresh;
+			}
 			case P_C_DEF.P_C_PLUNDER_START:
 			{
 				C_S_PLUNDER_START start = new C_S_PLUNDER_START { Result = (byte)DEF_PLUNDER.RESULT_NOATTCOUNT, UserNick = "" };
-				if (plunderAttacks > 0)
+				if (Others.Count == 0)
+					start.Result = (byte)DEF_PLUNDER.RESULT_NODEST;
+				else if (plunderAttacks > 0)
 				{
 					plunderAttacks--;
 					start.Result = (byte)DEF_PLUNDER.RESULT_SUCCESS;
+					start.UserNick = PlunderTarget().Nickname;
 				}
 				return start;
 			}
 			case P_C_DEF.P_C_PLUNDER_END:
 			{
 				C_C_PLUNDER_END end = (C_C_PLUNDER_END)body;
-				plunderLog.Add(new C_SUB_PLUNDER_LOG_DATA { Battle_IDX = (int)nextId++, Dest_UUID = end.Dest_UUID, Result = end.BattleResult, BattleTime = DateTime.Now, UserNick = "", GuildName = "", GuildIcon = "" });
+				JalmeRia.Protocol.OpponentInfo.Builder target = Others.Find(o => o.UserIdx == end.Dest_UUID);
+				plunderLog.Add(new C_SUB_PLUNDER_LOG_DATA { Battle_IDX = (int)nextId++, Dest_UUID = end.Dest_UUID, Result = end.BattleResult, BattleTime = DateTime.Now, UserNick = target == null ? "" : target.Nickname, GuildName = "", GuildIcon = "" });
 				return new C_S_PLUNDER_END { Result = (byte)DEF_PLUNDER.RESULT_SUCCESS, BattleResult = end.BattleResult };
 			}
 			case P_C_DEF.P_C_PLUNDER_GIVEUP:
@@ -577,8 +649,17 @@ public class PacketPlayer
 				return rebattle;
 			}
 			case P_C_DEF.P_C_PLUNDER_INIT_ATT_TIME:
-				plunderResets++;
-				return new C_S_PLUNDER_INIT_ATT_TIME { Result = (byte)DEF_PLUNDER.RESULT_SUCCESS, RefreshCount = plunderResets, TimeCount = DateTime.Now, NextCost = 10 * (plunderResets + 1) };
+			{
+				C_S_PLUNDER_INIT_ATT_TIME init = new C_S_PLUNDER_INIT_ATT_TIME { Result = (byte)DEF_PLUNDER.RESULT_TIMEINITCASHERROR, TimeCount = DateTime.Now };
+				if (Pay(DEF_WEALTH.CASH, NextCost(plunderResets)))
+				{
+					init.Result = (byte)DEF_PLUNDER.RESULT_SUCCESS;
+					plunderResets++;
+				}
+				init.RefreshCount = plunderResets;
+				init.NextCost = NextCost(plunderResets);
+				return init;
+			}
 			case P_C_DEF.P_C_PLUNDER_BUY_TICKET:
 			{
 				C_S_PLUNDER_BUY_TICKET buy = new C_S_PLUNDER_BUY_TICKET { Result = (byte)DEF_PLUNDER.RESULT_NOCASH };
@@ -606,6 +687,52 @@ public class PacketPlayer
 	int SkillChargeCost()
 	{
 		return 50 * (skillCharges + 1);
+	}
+
+	/// <summary>The cash the next of so many resets (of the attack time, of the plunder target) costs.</summary>
+	static int NextCost(int count)
+	{
+		return 10 * (count + 1);
+	}
+
+	/// <summary>The PvP place of that many points among the player and the others, from 1.</summary>
+	int PvpRank(int point)
+	{
+		return 1 + Others.Count(o => o.RankingPoint > point) + (pvpPoint > point ? 1 : 0);
+	}
+
+	/// <summary>The others as opponents, most points first, each with its place and two heroes.</summary>
+	C_S_PVP_OPPLIST Opponents(C_S_PVP_OPPLIST list)
+	{
+		foreach (JalmeRia.Protocol.OpponentInfo.Builder other in Others.OrderByDescending(o => o.RankingPoint))
+		{
+			JalmeRia.Protocol.Hero first = TeamHero(other, 0), second = TeamHero(other, 1);
+			list.OppList.Add(new C_SUB_PVP_OPP
+			{
+				UserLevel = (short)other.UserLevel, Rank = PvpRank(other.RankingPoint), UUID = (int)other.UserIdx, Point = other.RankingPoint, Nick = other.Nickname,
+				CUID1 = Cuid(other, 0), CPID1 = (byte)first.HeroId, CharGrade1 = (byte)first.Star, CharLevel1 = (short)first.Level,
+				CUID2 = Cuid(other, 1), CPID2 = (byte)second.HeroId, CharGrade2 = (byte)second.Star, CharLevel2 = (short)second.Level
+			});
+		}
+		return list;
+	}
+
+	/// <summary>The plunder target: the others in turn, the next at each refresh.</summary>
+	JalmeRia.Protocol.OpponentInfo.Builder PlunderTarget()
+	{
+		return Others[plunderTarget % Others.Count];
+	}
+
+	/// <summary>A hero of the other's team (none past its end).</summary>
+	static JalmeRia.Protocol.Hero TeamHero(JalmeRia.Protocol.OpponentInfo.Builder other, int slot)
+	{
+		return slot < other.TeamCount ? other.GetTeam(slot) : JalmeRia.Protocol.Hero.DefaultInstance;
+	}
+
+	/// <summary>The number of the other's hero in that slot of its team (0 for none).</summary>
+	static long Cuid(JalmeRia.Protocol.OpponentInfo.Builder other, int slot)
+	{
+		return slot < other.TeamCount ? other.UserIdx * 10 + slot + 1 : 0;
 	}
 
 	void AddMail(int ipid, short count)

@@ -381,9 +381,9 @@ public class GamePlayer
 
 	/// <summary>
 	/// A good of a store's list is bought: its price is taken in its currency (refused when the
-	/// player has too little) and it gives its item and count. A good of no currency kept here is
-	/// bought for real money through the platform's billing, which never pays here: it is only
-	/// recorded.
+	/// player has too little) and it gives its item and count. A good of another currency (real
+	/// money, which the platform's billing never pays here, or guild coins, which this server does
+	/// not keep) is only recorded.
 	/// </summary>
 	void BuyStoreItem(int category, int goodsId, Response.Builder reply)
 	{

@@ -24,7 +24,6 @@ namespace Game.Tests
 		{
 			Server.Player.Gold = 1000;
 			CheatItem(7000101, 3);
-			CheatItem(7000101, 5);
 			EnterLobby();
 			IronEvent_Lobby_Show_Assemble_Window.Shot(1);
 			GameObject tip = Root("AssembleToolTip");
@@ -36,8 +35,9 @@ namespace Game.Tests
 			Engine.Run(46);
 			Assert.Null(SystemMessage);
 
-			// Five pieces: the fee is asked; Cancel leaves them, OK checks the gold again.
-			IronEvent_Lobby_Show_Assemble_Window.Shot(2);
+			// Two more make five: the fee is asked; Cancel leaves them, OK checks the gold again.
+			CheatItem(7000101, 2);
+			IronEvent_Lobby_Show_Assemble_Window.Shot(1);
 			Click(tip, "AssembleButton");
 			Assert.Equal("Assemble the item for this much gold?", Text(MessageBox(), "Contents"));
 			Assert.Equal("1,500", Text(MessageBox(), "Gold"));
@@ -51,7 +51,7 @@ namespace Game.Tests
 			Assert.Equal("Not enough gold.", Text(MessageBox(), "Contents"));
 			Assert.False(Child(MessageBox(), "Gold").activeSelf);
 			Assert.False(Child(MessageBox(), "Btn_Cancel").activeSelf);
-			Assert.Equal(5, IContents.MyInven.FindItem(2L).ItemCount);
+			Assert.Equal(5, IContents.MyInven.FindItem(1L).ItemCount);
 		}
 
 		[Fact]

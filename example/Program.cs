@@ -83,6 +83,7 @@ public static class Program
 		{
 			new GameObject("LoginManager").AddComponent<csLoginMgr>();
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Login/SelectLogin")).name = "SelectLogin";
 		});
 		SceneManager.AddScene("Lobby", AddLobby);
 		SceneManager.AddScene("Dungeon", AddDungeon);
@@ -99,7 +100,7 @@ public static class Program
 			"MonthFixed", "ShopBuyItem", "ShopReset", "ResourceShop", "RefreshPriceMessage", "EditorTool", "AssembleToolTip", "EquipToolTip",
 			"BuyShopItemMessageBox", "CashShortageBuyErrorWindow", "CountShortageBuyErrorWindow", "ForgeListWindow", "ForgeStatusWindow",
 			"ForgeResultWindow", "ForgeTeamManager", "GuildRecommandWindow", "GuildInformationWindow", "GuildInformationChangedWindow",
-			"GuildMercenaryWindow", "GuildMercenaryMessageBox", "HeroineInforToolTip" })
+			"GuildMercenaryWindow", "GuildMercenaryMessageBox", "HeroineInforToolTip", "DungeonPage" })
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Lobby/" + window)).name = window;
 	}
 

@@ -107,6 +107,7 @@ public class ApplicationManager : MonoSingletonWithCreateDontDestory<Application
     //---------------------------------------------------------------------------------------------
     void SetDeviceInfo()
     {
+        DeviceID        = SystemInfo.deviceUniqueIdentifier;
         DeviceModelInfo = SystemInfo.deviceModel;
         DeviceOSInfo    = SystemInfo.operatingSystem;
     }

@@ -51,6 +51,7 @@ public class PlayerUnit : CharUnit
 		PcInfo = p_heroine;
 		PcStatus.SetID(p_id);
 		PcStatus.SetTable(p_heroine.TableNumber);
+		PcStatus.Level = p_heroine.m_heroLevel;
 		PcStatus.GetUnitBasicStats(p_heroine.Ability, PcStatus.Stats);
 		if (p_heroine.m_ownResHero != null)
 			SetSpecies((SPECIES_TYPE)p_heroine.m_ownResHero.HPID);

@@ -142,9 +142,21 @@ public static class ReplyReaders
 		});
 	}
 
-	/// <summary>The sign-in: the whole of the player's data.</summary>
+	/// <summary>
+	/// The sign-in: the whole of the player's data. The account (its id, which every request then
+	/// carries, its level, VIP level and leading hero) comes before the stamina that its level
+	/// bounds; the login window is told last.
+	/// </summary>
 	static void ReadLogin(Response res)
 	{
+		if (res.HasTargetInfo)
+		{
+			IContents.Account.UID = res.TargetInfo.UserIdx;
+			IContents.Account.AccountLevel = (byte)res.TargetInfo.UserLevel;
+			IContents.Account.VipLevel = res.TargetInfo.VipLevel;
+			IContents.Account.MyRepChar = res.TargetInfo.LeaderHeroId;
+			ClientNetworkManager.Instance.UserIdx = res.TargetInfo.UserIdx;
+		}
 		IContents.MyInven.SetInitData(res.ItemsList);
 		IContents.MyHero.SetInitData(res.HeroesList);
 		IContents.MyPost.SetMailList(res.MailsList);
@@ -158,6 +170,7 @@ public static class ReplyReaders
 		IContents.Account.SetDBData();
 		if (res.HasTargetInfo)
 			ReadProfile(res);
+		ShowWindow(IronInterface.HandlerType.LoginScene_SelectLogin, IronEvent.SYSTEM_LOGIN_COMPLETE);
 	}
 
 	static void ReadItems(Response res)

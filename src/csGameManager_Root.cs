@@ -64,11 +64,17 @@ public class csGameManager_Root : MonoBehaviour
 		return MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance.GetPlayers(1).Count > 1;
 	}
 
-	/// <summary>The hero plays by itself or not, as the auto button says (IContents.Auto).</summary>
+	/// <summary>
+	/// The hero plays by itself or not, as the auto button says (IContents.Auto); one that stands
+	/// waiting for input when it is to play by itself chooses again.
+	/// </summary>
 	public void UpdateAutoMode()
 	{
-		if (Avatar != null)
-			Avatar.SetAuto(IContents.Auto == IronInterface.AutoButton_Kinds.InActive ? AutoModeType.None : AutoModeType.AutoSkill);
+		if (Avatar == null)
+			return;
+		Avatar.SetAuto(IContents.Auto == IronInterface.AutoButton_Kinds.InActive ? AutoModeType.None : AutoModeType.AutoSkill);
+		if (Avatar.IsAuto && Avatar.GetCurrentCtrlState() is CharCtrlState_Manual)
+			Avatar.SetCtrlState(typeof(CharCtrlState_Ready));
 	}
 
 	/// <summary>The berserk button: the hero runs berserk when its gauge is full.</summary>

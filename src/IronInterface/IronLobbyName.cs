@@ -77,13 +77,21 @@ namespace IronInterface
             AllResetTween(TweenAlpha);
             AllResetTween(Tween);
 
+            int stageIndex = GetStageTextIndex(IContents.MyDungeonInfor.HandleDungeon);
+            ChangedLabelText(StageNumber,  Localization.Get(stageIndex.ToString() + "_StageName"));
+            ChangedLabelText(StageName, Localization.Get(stageIndex.ToString() + "_Stage_Desc"));
+        }
+
+        /// <summary>The number of a stage's texts (its name and its description), in the grade the world map shows.</summary>
+        public static int GetStageTextIndex(QuaroRo.Dungeon p_dungeon)
+        {
             // World stages use 5000 + (chapter-1)*10 + (stage-1); chapter 2, stage 3 gives 5012.
             // Elite stages use 6000 + (chapter-1)*5 + (stage-11); chapter 2, stage 12 gives 6006.
             // Other types keep 0.
             int stageIndex = 0;
 
-            int chapternumber = IContents.MyDungeonInfor.HandleDungeon.m_ownChapterData.CPID;
-            int stagenumber = IContents.MyDungeonInfor.HandleDungeon.MapNumber_Rep;
+            int chapternumber = p_dungeon.m_ownChapterData.CPID;
+            int stagenumber = p_dungeon.MapNumber_Rep;
             if (IContents.MyDungeonInfor.CurrentType == DUNGEON_TYPE.WORLD_DUNGEON)
             {
                 stageIndex += 5000;
@@ -96,9 +104,7 @@ namespace IronInterface
                 stageIndex += (chapternumber - 1) * 5;
                 stageIndex += (stagenumber - 10/*엘리트 기본스탭*/ - 1);
             }
-
-            ChangedLabelText(StageNumber,  Localization.Get(stageIndex.ToString() + "_StageName"));
-            ChangedLabelText(StageName, Localization.Get(stageIndex.ToString() + "_Stage_Desc"));
+            return stageIndex;
         }
 
         public void OnFinishedTween()

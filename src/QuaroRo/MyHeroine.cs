@@ -52,6 +52,7 @@ namespace QuaroRo
 					m_pHeroineList[data.HeroId] = heroine;
 				}
 				heroine.SetServerData(data);
+				heroine.UpdateAbility_FromReturn();
 			}
 		}
 

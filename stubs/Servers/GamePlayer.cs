@@ -663,7 +663,8 @@ public class GamePlayer
 
 	OpponentInfo.Builder Me()
 	{
-		return OpponentInfo.CreateBuilder().SetUserIdx(UserIdx).SetNickname(Nickname).SetIntroduction(Introduction).SetUserLevel(UserLevel);
+		return OpponentInfo.CreateBuilder().SetUserIdx(UserIdx).SetNickname(Nickname).SetIntroduction(Introduction).SetUserLevel(UserLevel)
+			.SetVipLevel(VipLevel).SetLeaderHeroId(LeaderHero);
 	}
 
 	/// <summary>A new name costs crystals, unless the name held is the one the server gave (it starts with '#').</summary>

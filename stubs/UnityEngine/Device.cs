@@ -45,6 +45,9 @@ namespace UnityEngine
 	{
 		public static string deviceModel = "Stand-in device";
 		public static string operatingSystem = System.Environment.OSVersion.ToString();
+		/// <summary>This machine's id, the same on every run (a hash of its name).</summary>
+		public static string deviceUniqueIdentifier = System.Convert.ToHexString(
+			System.Security.Cryptography.SHA1.HashData(System.Text.Encoding.UTF8.GetBytes(System.Environment.MachineName))).ToLowerInvariant();
 	}
 
 	public static class Caching

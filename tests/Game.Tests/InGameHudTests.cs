@@ -14,7 +14,7 @@ namespace Game.Tests
 			get { return MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance; }
 		}
 
-		/// <summary>The stage picked, the sign-in, then the dungeon scene.</summary>
+		/// <summary>The sign-in, the dungeon team (heroes 1 and 2), the stage picked, then the dungeon scene.</summary>
 		void EnterDungeon(int p_stage)
 		{
 			Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(1).SetStar(3));
@@ -22,26 +22,18 @@ namespace Game.Tests
 			StartToLogin();
 			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
 			Login();
+			IContents.MyHero.FindHeroine(1).Team = 1;
+			IContents.MyHero.FindHeroine(2).Team = 2;
 			IContents.MyDungeonInfor.HandleIndex = p_stage;
 			csSceneMgr.instance.LoadScene(GAME_SCENE_TYPE.DUNGEON);
 			Engine.Run(1);
 		}
 
-		/// <summary>
-		/// The party, as the battle's tests make heroes (the dungeon's manager that brings the party
-		/// in is not part of the code), and the HUD told of the hero played as a tag tells it.
-		/// </summary>
+		/// <summary>The party the dungeon's manager brought in, once the HUD was told of the hero played.</summary>
 		PlayerUnit[] Party()
 		{
-			foreach (QuaroRo.Heroine heroine in IContents.MyHero.HeroineList.Values)
-				heroine.Ability.HP = 500;
-			PlayerUnit lead = Units.CreatePlayer("Hero1", IContents.MyHero.FindHeroine(1), GameUnitType.Player, false, 1f);
-			PlayerUnit second = Units.CreatePlayer("Hero2", IContents.MyHero.FindHeroine(2), GameUnitType.Player, true, 1f);
-			lead.SetCtrlState(typeof(CharCtrlState_Ready));
-			second.gameObject.SetActive(false);
-			IronUI.IronInGameMessage.SetMyChar();
 			Engine.Run(2);
-			return new[] { lead, second };
+			return Units.GetPlayers(1).ToArray();
 		}
 
 		[Fact]

@@ -414,8 +414,9 @@ namespace Game.Tests
 			Assert.True(Shown(Child(tip, "HelmetIconSlot"), "Background"));
 			Assert.False(Shown(Child(tip, "ArmorIconSlot"), "Background"));
 
+			// Its numbers from its level and stars: level 10 at one star attacks with (10 + 2 * 10) * 1.
 			Click(tip, "Btn_Detail");
-			Assert.Equal(hero.Ability.P_ATK.ToString("#,0"), Text(tip, "AttackValue"));
+			Assert.Equal("30", Text(tip, "AttackValue"));
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace Game.Tests
 			Server.Player.ActionPoint = 40;
 			Server.Player.PvpCoin = 7;
 			Server.Player.TowerCoin = 9;
-			IContents.Account.AccountLevel = 2; // the account row, which the sync server keeps
+			Server.Player.UserLevel = 2;
 			Catch(IronEvent.UPDATE_ACCOUNT_INFOR);
 
 			Login();

@@ -89,7 +89,7 @@ namespace Game.Tests
 		[Fact]
 		public void StaminaComesBackAPointEachChargeTimeUpToItsMost()
 		{
-			IContents.Account.AccountLevel = 2;
+			Server.Player.UserLevel = 2;
 			Login();
 			Send(MsgID.Msg_CheatActionPoint, Request.CreateBuilder().SetValue(58));
 			AccountInfor account = IContents.Account;

@@ -10,7 +10,8 @@ namespace Game.Tests
 {
 	/// <summary>
 	/// A world with the game-server stand-in on a free port, the game's connection to it, the
-	/// option and sound managers the start makes, and the player's data forgotten. Requests go to
+	/// option and sound managers the start makes, and the player's data and auto setting
+	/// forgotten. Requests go to
 	/// the server and their replies to the game's readers, a frame at a time.
 	/// </summary>
 	public abstract class ModelTest : WorldTest, IDisposable
@@ -39,6 +40,7 @@ namespace Game.Tests
 		{
 			Application.logMessageReceived += OnException;
 			IContents.ClearData();
+			IContents.Auto = AutoButton_Kinds.InActive;
 			GameObject manager = new GameObject("Manager");
 			manager.AddComponent<csFileMgr>();
 			manager.AddComponent<csSoundMgr>();

@@ -8,26 +8,9 @@ namespace Game.Tests
 {
 	public class StartTests : WorldTest
 	{
-		/// <summary>Stands in for the login window, which is not part of the code.</summary>
-		class LoginWindow : IronObject
-		{
-			public string UserID;
-
-			public LoginWindow() : base(HandlerType.LoginScene_SelectLogin) { }
-
-			public override void OnEventProcess(IronUIEvent p_objEvent)
-			{
-				UserID = ((IronEvent_System_Login_Ready)p_objEvent).UserID;
-			}
-		}
-
 		[Fact]
 		public void SceneZeroSetsUpTheManagersAndOpensTheLoginScene()
 		{
-			GameObject probe = new GameObject("LoginWindow");
-			Object.DontDestroyOnLoad(probe);
-			LoginWindow window = probe.AddComponent<LoginWindow>();
-
 			StartToLogin();
 
 			GameObject manager = GameObject.Find("Manager");
@@ -37,7 +20,10 @@ namespace Game.Tests
 			Assert.Equal("Login", SceneManager.GetActiveScene().name);
 			Assert.Null(Object.FindObjectOfType<csStartManager>());
 			Assert.Equal(GAME_SCENE_TYPE.LOGIN, csSceneMgr.instance.GetSceneType());
-			Assert.Equal(string.Empty, window.UserID);
+			// The login window shows the id this device signed in with last: none on a first run.
+			GameObject window = GameObject.Find("SelectLogin");
+			Assert.True(window.GetComponent<IronSelectLogin>().IsShow());
+			Assert.Equal(string.Empty, window.transform.Find("UserID").GetComponent<UILabel>().text);
 			Assert.Equal("http://127.0.0.1:4200/api/Game", ClientNetworkManager.Instance.ServerURL);
 
 			Assert.Contains("AudioSource plays login_start", Log);

@@ -14,37 +14,26 @@ namespace Game.Tests
 			get { return MonoSingletonWithCreateDontDestory<GameUnitManager>.Instance; }
 		}
 
-		/// <summary>The stage picked, the sign-in, then the dungeon scene.</summary>
-		void EnterDungeon(int p_stage)
+		/// <summary>The sign-in, the dungeon team (heroes 1 and 2, or as many as asked), the stage picked, then the dungeon scene.</summary>
+		void EnterDungeon(int p_stage, int p_heroes = 2)
 		{
 			for (int id = 1; id <= 3; id++)
 				Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(id).SetStar(3));
 			StartToLogin();
 			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
 			Login();
+			for (int id = 1; id <= p_heroes; id++)
+				IContents.MyHero.FindHeroine(id).Team = id;
 			IContents.MyDungeonInfor.HandleIndex = p_stage;
 			csSceneMgr.instance.LoadScene(GAME_SCENE_TYPE.DUNGEON);
 			Engine.Run(1);
 		}
 
-		/// <summary>
-		/// The party, as the battle's tests make heroes (the dungeon's manager that brings the party
-		/// in is not part of the code), and the HUD told of the hero played as a tag tells it.
-		/// </summary>
-		PlayerUnit[] Party(int p_count = 2)
+		/// <summary>The party the dungeon's manager brought in, once the HUD was told of the hero played.</summary>
+		PlayerUnit[] Party()
 		{
-			foreach (QuaroRo.Heroine heroine in IContents.MyHero.HeroineList.Values)
-				heroine.Ability.HP = 500;
-			PlayerUnit[] party = new PlayerUnit[p_count];
-			for (int i = 0; i < p_count; i++)
-			{
-				party[i] = Units.CreatePlayer("Hero" + (i + 1), IContents.MyHero.FindHeroine(i + 1), GameUnitType.Player, i > 0, 1f);
-				party[i].gameObject.SetActive(i == 0);
-			}
-			party[0].SetCtrlState(typeof(CharCtrlState_Ready));
-			IronUI.IronInGameMessage.SetMyChar();
 			Engine.Run(2);
-			return party;
+			return Units.GetPlayers(1).ToArray();
 		}
 
 		static string Portrait(GameObject p_hud, string p_team)
@@ -79,8 +68,8 @@ namespace Game.Tests
 		[Fact]
 		public void WithThreeHeroesATagBringsTheHeroTappedAndSwapsTheirPlaces()
 		{
-			EnterDungeon(101);
-			PlayerUnit[] party = Party(3);
+			EnterDungeon(101, 3);
+			PlayerUnit[] party = Party();
 			GameObject hud = Root("InGameHUD");
 			Assert.Equal("Symbol_3", Portrait(hud, "Team3"));
 

@@ -1,7 +1,8 @@
 // Stand-in for the game side of the packet server: the one player it keeps, what each request
-// changes and the reply that its number calls for. Plain rules over a small state and the other
-// players the server knows (PvP standing, opponents, plunder targets), no game tables: a request
-// whose reply has no body here gets its number alone.
+// changes and the reply that its number calls for. Plain rules over a small state, the account on
+// the game server (level, leading hero) and the other players the server knows (PvP and TOST
+// standing, opponents, plunder targets), no game tables: a request whose reply has no body here gets
+// its number alone.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -78,8 +79,13 @@ public partial class PacketPlayer
 	/// <summary>The other players the server knows, with their teams (the first hero leads).</summary>
 	public readonly List<JalmeRia.Protocol.OpponentInfo.Builder> Others = new List<JalmeRia.Protocol.OpponentInfo.Builder>();
 
-	/// <summary>The player's level: a new player's, as nothing here gives experience.</summary>
-	const short UserLevel = 1;
+	/// <summary>The player's account on the game server (one account): its level and leading hero are the player's.</summary>
+	public GamePlayer Account = new GamePlayer();
+
+	short UserLevel
+	{
+		get { return (short)Account.UserLevel; }
+	}
 
 	readonly int[] wealth = new int[(int)DEF_WEALTH.MAX + 1];   // by DEF_WEALTH
 	long nextId = 1;
@@ -230,9 +236,12 @@ public partial class PacketPlayer
 				return null;
 			case P_C_DEF.P_C_USER_DETAIL_INFO:
 			{
-				JalmeRia.Protocol.OpponentInfo.Builder other = Others.Find(o => o.UserIdx == ((C_C_USER_DETAIL_INFO)body).Dest_UUID);
+				C_C_USER_DETAIL_INFO detail = (C_C_USER_DETAIL_INFO)body;
+				JalmeRia.Protocol.OpponentInfo.Builder other = Others.Find(o => o.UserIdx == detail.Dest_UUID);
+				if (other == null && (ulong)detail.Dest_UUID == detail.UserInfo.UUID)
+					return new C_S_USER_DETAIL_INFO { UserLevel = UserLevel, UserNick = nick, UserAbout = about, GuildName = "", GuildIcon = "", Rep_CPID = (byte)Account.LeaderHero, CUID1 = defense1, CUID2 = defense2 };
 				if (other == null)
-					return new C_S_USER_DETAIL_INFO { UserLevel = UserLevel, UserNick = nick, UserAbout = about, GuildName = "", GuildIcon = "", CUID1 = defense1, CUID2 = defense2 };
+					return new C_S_USER_DETAIL_INFO();
 				JalmeRia.Protocol.Hero first = TeamHero(other, 0), second = TeamHero(other, 1);
 				return new C_S_USER_DETAIL_INFO
 				{
@@ -246,19 +255,19 @@ public partial class PacketPlayer
 			case P_C_DEF.P_C_PVP_MYINFO:
 				return new C_S_PVP_MYINFO
 				{
-					Rank = PvpRank(pvpPoint), Point = pvpPoint, MaxUser = Others.Count + 1, CUID1 = defense1, CUID2 = defense2, EndTime = DateTime.Today.AddDays(7),
+					Rank = Place(pvpPoint, pvpPoint), Point = pvpPoint, MaxUser = Others.Count + 1, CUID1 = defense1, CUID2 = defense2, EndTime = DateTime.Today.AddDays(7),
 					PlayCount = pvpPlays, PlayTime = pvpPlayTime, RefreshCount = (short)pvpResets, Ent_WinCount = pvpWins, BuyTicketCount = (short)pvpTickets
 				};
 			case P_C_DEF.P_C_PVP_RANK:
 			{
 				C_S_PVP_RANK rank = new C_S_PVP_RANK();
-				rank.RankList.Add(new C_SUB_PVP_RANK { Rank = PvpRank(pvpPoint), UUID = (long)((C_C_PVP_RANK)body).UserInfo.UUID, Point = pvpPoint, Nick = nick, GuildName = "", GuildIcon = "", CUID1 = defense1, CUID2 = defense2, User_Level = UserLevel });
+				rank.RankList.Add(new C_SUB_PVP_RANK { Rank = Place(pvpPoint, pvpPoint), UUID = (long)((C_C_PVP_RANK)body).UserInfo.UUID, Point = pvpPoint, Nick = nick, GuildName = "", GuildIcon = "", CUID1 = defense1, CUID2 = defense2, User_Level = UserLevel });
 				foreach (JalmeRia.Protocol.OpponentInfo.Builder other in Others)
 				{
 					JalmeRia.Protocol.Hero first = TeamHero(other, 0), second = TeamHero(other, 1);
 					rank.RankList.Add(new C_SUB_PVP_RANK
 					{
-						Rank = PvpRank(other.RankingPoint), UUID = other.UserIdx, Point = other.RankingPoint, Nick = other.Nickname, GuildName = "", GuildIcon = "", User_Level = (short)other.UserLevel,
+						Rank = Place(other.RankingPoint, pvpPoint), UUID = other.UserIdx, Point = other.RankingPoint, Nick = other.Nickname, GuildName = "", GuildIcon = "", User_Level = (short)other.UserLevel,
 						CUID1 = Cuid(other, 0), CPID1 = (byte)first.HeroId, CharGrade1 = (byte)first.Star, CharLevel1 = (short)first.Level,
 						CUID2 = Cuid(other, 1), CPID2 = (byte)second.HeroId, CharGrade2 = (byte)second.Star, CharLevel2 = (short)second.Level
 					});
@@ -267,7 +276,7 @@ public partial class PacketPlayer
 				return rank;
 			}
 			case P_C_DEF.P_C_PVP_OPPLIST:
-				return Opponents(new C_S_PVP_OPPLIST());
+				return Opponents(new C_S_PVP_OPPLIST(), pvpPoint);
 			case P_C_DEF.P_C_PVP_DEFENSE_CHAR:
 				defense1 = ((C_C_PVP_DEFENSE_CHARSET)body).CUID1;
 				defense2 = ((C_C_PVP_DEFENSE_CHARSET)body).CUID2;
@@ -287,7 +296,7 @@ public partial class PacketPlayer
 			case P_C_DEF.P_C_PVP_END:
 			{
 				byte result = ((C_C_PVP_END)body).Result;
-				int oldRank = PvpRank(pvpPoint);
+				int oldRank = Place(pvpPoint, pvpPoint);
 				if (result == (byte)DEF_PVP_RESULT.WIN)
 				{
 					pvpPoint += 10;
@@ -295,7 +304,7 @@ public partial class PacketPlayer
 				}
 				else if (result == (byte)DEF_PVP_RESULT.LOSE)
 					pvpPoint = (short)Math.Max(0, pvpPoint - 5);
-				return new C_S_PVP_END { WinCount = pvpWins, Old_Rank = oldRank, New_Rank = PvpRank(pvpPoint), Point = pvpPoint, WinPoint = (byte)(result == (byte)DEF_PVP_RESULT.WIN ? 10 : 0) };
+				return new C_S_PVP_END { WinCount = pvpWins, Old_Rank = oldRank, New_Rank = Place(pvpPoint, pvpPoint), Point = pvpPoint, WinPoint = (byte)(result == (byte)DEF_PVP_RESULT.WIN ? 10 : 0) };
 			}
 			case P_C_DEF.P_C_PVP_REWARDLIST:
 			{
@@ -460,17 +469,27 @@ public partial class PacketPlayer
 			case P_C_DEF.P_C_TOST_RANK:
 			{
 				C_S_TOST_GETRANK rank = new C_S_TOST_GETRANK();
-				rank.RankList.Add(new C_SUB_TOST_RANK { Rank = 1, UUID = (long)((C_C_TOST_GETRANK)body).UserInfo.UUID, User_Level = 1, Nick = nick, GuildName = "", GuildIcon = "", Point = tostPoint, Stage = tostStage });
+				rank.RankList.Add(new C_SUB_TOST_RANK { Rank = Place(tostPoint, tostPoint), UUID = (long)((C_C_TOST_GETRANK)body).UserInfo.UUID, CPID = (byte)Account.LeaderHero, User_Level = UserLevel, Nick = nick, GuildName = "", GuildIcon = "", Point = tostPoint, Stage = tostStage });
+				foreach (JalmeRia.Protocol.OpponentInfo.Builder other in Others)
+				{
+					JalmeRia.Protocol.Hero first = TeamHero(other, 0);
+					rank.RankList.Add(new C_SUB_TOST_RANK
+					{
+						Rank = Place(other.RankingPoint, tostPoint), UUID = other.UserIdx, CPID = (byte)first.HeroId, User_Level = (short)other.UserLevel, Nick = other.Nickname, GuildName = "", GuildIcon = "",
+						Point = other.RankingPoint, Stage = (short)other.TowerFloor, CharLevel = (short)first.Level, CharGrade = (byte)first.Star
+					});
+				}
+				rank.RankList.Sort((a, b) => a.Rank.CompareTo(b.Rank));
 				return rank;
 			}
 			case P_C_DEF.P_C_TOST_MYINFO:
 			{
-				C_S_TOST_MYINFO info = new C_S_TOST_MYINFO { Stage = tostStage, Rank = 1, UserCount = 1, Point = tostPoint, EndTime = DateTime.Today.AddDays(7) };
+				C_S_TOST_MYINFO info = new C_S_TOST_MYINFO { Stage = tostStage, Rank = Place(tostPoint, tostPoint), UserCount = Others.Count + 1, Point = tostPoint, EndTime = DateTime.Today.AddDays(7) };
 				info.BuffList.AddRange(tostBuffs);
 				return info;
 			}
 			case P_C_DEF.P_C_TOST_OPPLIST:
-				return Opponents(new C_S_TOST_OPPLIST());
+				return Opponents(new C_S_TOST_OPPLIST(), tostPoint);
 			case P_C_DEF.P_C_TOST_BUFFSHOPLIST:
 			{
 				C_S_TOST_BUFFSHOPLIST list = new C_S_TOST_BUFFSHOPLIST();
@@ -697,21 +716,22 @@ public partial class PacketPlayer
 		return 10 * (count + 1);
 	}
 
-	/// <summary>The PvP place of that many points among the player and the others, from 1.</summary>
-	int PvpRank(int point)
+	/// <summary>The place (PvP or TOST) of that many points among the others, by their points, and the
+	/// player with its own (mine), from 1.</summary>
+	int Place(int point, int mine)
 	{
-		return 1 + Others.Count(o => o.RankingPoint > point) + (pvpPoint > point ? 1 : 0);
+		return 1 + Others.Count(o => o.RankingPoint > point) + (mine > point ? 1 : 0);
 	}
 
-	/// <summary>The others as opponents, most points first, each with its place and two heroes.</summary>
-	C_S_PVP_OPPLIST Opponents(C_S_PVP_OPPLIST list)
+	/// <summary>The others as opponents, most points first, each with its place beside the player's points (mine) and two heroes.</summary>
+	C_S_PVP_OPPLIST Opponents(C_S_PVP_OPPLIST list, int mine)
 	{
 		foreach (JalmeRia.Protocol.OpponentInfo.Builder other in Others.OrderByDescending(o => o.RankingPoint))
 		{
 			JalmeRia.Protocol.Hero first = TeamHero(other, 0), second = TeamHero(other, 1);
 			list.OppList.Add(new C_SUB_PVP_OPP
 			{
-				UserLevel = (short)other.UserLevel, Rank = PvpRank(other.RankingPoint), UUID = (int)other.UserIdx, Point = other.RankingPoint, Nick = other.Nickname,
+				UserLevel = (short)other.UserLevel, Rank = Place(other.RankingPoint, mine), UUID = (int)other.UserIdx, Point = other.RankingPoint, Nick = other.Nickname,
 				CUID1 = Cuid(other, 0), CPID1 = (byte)first.HeroId, CharGrade1 = (byte)first.Star, CharLevel1 = (short)first.Level,
 				CUID2 = Cuid(other, 1), CPID2 = (byte)second.HeroId, CharGrade2 = (byte)second.Star, CharLevel2 = (short)second.Level
 			});

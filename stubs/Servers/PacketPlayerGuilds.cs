@@ -12,8 +12,11 @@ using Net.Common.Global;
 public partial class PacketPlayer
 {
 	const short GuildMaxMembers = 50;
-	/// <summary>The hero the player shows in a guild: the first one.</summary>
-	const byte GuildHero = 1;
+	/// <summary>The hero the player shows in a guild: the account's leading hero.</summary>
+	byte GuildHero
+	{
+		get { return (byte)Account.LeaderHero; }
+	}
 	const byte GuildFail = 1;
 	const byte GuildNotMaster = 2;
 	const byte GuildNone = 3;

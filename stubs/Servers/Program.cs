@@ -1,7 +1,8 @@
 // The server stand-ins, one program on 127.0.0.1: the game server (HTTP, 4200 by default), the
 // packet (sync) server (3998 by default) and the chat server (3999 by default), on the ports given
 // on the command line, both game servers knowing the other players of OtherPlayers.txt beside the
-// program. Each line typed in goes out as a chat announcement. It runs until stopped (Ctrl+C or
+// program, and the packet server's player being the game server's account (its level, leading
+// hero). Each line typed in goes out as a chat announcement. It runs until stopped (Ctrl+C or
 // SIGTERM), its input open or not.
 using System;
 using System.Collections.Generic;
@@ -24,7 +25,10 @@ static class Program
 			lock (game.Player)
 				game.Player.Others.AddRange(ReadOthers(others));
 			lock (packet.Player)
+			{
 				packet.Player.Others.AddRange(ReadOthers(others));
+				packet.Player.Account = game.Player;
+			}
 			Console.WriteLine("Game server on http://127.0.0.1:" + game.Port + "/api/Game");
 			Console.WriteLine("Packet server on 127.0.0.1:" + packet.Port);
 			Console.WriteLine("Chat server on 127.0.0.1:" + chat.Port);

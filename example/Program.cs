@@ -89,6 +89,7 @@ public static class Program
 			new GameObject("LoginManager").AddComponent<csLoginMgr>();
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/MessageBox"));
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/SystemMessage"));
+			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Common/WaitMark")).name = "WaitMark";
 			UnityEngine.Object.Instantiate(Resources.Load<GameObject>("UI/Login/SelectLogin")).name = "SelectLogin";
 		});
 		SceneManager.AddScene("Lobby", AddLobby);

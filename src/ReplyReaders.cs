@@ -162,6 +162,7 @@ public static class ReplyReaders
 			IContents.Account.VipLevel = res.TargetInfo.VipLevel;
 			IContents.Account.MyRepChar = res.TargetInfo.LeaderHeroId;
 			ClientNetworkManager.Instance.UserIdx = res.TargetInfo.UserIdx;
+			Net.CNetManager.Instance.User.UUID = (ulong)res.TargetInfo.UserIdx;
 		}
 		IContents.MyInven.SetInitData(res.ItemsList);
 		IContents.MyHero.SetInitData(res.HeroesList);

@@ -191,7 +191,7 @@ namespace IronInterface
         /// </summary>
         public void OnGuildControlButtonClick()
         {
-			IronUIEvent.ShotEvent(IronEvent.SHOW_GUILD_MASTER_WINDOW);
+			Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Information_Changed_Window, 0, new IronUIEvent(IronEvent.SHOW_GUILD_INFOR_CHANGED_WINDOW));
         }
 
         public override void OnChangedLayerNumber(int p_number)

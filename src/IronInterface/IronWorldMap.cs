@@ -122,6 +122,7 @@ namespace IronInterface
 
         protected override void Start()
         {
+            LoadDetailmap_StagePosition();
         }
 
         public void CheckAccountLevel()

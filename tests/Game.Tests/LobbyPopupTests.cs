@@ -52,6 +52,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TheGradeButtonsOfTheLobbysMapWorkOnTheChapterItShows()
+		{
+			EnterLobby();
+			GameObject map = Root("WorldMap");
+			Click(map, "PartyBtn");
+			Assert.Equal("The Forest", Text(map, "MapName"));
+			Click(map, "GeneralBtn");
+			Assert.True(Shown(Child(map, "Gate101")));
+			Assert.Empty(Exceptions);
+		}
+
+		[Fact]
 		public void AChapterNotOpenYetKeepsTheMapsButtonsOverItsCover()
 		{
 			EnterLobby(2);

@@ -63,8 +63,8 @@ namespace Game.Tests
 		PacketServer PacketServer()
 		{
 			PacketServer server = new PacketServer(0);
-			Net.CNetManager.Instance.User.UUID = (ulong)IContents.Account.UID; // the player, as the sign-in makes it known to both servers
 			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", server.Port.ToString());
+			Login(); // the player, whom the sign-in makes known to both servers
 			return server;
 		}
 
@@ -344,7 +344,7 @@ namespace Game.Tests
 				Until(() => IContents.GuildInfor.MyGuildInfor != null);
 				Assert.False(window.IsShow());
 				Assert.True(information.IsShow());
-				Assert.Equal("Knights", Text(information, "GuildName"));
+				Assert.Equal("Knights", information.transform.Find("GuildName").GetComponent<UILabel>().text);
 				Assert.Equal("Members (3)", Text(information, "GuildMemberTitle"));
 				Assert.True(Shown(information, "MyGuildButtonGroup"));
 				Assert.False(Shown(information, "GuildMasterButtonGroup"));
@@ -401,7 +401,7 @@ namespace Game.Tests
 				Assert.Equal("guild_front_03", Child(information, "GuildMark1").GetComponent<UISprite>().spriteName);
 				Assert.True(Shown(information, "GuildMasterButtonGroup"));
 
-				Collector.Current.OnEventFlow(HandlerType.LobbyScene_Guild_Information_Changed_Window, 0, new IronUIEvent(IronEvent.SHOW_GUILD_INFOR_CHANGED_WINDOW));
+				Click(information, "Btn_Control");
 				IronGuildInformationChangedWindow changed = Window<IronGuildInformationChangedWindow>();
 				Assert.True(Child(changed, "AutoFalse").GetComponent<UIToggle>().value);
 				Child(changed, "GuildNotice").GetComponent<UIInput>().value = "Raid at nine";

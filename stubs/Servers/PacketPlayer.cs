@@ -1,8 +1,8 @@
 // Stand-in for the game side of the packet server: the one player it keeps, what each request
 // changes and the reply that its number calls for. Plain rules over a small state, the account on
-// the game server (level, leading hero) and the other players the server knows (PvP and TOST
-// standing, opponents, plunder targets), no game tables: a request whose reply has no body here gets
-// its number alone.
+// the game server (level, leading hero, nickname, introduction) and the other players the server
+// knows (PvP and TOST standing, opponents, plunder targets), no game tables: a request whose reply
+// has no body here gets its number alone.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -89,8 +89,16 @@ public partial class PacketPlayer
 
 	readonly int[] wealth = new int[(int)DEF_WEALTH.MAX + 1];   // by DEF_WEALTH
 	long nextId = 1;
-	string nick = "";
-	string about = "";
+	string nick
+	{
+		get { return Account.Nickname; }
+		set { Account.Nickname = value; }
+	}
+	string about
+	{
+		get { return Account.Introduction; }
+		set { Account.Introduction = value; }
+	}
 	short stamina = StaminaMax;
 	readonly List<C_SUB_MAIL_LIST> mails = new List<C_SUB_MAIL_LIST>();
 	readonly List<C_SUB_SHOP_LIST_DATA> goods = new List<C_SUB_SHOP_LIST_DATA>();

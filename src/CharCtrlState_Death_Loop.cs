@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// A dead character lies until it is taken away (OnDestroy, every frame).
+/// A dead character lies until it is taken away (OnDestroy, every frame); the hero played lies
+/// where it fell until another is tagged in.
 /// </summary>
 public class CharCtrlState_Death_Loop : CharCtrlState
 {
@@ -22,7 +23,8 @@ public class CharCtrlState_Death_Loop : CharCtrlState
 	public override void OnUpdate()
 	{
 		base.OnUpdate();
-		OnDestroy();
+		if (!Owner.IsAvatar)
+			OnDestroy();
 	}
 
 	protected virtual void OnDestroy()

@@ -105,14 +105,14 @@ public class PlayerUnit : CharUnit
 		SkillMng.UpdateCoolTime();
 	}
 
-	/// <summary>Whether the hero may be tagged out now: when it is free to take an action (its action says).</summary>
+	/// <summary>Whether the hero may be tagged out now: when it has fallen, or is free to take an action (its action says).</summary>
 	public bool IsTagable()
 	{
 		FiniteState<GameUnit> state = GetCurrentCtrlState();
 		CharCtrlState_Action action = state as CharCtrlState_Action;
 		if (action != null)
 			return action.IsTagable();
-		return PlayerActionInputEvent.IsChangeActionState(this);
+		return IsDied() || PlayerActionInputEvent.IsChangeActionState(this);
 	}
 
 	/// <summary>Who the hero is for the avatar system's parts: its number and its team slot.</summary>

@@ -66,7 +66,8 @@ public class csGameManager_Root : MonoBehaviour
 
 	/// <summary>
 	/// The hero plays by itself or not, as the auto button says (IContents.Auto); one that stands
-	/// waiting for input when it is to play by itself chooses again.
+	/// waiting for input when it is to play by itself chooses again, and one that stops playing by
+	/// itself drops what its AI was doing.
 	/// </summary>
 	public void UpdateAutoMode()
 	{
@@ -75,6 +76,8 @@ public class csGameManager_Root : MonoBehaviour
 		Avatar.SetAuto(IContents.Auto == IronInterface.AutoButton_Kinds.InActive ? AutoModeType.None : AutoModeType.AutoSkill);
 		if (Avatar.IsAuto && Avatar.GetCurrentCtrlState() is CharCtrlState_Manual)
 			Avatar.SetCtrlState(typeof(CharCtrlState_Ready));
+		else if (!Avatar.IsAuto)
+			Avatar.AIFSM.Clear();
 	}
 
 	/// <summary>The berserk button: the hero runs berserk when its gauge is full.</summary>

@@ -170,8 +170,8 @@ public class csSceneMgr : MonoBehaviour
 
 	/// <summary>
 	/// The hero in that place of the side's party comes in where the hero played stands, and is
-	/// played from now on; the other one leaves and takes its place in the party. The HUD is told
-	/// (SET_MY_CHAR).
+	/// played from now on, on auto as the button says; the other one leaves, takes its place in the
+	/// party and is nobody's target. The HUD is told (SET_MY_CHAR).
 	/// </summary>
 	public void Tag(int p_order, int p_team)
 	{
@@ -188,6 +188,10 @@ public class csSceneMgr : MonoBehaviour
 		incoming.IsInput = true;
 		incoming.SetCtrlState(typeof(CharCtrlState_Ready));
 		Units.Swap(outgoing, incoming);
+		GetGameManager().UpdateAutoMode();
+		foreach (CharUnit unit in FindObjectsOfType<CharUnit>())
+			if (unit.Target == outgoing)
+				unit.SetTarget(null);
 		IronUI.IronInGameMessage.SetMyChar();
 	}
 
@@ -231,7 +235,7 @@ public class csSceneMgr : MonoBehaviour
 			avatar.SetCtrlState(typeof(CharCtrlState_Ready));
 	}
 
-	/// <summary>The hero uses its skill of that number (1 to 4) when it is cool and the hero free.</summary>
+	/// <summary>The hero uses its skill of that number (1 to 4) on the nearest enemy when it is cool and the hero free.</summary>
 	public void Skill(int p_number)
 	{
 		PlayerUnit avatar = Units.Avatar as PlayerUnit;
@@ -243,6 +247,7 @@ public class csSceneMgr : MonoBehaviour
 		if (skill == null || coolTime == null || !coolTime.IsCool)
 			return;
 		coolTime.Heat();
+		avatar.SetTarget(avatar.GetAggler());
 		avatar.SetCtrlState(typeof(CharCtrlState_Skill), skill);
 	}
 
@@ -278,7 +283,7 @@ public class csSceneMgr : MonoBehaviour
 			Attack(SkillType.Combo_B);
 	}
 
-	/// <summary>The hero attacks with the combo of that kind (else its first) when it is free.</summary>
+	/// <summary>The hero attacks the nearest enemy with the combo of that kind (else its first) when it is free.</summary>
 	void Attack(SkillType p_combo)
 	{
 		PlayerUnit avatar = Units.Avatar as PlayerUnit;
@@ -293,6 +298,7 @@ public class csSceneMgr : MonoBehaviour
 				break;
 			}
 		}
+		avatar.SetTarget(avatar.GetAggler());
 		if (combo != null)
 			avatar.SetCtrlState(typeof(CharCtrlState_Combo), combo);
 	}

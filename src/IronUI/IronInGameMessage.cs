@@ -25,7 +25,7 @@ namespace IronUI
 		public static void SetMyChar()
 		{
 			IronUIEvent pEvent = new IronUIEvent(IronEvent.SET_MY_CHAR);
-			HandlerType[] hud = { HandlerType.InGame_Team_List, HandlerType.InGame_Action_Button, HandlerType.InGame_Summon_Controller, HandlerType.InGame_BerserkButton, HandlerType.LobbyScene_Head_ID };
+			HandlerType[] hud = { HandlerType.InGame_Team_List, HandlerType.InGame_Action_Button, HandlerType.InGame_Summon_Controller, HandlerType.InGame_BerserkButton };
 			foreach (HandlerType type in hud)
 				Collector.Current.OnEventFlow(type, 0, pEvent);
 			pEvent.ShotEvent();

@@ -160,6 +160,68 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void PlayedByHandTheHerosSkillAndHeldAttackHitTheMonsterInItsReachToItsDeath()
+		{
+			EnterDungeon(101);
+			PlayerUnit hero = Party()[0];
+			GameObject hud = Root("InGameHUD");
+			MonsterUnit monster = Object.FindObjectOfType<MonsterUnit>();
+			monster.IsAuto = false;
+			// Next to the monster, with auto off.
+			hero.SetPosition(monster.GetPosition() - new Vector3(1.5f, 0f, 0f));
+			float hp = monster.Status.Stats.Hp.Value;
+
+			Click(hud, "Skill1");
+			Engine.Run(5);
+			Assert.True(monster.Status.CurHp < hp);
+			UICamera.Notify(Child(hud, "ActionButtonA"), "OnPress", true);
+			for (int i = 0; i < 300 && !monster.IsDied(); i++)
+				Engine.Run(1);
+			Assert.True(monster.IsDied());
+		}
+
+		[Fact]
+		public void AutoSwitchedOffTheHeroStopsWhereItIsAndWaitsForTheStickAndButtons()
+		{
+			EnterDungeon(101);
+			PlayerUnit hero = Party()[0];
+			GameObject hud = Root("InGameHUD");
+			MonsterUnit monster = Object.FindObjectOfType<MonsterUnit>();
+			monster.IsAuto = false;
+			Click(hud, "ManualBtn");
+			Engine.Run(90);
+			Assert.True(monster.Status.CurHp < monster.Status.Stats.Hp.Value);
+
+			// Off, it ends the attack it is in (and the burning its own); then nothing moves it.
+			Click(hud, "AutoAttackBtn");
+			Engine.Run(100);
+			float x = hero.GetPosition().x;
+			float hp = monster.Status.CurHp;
+			Engine.Run(300);
+			Assert.Equal(x, hero.GetPosition().x);
+			Assert.Equal(hp, monster.Status.CurHp);
+			Assert.IsType<CharCtrlState_Manual>(hero.GetCurrentCtrlState());
+		}
+
+		[Fact]
+		public void APlayedHeroThatFallsLiesWhereItFellUntilALivingOneIsTaggedIn()
+		{
+			EnterDungeon(101);
+			PlayerUnit[] party = Party();
+			GameObject hud = Root("InGameHUD");
+			party[0].Status.CurHp = 0f;
+			Engine.Run(60);
+			Assert.True(party[0].gameObject.activeSelf);
+			Assert.Same(party[0], csSceneMgr.instance.GetGameManager().Avatar);
+
+			Click(hud, "Team2");
+			Engine.Run(1);
+			Assert.Same(party[1], csSceneMgr.instance.GetGameManager().Avatar);
+			Assert.False(party[0].gameObject.activeSelf);
+			Assert.Empty(Exceptions);
+		}
+
+		[Fact]
 		public void BattleMessagesFloatOverTheBattleFromTheirPoolsAndThePlunderResultLeaves()
 		{
 			EnterDungeon(101);

@@ -89,11 +89,7 @@ namespace IronInterface
 			list.RemoveAll(interpreter => interpreter == null);
 			foreach (IronInterpreter interpreter in list.ToArray())
 			{
-				IronHandler handler = interpreter as IronHandler;
-				if (handler != null)
-					handler.OnEventProcess(p_event);
-				else
-					interpreter.OnEventProcess(p_event);
+				interpreter.OnEventProcess(p_event);
 			}
 		}
 	}

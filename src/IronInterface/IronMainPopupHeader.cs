@@ -3,11 +3,11 @@ using UnityEngine;
 namespace IronInterface
 {
 	/// <summary>
-	/// A popup placed by the touch that opened it (a tooltip). Like IronShadowPopupHeader it is
+	/// A popup placed by the touch that opened it (a tooltip). As an IronShadowPopupHeader it is
 	/// shrunk to nothing while hidden rather than turned off, so that what it waits to show (an
 	/// Invoke) still comes.
 	/// </summary>
-	public class IronMainPopupHeader : IronVisibleBase
+	public class IronMainPopupHeader : IronShadowPopupHeader
 	{
 		public IronMainPopupHeader(HandlerType p_type)
 			: base(p_type)
@@ -18,21 +18,6 @@ namespace IronInterface
 		protected Vector3 GetScreenPoint()
 		{
 			return new Vector3(UICamera.lastTouchPosition.x - Screen.width * 0.5f, UICamera.lastTouchPosition.y - Screen.height * 0.5f, 0f);
-		}
-
-		public override void Show()
-		{
-			ShowScale();
-		}
-
-		public override void Hide()
-		{
-			HideScale();
-		}
-
-		public override bool IsShow()
-		{
-			return gameObject.activeSelf && transform.localScale != Vector3.zero;
 		}
 	}
 }

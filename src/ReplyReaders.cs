@@ -205,8 +205,7 @@ public static class ReplyReaders
 	{
 		IContents.MyAttendanceInfor.SettingData(res);
 		ReadItems(res);
-		if (IContents.MyAttendanceInfor.isNew)
-			IContents.MyAttendance.ShowAttendanceWindow();
+		IContents.CheckAttandanceByLogin();
 	}
 
 	/// <summary>The star rewards taken of each chapter.</summary>

@@ -61,9 +61,7 @@ namespace QuaroRo
 			{
 				if (item == null)
 					continue;
-				SortClass.Infor infor = new SortClass.Infor(item);
-				infor.IsEquip = true;
-				list.Add(infor);
+				list.Add(new SortClass.Infor(item));
 			}
 			return list;
 		}

@@ -73,5 +73,5 @@ namespace Utility
 			}
 			return true;
 		}
-}
+	}
 }

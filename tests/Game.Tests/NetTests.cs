@@ -31,9 +31,6 @@ using Xunit;
 
 namespace Game.Tests
 {
-	// The packet layer's item kinds, not the model's global ITEM_TYPE.
-	using ITEM_TYPE = Net.Common.Global.ITEM_TYPE;
-
 	public class NetTests : WorldTest
 	{
 		static CNetFunction Function

@@ -78,17 +78,6 @@ namespace Game.Tests
 			return (T)p_server.Player.Requests.Last(r => r.Key == p_number).Value;
 		}
 
-		/// <summary>Runs frames until done, as the host would while the packet server answers.</summary>
-		static void Until(Func<bool> p_done)
-		{
-			for (int i = 0; i < 2000 && !p_done(); i++)
-			{
-				Engine.Step();
-				Thread.Sleep(2);
-			}
-			Assert.True(p_done());
-		}
-
 		void HeroesLogin()
 		{
 			Send(MsgID.Msg_CheatHeroLevel, Request.CreateBuilder().SetHeroId(1).SetValue(10));

@@ -46,17 +46,6 @@ namespace Game.Tests
 			return server;
 		}
 
-		/// <summary>Runs frames until done, as the host would while the worker thread talks to the server.</summary>
-		static void Until(Func<bool> done)
-		{
-			for (int i = 0; i < 2000 && !done(); i++)
-			{
-				Engine.Step();
-				Thread.Sleep(2);
-			}
-			Assert.True(done());
-		}
-
 		static T Body<T>(PacketServer server, int index)
 		{
 			return (T)server.Player.Requests[index].Value;

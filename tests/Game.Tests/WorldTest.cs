@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -38,6 +39,17 @@ namespace Game.Tests
 			Program.AddScenes();
 			UnityEngine.SceneManagement.SceneManager.LoadScene(0);
 			Engine.Run(3);
+		}
+
+		/// <summary>Runs frames until done, as the host would while the worker thread talks to the server.</summary>
+		protected static void Until(Func<bool> done)
+		{
+			for (int i = 0; i < 2000 && !done(); i++)
+			{
+				Engine.Step();
+				Thread.Sleep(2);
+			}
+			Assert.True(done());
 		}
 
 		public void Dispose()

@@ -18,8 +18,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheLoginWindowSignsInWithTheDevicesIdAndTheGameGoesToTheLobby()
 		{
-			StartToLogin();
-			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
+			StartToLoginOnServer();
 			GameObject window = Root("SelectLogin");
 			Assert.True(Shown(window));
 			Assert.Equal(string.Empty, Text(window, "UserID"));
@@ -36,8 +35,7 @@ namespace Game.Tests
 		[Fact]
 		public void TheSignInGivesTheAccountItsIdLevelsAndStaminaWhichTheProfileShows()
 		{
-			StartToLogin();
-			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
+			StartToLoginOnServer();
 			Server.Player.UserIdx = 7;
 			Send(MsgID.Msg_CheatUserLevel, Request.CreateBuilder().SetValue(5));
 			Send(MsgID.Msg_CheatVipLevel, Request.CreateBuilder().SetValue(2));

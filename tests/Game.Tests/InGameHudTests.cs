@@ -19,8 +19,7 @@ namespace Game.Tests
 		{
 			for (int id = 1; id <= 3; id++)
 				Send(MsgID.Msg_CheatHeroStar, Request.CreateBuilder().SetHeroId(id).SetStar(3));
-			StartToLogin();
-			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
+			StartToLoginOnServer();
 			Login();
 			for (int id = 1; id <= p_heroes; id++)
 				IContents.MyHero.FindHeroine(id).Team = id;

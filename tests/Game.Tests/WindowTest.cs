@@ -10,11 +10,17 @@ namespace Game.Tests
 	/// </summary>
 	public abstract class WindowTest : ModelTest
 	{
-		/// <summary>The start, the sign-in (the account's row is the sync server's), then the lobby.</summary>
-		protected void EnterLobby(byte p_accountLevel = 2)
+		/// <summary>The start to the login scene, the game's connection then pointed at the stand-in again (the start points it at its settings).</summary>
+		protected void StartToLoginOnServer()
 		{
 			StartToLogin();
 			Network.Init("http://127.0.0.1:" + Server.Port + "/api/Game", "127.0.0.1", "0", "127.0.0.1", "0");
+		}
+
+		/// <summary>The start, the sign-in (the account's row is the sync server's), then the lobby.</summary>
+		protected void EnterLobby(byte p_accountLevel = 2)
+		{
+			StartToLoginOnServer();
 			Login();
 			IContents.Account.AccountLevel = p_accountLevel;
 			IContents.Account.MyTownCode = 1;

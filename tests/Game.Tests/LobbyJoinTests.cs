@@ -14,11 +14,6 @@ namespace Game.Tests
 	/// </summary>
 	public class LobbyJoinTests : WindowTest
 	{
-		static GameObject MessageBox()
-		{
-			return Root("MessageBox(Clone)");
-		}
-
 		[Fact]
 		public void AssemblingAsksTheFeeAndTooFewPiecesOrTooLittleGoldAreRefused()
 		{

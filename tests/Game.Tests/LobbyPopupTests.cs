@@ -48,7 +48,7 @@ namespace Game.Tests
 			IContents.MyDungeonInfor.FindDungeon(111).DungeonTimer.PlayCount = 0;
 			map.GetComponent<IronWorldMap>().m_iSelectedDungeonName = 111;
 			Click(map, "BtnReady");
-			Assert.Equal("No plays left today.", Text(Root("MessageBox(Clone)"), "Contents"));
+			Assert.Equal("No plays left today.", Text(MessageBox(), "Contents"));
 		}
 
 		[Fact]
@@ -429,7 +429,7 @@ namespace Game.Tests
 			Assert.True(Collector.Current.Support.VisibleToolTip);
 
 			Click(card, "EmployButton");
-			Click(Root("MessageBox(Clone)"), "Btn_OK");
+			Click(MessageBox(), "Btn_OK");
 			Assert.True(IContents.MyDungeonInfor.TowerInfor.CheckIn(11, mercenary.TableNumber));
 			Assert.False(Collector.Current.Support.VisibleToolTip);
 		}

@@ -38,6 +38,11 @@ namespace Game.Tests
 			}
 		}
 
+		protected static GameObject MessageBox()
+		{
+			return Root("MessageBox(Clone)");
+		}
+
 		/// <summary>The root of the scene of that name.</summary>
 		protected static GameObject Root(string p_name)
 		{

@@ -51,7 +51,7 @@ namespace Game.Tests
 			Assert.Equal("Symbol_1", Child(bars[0].gameObject, "Image").GetComponent<UISprite>().spriteName);
 			Assert.True(Child(hud, "Team2").activeSelf);
 			Assert.False(Child(hud, "Team3").activeSelf);
-			Assert.Equal("Symbol_2", Child(Child(hud, "Team2"), "Image").GetComponent<UISprite>().spriteName);
+			Assert.Equal("Symbol_2", Portrait(hud, "Team2"));
 			Assert.True(Child(hud, "Skill1").activeSelf);
 			Assert.False(Child(hud, "Skill2").activeSelf);
 
@@ -60,7 +60,7 @@ namespace Game.Tests
 			Engine.Run(1);
 			Assert.True(party[1].IsAvatar);
 			Assert.False(party[0].gameObject.activeSelf);
-			Assert.Equal("Symbol_1", Child(Child(hud, "Team2"), "Image").GetComponent<UISprite>().spriteName);
+			Assert.Equal("Symbol_1", Portrait(hud, "Team2"));
 			Assert.Same(party[1], csSceneMgr.instance.GetGameManager().Avatar);
 		}
 

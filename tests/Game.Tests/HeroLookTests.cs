@@ -6,14 +6,6 @@ namespace Game.Tests
 {
 	public class HeroLookTests : WorldTest
 	{
-		static EquipmentItem Wear(Heroine p_hero, int p_itemID, EquipSlotDefine p_slot)
-		{
-			EquipmentItem item = new EquipmentItem(p_itemID);
-			item.SetEquipInfor(p_slot);
-			p_hero.Equip.SetEquipmentItem(item);
-			return item;
-		}
-
 		[Fact]
 		public void AHeroWearsItsPartsAndTheHelmetAndArmorHideWhatIsUnder()
 		{

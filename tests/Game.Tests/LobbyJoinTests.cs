@@ -55,9 +55,7 @@ namespace Game.Tests
 			Send(MsgID.Msg_CheatHeroLevel, Request.CreateBuilder().SetHeroId(1).SetValue(10));
 			CheatItem(3100101, 1);
 			EnterLobby();
-			EquipmentItem worn = new EquipmentItem(3100101);
-			worn.SetEquipInfor(EquipSlotDefine.HELMET);
-			IContents.MyHero.FindHeroine(1).Equip.SetEquipmentItem(worn);
+			Wear(IContents.MyHero.FindHeroine(1), 3100101, EquipSlotDefine.HELMET);
 			Collector.Current.Support.HandleChampionIndex = 1;
 
 			IronEvent_Lobby_Show_Inven_Tool_Tip show = new IronEvent_Lobby_Show_Inven_Tool_Tip();

@@ -200,9 +200,7 @@ namespace Game.Tests
 		public void TheCompareToolTipShowsWhatTheHeroWearsInThatSlot()
 		{
 			HeroesLogin();
-			EquipmentItem helmet = new EquipmentItem(3100101);
-			helmet.SetEquipInfor(EquipSlotDefine.HELMET);
-			IContents.MyHero.FindHeroine(1).Equip.SetEquipmentItem(helmet);
+			Wear(IContents.MyHero.FindHeroine(1), 3100101, EquipSlotDefine.HELMET);
 			Lobby();
 			Collector.Current.Support.HandleChampionIndex = 1;
 
@@ -470,9 +468,7 @@ namespace Game.Tests
 		{
 			HeroesLogin();
 			Heroine hero = IContents.MyHero.FindHeroine(1);
-			EquipmentItem helmet = new EquipmentItem(3100101);
-			helmet.SetEquipInfor(EquipSlotDefine.HELMET);
-			hero.Equip.SetEquipmentItem(helmet);
+			Wear(hero, 3100101, EquipSlotDefine.HELMET);
 			Lobby();
 
 			IronEvent_Lobby_Show_Detail_Heroine_Tool_Tip.Shot(hero);

@@ -52,6 +52,15 @@ namespace Game.Tests
 			Assert.True(done());
 		}
 
+		/// <summary>The item put on the hero in that slot, as the code equips one.</summary>
+		protected static QuaroRo.EquipmentItem Wear(QuaroRo.Heroine p_hero, int p_itemID, QuaroRo.EquipSlotDefine p_slot)
+		{
+			QuaroRo.EquipmentItem item = new QuaroRo.EquipmentItem(p_itemID);
+			item.SetEquipInfor(p_slot);
+			p_hero.Equip.SetEquipmentItem(item);
+			return item;
+		}
+
 		public void Dispose()
 		{
 			Application.logMessageReceived -= OnLog;

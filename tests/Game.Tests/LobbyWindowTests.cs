@@ -78,17 +78,6 @@ namespace Game.Tests
 			return (T)p_server.Player.Requests.Last(r => r.Key == p_number).Value;
 		}
 
-		/// <summary>Runs frames until done, as the host would while the packet server answers.</summary>
-		static void Until(Func<bool> p_done)
-		{
-			for (int i = 0; i < 2000 && !p_done(); i++)
-			{
-				Engine.Step();
-				Thread.Sleep(2);
-			}
-			Assert.True(p_done());
-		}
-
 		void HeroesLogin()
 		{
 			Send(MsgID.Msg_CheatHeroLevel, Request.CreateBuilder().SetHeroId(1).SetValue(10));
@@ -211,9 +200,7 @@ namespace Game.Tests
 		public void TheCompareToolTipShowsWhatTheHeroWearsInThatSlot()
 		{
 			HeroesLogin();
-			EquipmentItem helmet = new EquipmentItem(3100101);
-			helmet.SetEquipInfor(EquipSlotDefine.HELMET);
-			IContents.MyHero.FindHeroine(1).Equip.SetEquipmentItem(helmet);
+			Wear(IContents.MyHero.FindHeroine(1), 3100101, EquipSlotDefine.HELMET);
 			Lobby();
 			Collector.Current.Support.HandleChampionIndex = 1;
 
@@ -481,9 +468,7 @@ namespace Game.Tests
 		{
 			HeroesLogin();
 			Heroine hero = IContents.MyHero.FindHeroine(1);
-			EquipmentItem helmet = new EquipmentItem(3100101);
-			helmet.SetEquipInfor(EquipSlotDefine.HELMET);
-			hero.Equip.SetEquipmentItem(helmet);
+			Wear(hero, 3100101, EquipSlotDefine.HELMET);
 			Lobby();
 
 			IronEvent_Lobby_Show_Detail_Heroine_Tool_Tip.Shot(hero);

@@ -31,9 +31,6 @@ using Xunit;
 
 namespace Game.Tests
 {
-	// The packet layer's item kinds, not the model's global ITEM_TYPE.
-	using ITEM_TYPE = Net.Common.Global.ITEM_TYPE;
-
 	public class NetTests : WorldTest
 	{
 		static CNetFunction Function
@@ -47,17 +44,6 @@ namespace Game.Tests
 			PacketServer server = new PacketServer(0);
 			ClientNetworkManager.Instance.Init("http://127.0.0.1", "127.0.0.1", "0", "127.0.0.1", server.Port.ToString());
 			return server;
-		}
-
-		/// <summary>Runs frames until done, as the host would while the worker thread talks to the server.</summary>
-		static void Until(Func<bool> done)
-		{
-			for (int i = 0; i < 2000 && !done(); i++)
-			{
-				Engine.Step();
-				Thread.Sleep(2);
-			}
-			Assert.True(done());
 		}
 
 		static T Body<T>(PacketServer server, int index)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Threading;
 using UnityEngine;
 using Xunit;
 
@@ -38,6 +39,26 @@ namespace Game.Tests
 			Program.AddScenes();
 			UnityEngine.SceneManagement.SceneManager.LoadScene(0);
 			Engine.Run(3);
+		}
+
+		/// <summary>Runs frames until done, as the host would while the worker thread talks to the server.</summary>
+		protected static void Until(Func<bool> done)
+		{
+			for (int i = 0; i < 2000 && !done(); i++)
+			{
+				Engine.Step();
+				Thread.Sleep(2);
+			}
+			Assert.True(done());
+		}
+
+		/// <summary>The item put on the hero in that slot, as the code equips one.</summary>
+		protected static QuaroRo.EquipmentItem Wear(QuaroRo.Heroine p_hero, int p_itemID, QuaroRo.EquipSlotDefine p_slot)
+		{
+			QuaroRo.EquipmentItem item = new QuaroRo.EquipmentItem(p_itemID);
+			item.SetEquipInfor(p_slot);
+			p_hero.Equip.SetEquipmentItem(item);
+			return item;
 		}
 
 		public void Dispose()

@@ -76,8 +76,11 @@ public partial class PacketPlayer
 	/// <summary>The table files it serves, by hash type: a table it does not serve is never out of date.</summary>
 	public readonly Dictionary<byte, byte[]> Tables = new Dictionary<byte, byte[]>();
 
-	/// <summary>The other players the server knows, with their teams (the first hero leads).</summary>
-	public readonly List<JalmeRia.Protocol.OpponentInfo.Builder> Others = new List<JalmeRia.Protocol.OpponentInfo.Builder>();
+	/// <summary>The other players the server knows (the account's), with their teams (the first hero leads).</summary>
+	public List<JalmeRia.Protocol.OpponentInfo.Builder> Others
+	{
+		get { return Account.Others; }
+	}
 
 	/// <summary>The player's account on the game server (one account): its level and leading hero are the player's.</summary>
 	public GamePlayer Account = new GamePlayer();

@@ -25,10 +25,7 @@ static class Program
 			lock (game.Player)
 				game.Player.Others.AddRange(ReadOthers(others));
 			lock (packet.Player)
-			{
-				packet.Player.Others.AddRange(ReadOthers(others));
 				packet.Player.Account = game.Player;
-			}
 			Console.WriteLine("Game server on http://127.0.0.1:" + game.Port + "/api/Game");
 			Console.WriteLine("Packet server on 127.0.0.1:" + packet.Port);
 			Console.WriteLine("Chat server on 127.0.0.1:" + chat.Port);

@@ -595,25 +595,11 @@ public class GamePlayer
 			}
 		}
 		else if (isRare)
-		{
-			int price = request.IsOnce ? RarePrice : Rare10Price;
-			if (Crystal < price)
-			{
-				reply.SetErrorCode(ErrorCode.ShortCrystal);
-				return;
-			}
-			Crystal -= price;
-		}
+			Pay(ref Crystal, request.IsOnce ? RarePrice : Rare10Price, ErrorCode.ShortCrystal, reply);
 		else
-		{
-			int price = request.IsOnce ? NormalPrice : Normal10Price;
-			if (Gold < price)
-			{
-				reply.SetErrorCode(ErrorCode.ShortGold);
-				return;
-			}
-			Gold -= price;
-		}
+			Pay(ref Gold, request.IsOnce ? NormalPrice : Normal10Price, ErrorCode.ShortGold, reply);
+		if (reply.ErrorCode != ErrorCode.OK)
+			return;
 		for (int i = 0; i < count; i++)
 			Gain(box[drawCount++ % box.Count], 1, reply);
 	}

@@ -27,7 +27,7 @@ namespace IronInterface
                     {
                         // Mercenary list updates are ignored while hidden. The next BuildData from
                         // the window picks them up.
-                        if (IsShow() == true)
+                        if (IsShow() == true && GuildListKindof == GuildListBarKindof.Window_Mercenary_List)
                         {
                             List<QuaroRo.Heroine> a_list = IContents.MyMercenary.MercenaryList;
                             // An empty list skips SetMaxLine, so the previous maximum stays.

@@ -119,8 +119,8 @@ namespace IronInterface
 		
 		/// <summary>
 		/// Scrolling back: the bottom row moves one row height above the top row and becomes the
-		/// new top. This repeats until the current index reaches p_dest. The guards are checked
-		/// only once, before the loop.
+		/// new top. This repeats until the current index reaches p_dest or zero. The other guards
+		/// are checked only once, before the loop.
 		/// </summary>
 		private void ByUp(int p_dest) 
 		{
@@ -161,7 +161,7 @@ namespace IronInterface
 					// 위치 변경 내용값 갱신
 					UpdateChangedData(m_iCurrentIndex, pBottomItem);
 				} 
-				while ( p_dest != m_iCurrentIndex );
+				while ( p_dest != m_iCurrentIndex && m_iCurrentIndex > 0 );
 			}
 		}
 		
@@ -212,7 +212,7 @@ namespace IronInterface
 									
 					m_iCurrentIndex++;	
 				} 
-				while ( p_dest != m_iCurrentIndex );
+				while ( p_dest != m_iCurrentIndex && m_iCurrentIndex + m_pTransformList.Count < m_iMaxLineCount );
 			}		
 		}
 		

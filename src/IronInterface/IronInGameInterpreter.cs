@@ -129,7 +129,7 @@ namespace IronInterface
 					break;
 				}
 
-				m_ownBuffIconUpdater.Active(1);
+				m_ownBuffIconUpdater.Active(0);
 			}
 			return true;
 		}

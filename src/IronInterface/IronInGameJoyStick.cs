@@ -176,7 +176,7 @@ namespace IronInterface
 			{
 				_alpha_script.to = _alpha;
 
-				SetAlphaPanel(true);
+				SetAlphaPanel(_alpha < 1.0f);
 			}
 		}
 

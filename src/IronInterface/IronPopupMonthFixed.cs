@@ -125,7 +125,10 @@ namespace IronInterface
             List<ResCashStore> MonthFixedData = ResourceManager.instance.GetCashStoreByStoreType(StoreType.MONTHLY_REWARD);
 
             // The title image comes from the first monthly entry.
-            ChangedTextureImage(MainTitleTexture, TextureType.Shop, IContents.CashShopImageLocalizing(MonthFixedData[0].MonthFixedTitleName));
+            if (MonthFixedData != null && MonthFixedData.Count > 0)
+            {
+                ChangedTextureImage(MainTitleTexture, TextureType.Shop, IContents.CashShopImageLocalizing(MonthFixedData[0].MonthFixedTitleName));
+            }
 
             if (MonthFixedData != null)
             {

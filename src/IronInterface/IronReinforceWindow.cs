@@ -112,15 +112,32 @@ namespace IronInterface
         override protected void Start()
         {
         }
+        private string GetTabButtonName(INVENTORY_ITEM_TAB p_eTab)
+        {
+            switch (p_eTab)
+            {
+                case INVENTORY_ITEM_TAB.ARMOR: return BtnListArmor;
+                case INVENTORY_ITEM_TAB.ACCESSORY: return BtnListAccessary;
+                case INVENTORY_ITEM_TAB.COSTUME: return BtnListCostume;
+                default: return BtnListWeapon;
+            }
+        }
+
         /// <summary>
         /// With no target, this picks the default tab: armor during the transcendence tutorial,
-        /// weapon otherwise. With a target, the tab follows the target item's type.
+        /// weapon otherwise. In transcendence mode with a transcendence target, the current tab is
+        /// kept. With a target, the tab follows the target item's type.
         /// </summary>
         private void ResetWindow()
         {
             Hide(BlockPanel);
             if (IContents.MyInven.ReinforceInfor.Target == null)
             {
+                if (IContents.MyInven.UpgradeMode == QuaroRo.IronItemUpgradeMode.ItemUpgrade_TranscendenceWindow && IContents.MyInven.TransInfor.TargetNumber != -1)
+                {
+                    OnClickTabButton(FindObject(GetTabButtonName(m_eSelectedTab)));
+                    return;
+                }
                 if (IContents.IsTutorialTranscendence == true)
                 {
                     m_eSelectedTab = INVENTORY_ITEM_TAB.ARMOR;

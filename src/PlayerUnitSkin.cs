@@ -580,14 +580,17 @@ public class PlayerUnitSkin : CharUnitSkin
             DelayEquipments = new List<PartAsyncLoadInfo>();
         }
 
-        if (DelayEquipments != null)
+        string pending;
+        bool requested = ReqAsyncDic.TryGetValue(objectName, out pending) && pending == prefab;
+
+        if (DelayEquipments != null && requested)
         {
             // The loaded asset is kept as a template and not attached yet. Parts are collected
             // until every pending request finishes, then all are built in one pass.
             DelayEquipments.Add(new PartAsyncLoadInfo(go, part, sub, prefab, weapon, bone, false));
         }
 
-        if (ReqAsyncDic.ContainsKey(objectName))
+        if (requested)
         {
             ReqAsyncDic.Remove(objectName);
         }

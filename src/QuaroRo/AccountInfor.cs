@@ -306,13 +306,14 @@ namespace QuaroRo
                     int min = m_pDungeonKeyTimer.RemainTimer.Minutes;
                     int sec = m_pDungeonKeyTimer.RemainTimer.Seconds;
 
-                    int interval = 1;
-                    // Each missing point after the one now charging adds one minute. Example: max
-                    // 60, now 50, remaining 00:03:20 gives (60 - 50 - 1) * 1 = 9, so 12 minutes
-                    // and "00:12:20".
-                    int needChargeMin = (m_pDungeonKeyTimer.MaxValue - m_pDungeonKeyTimer.NowValue - interval) * interval;
+                    int interval = m_pDungeonKeyTimer.ChargeTime;
+                    // Each missing point after the one now charging adds one recharge period. Example:
+                    // max 60, now 50, recharge 300 s, remaining 00:03:20 gives (60 - 50 - 1) * 300 s
+                    // = 45 minutes, so "00:48:20".
+                    sec += (m_pDungeonKeyTimer.MaxValue - m_pDungeonKeyTimer.NowValue - 1) * interval;
 
-                    min = min + needChargeMin;
+                    min = min + sec / 60;
+                    sec %= 60;
 
                     // Carries whole hours out of the minutes: 75 minutes becomes one more hour and
                     // 15 minutes.
@@ -430,11 +431,11 @@ namespace QuaroRo
         public void SetDBData()
         {
             DateTime svrDateTime = MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.Now;
-            DateTime uiDateTime = MonoSingletonWithCreateDontDestory<ServerTimeManager>.Instance.Now;
+            DateTime uiDateTime = m_stDailyDungeonLastPlayDateTime;
             ResDailyDungeon p_data = ResourceManager.instance.GetToDay();
-            if (svrDateTime >= uiDateTime || ( svrDateTime.Year == uiDateTime.Year && svrDateTime.Month == uiDateTime.Month && svrDateTime.Day == uiDateTime.Day ))
+            if (svrDateTime.Year == uiDateTime.Year && svrDateTime.Month == uiDateTime.Month && svrDateTime.Day == uiDateTime.Day)
             {
-                m_iChallengeDailyDungeonCount = 10;
+                m_iChallengeDailyDungeonCount = Math.Min(m_iChallengeDailyDungeonCount, p_data.LimitCount);
                 if (m_iChallengeDailyDungeonCount < 0) m_iChallengeDailyDungeonCount = 0;
             }
             else

@@ -18,6 +18,9 @@ namespace QuaroRo
 		public int PreviousValue { get; set; }
 		public int MaxValue { get; set; }
 
+		/// <summary>Seconds for one point to come back.</summary>
+		public int ChargeTime { get { return (int)m_fChargeTime; } }
+
 		/// <summary>Until the next point.</summary>
 		public TimeSpan RemainTimer { get; private set; }
 

@@ -44,10 +44,10 @@ namespace Game.Tests
 			Assert.Equal(100, account.VipNeedEXP);
 			Assert.Equal("[Town] {0}: {1}", account.GetChatFormat(EChatType.Town));
 
-			Assert.Equal(10, account.ChallengeDailyDungeonCount);
+			Assert.Equal(3, account.ChallengeDailyDungeonCount);
 			Assert.True(account.IsDailyDungeonInsertPossible());
 			account.InsertDailyDungeon();
-			Assert.Equal(9, account.ChallengeDailyDungeonCount);
+			Assert.Equal(2, account.ChallengeDailyDungeonCount);
 			Assert.Equal(Morning, account.ToDayDailyDungeonTimer);
 
 			Send(MsgID.Msg_CheatGold, Request.CreateBuilder().SetAmount(250));

@@ -100,7 +100,7 @@ namespace Game.Tests
 			Frames(account, 15);
 			Assert.Equal(58, account.MyKey);
 			Assert.Equal("00:00:01", account.MyStamina_NextTime);
-			Assert.Equal("00:01:01", account.MyStamina_FullTime);
+			Assert.Equal("00:00:03", account.MyStamina_FullTime);
 
 			// Frame steps of 1/30 s add up to a little less than 2 s at the 60th.
 			Frames(account, 46);

@@ -97,10 +97,11 @@ namespace QuaroRo
                 case ITEM_TYPE.ARMOR:
                 case ITEM_TYPE.INNER:
                     {
-                        // Example: 3 new weapons, 1 new armor and no new inner items give 4 before
-                        // the per-slot lists are added.
+                        // Example: 3 new weapons, 1 new armor and no new accessory or inner items
+                        // give 4 before the per-slot lists are added.
                         nCount += m_pNewItemList[ITEM_TYPE.WEAPON].Count;
                         nCount += m_pNewItemList[ITEM_TYPE.ARMOR].Count;
+                        nCount += m_pNewItemList[ITEM_TYPE.ACCESSORY].Count;
                         nCount += m_pNewItemList[ITEM_TYPE.INNER].Count;
 
                         m_pSortList[ItemSortType.Sort_weapon].GetCount(ref nCount);
@@ -1070,7 +1071,6 @@ namespace QuaroRo
                     {
                         GetNewList(ITEM_TYPE.ETC, ref p_list);
                         GetNewList(ITEM_TYPE.CHANGE, ref p_list);
-                        GetNewList(ITEM_TYPE.ETC, ref p_list);
                         m_pSortList[ItemSortType.Sort_Resource].GetList(ref p_list);
                         m_pSortList[ItemSortType.Sort_summoner].GetList(ref p_list);
                         m_pSortList[ItemSortType.Sort_Function].GetList(ref p_list);

@@ -84,6 +84,12 @@ namespace Game.Tests
 			// An item gone leaves the lists.
 			IContents.MyInven.RemoveItem(9);
 			Assert.Equal(6, sort.GetCount(ITEM_TYPE.WEAPON));
+
+			// New accessories and etc items are counted and listed once each.
+			CheatItem(3200101, 1);
+			CheatItem(1000005, 1);
+			Assert.Equal(7, sort.GetCount(ITEM_TYPE.WEAPON));
+			Assert.Equal(new long[] { 11, 8 }, Numbers(sort, ITEM_TYPE.ETC, ItemSortCommand.Sort_Command_h_Grade));
 		}
 
 		[Fact]

@@ -87,8 +87,8 @@ namespace QuaroRo
         }
 
         /// <summary>
-        /// Reading this can clear the selection. If the inventory no longer holds the item,
-        /// TargetNumber is set to -1, which wipes the costs and raises
+        /// Reading this can clear the selection. If neither the inventory nor the hero's equipment
+        /// holds the item any longer, TargetNumber is set to -1, which wipes the costs and raises
         /// CHNAGED_TRANSCENDENCE_TARGET.
         /// </summary>
         public Item Target
@@ -97,7 +97,8 @@ namespace QuaroRo
             {
                 if(m_pTargetItem != null)
                 {
-                    if(IContents.MyInven.IsInItem(m_pTargetItem.UniqueNumber) == true)
+                    if(IContents.MyInven.IsInItem(m_pTargetItem.UniqueNumber) == true ||
+                       IContents.MyHero.FindEquipItem(m_pTargetItem.UniqueNumber) != null)
                     {
                         return this.m_pTargetItem;
                     }
@@ -203,6 +204,7 @@ namespace QuaroRo
                         case 1://골드
                             break;
                         case 2://캐쉬
+                            this.m_iNeedCashCount = require.count;
                             break;
                         default:
                             this.m_pNeedItem = new TableItem(require.index);
@@ -286,7 +288,7 @@ namespace QuaroRo
                                 }
                                 break;
                             case 2://캐쉬
-                                if (IContents.Account.MyCash < m_pRequirePackage.NeedGold)
+                                if (IContents.Account.MyCash < require.count)
                                 {
                                     //트랜스 포인트가 부족합니다.
                                     IronUI.MessageBox.ShowSystemMessage(219);

@@ -300,6 +300,12 @@ namespace Game.Tests
 			CheatItem(4000001, 9);
 			transcendence.TranscendenceButtonClick();
 			Assert.Equal(0, Network.WaitingCount);
+
+			// A worn item stays the target.
+			Send(MsgID.Msg_CheatHeroLevel, Request.CreateBuilder().SetHeroId(1).SetValue(1));
+			EquipmentItem worn = Wear(IContents.MyHero.FindHeroine(1), 3000101, EquipSlotDefine.MAIN_WEAPON);
+			transcendence.TargetNumber = worn.UniqueNumber;
+			Assert.Same(worn, transcendence.Target);
 		}
 
 		[Fact]

@@ -92,11 +92,11 @@ namespace QuaroRo {
 
 		public void Close(){
 
-			// m_client becomes null after closing a live connection, so this instance cannot
-			// connect or send again afterwards.
+			// m_client is replaced by a fresh client after closing a live connection, so this
+			// instance can connect and send again afterwards.
 			if (m_client != null && m_client.IsConnectionAlive) {
 				m_client.Disconnect ();
-				m_client = null;
+				m_client = new IocpTcpClient();
 			}
 
 		}

@@ -105,6 +105,10 @@ namespace QuaroRo
                 }
 
                 ItemTableBase table = ResourceManager.instance.FindItem(m_iTableNumber);
+                if (table == null)
+                {
+                    return 0;
+                }
                 switch (table.TableType)
                 {
                     case ItemTableBase.Type.ItemType:
@@ -139,6 +143,10 @@ namespace QuaroRo
                 }
 
                 ItemTableBase table = ResourceManager.instance.FindItem(m_iTableNumber);
+                if (table == null)
+                {
+                    return 0;
+                }
                 switch (table.TableType)
                 {
                     case ItemTableBase.Type.ItemType:
@@ -170,6 +178,10 @@ namespace QuaroRo
                 }
 
                 ItemTableBase table = ResourceManager.instance.FindItem(m_iTableNumber);
+                if (table == null)
+                {
+                    return 0;
+                }
                 switch (table.TableType)
                 {
                     case ItemTableBase.Type.ItemType:

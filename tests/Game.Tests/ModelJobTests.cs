@@ -232,6 +232,12 @@ namespace Game.Tests
 			package.ReadPost(package.UniqueNumber);
 			WaitReplies();
 			Assert.Single(IContents.MyPost.List);
+
+			// An item that no table holds counts as none of the three.
+			Send(MsgID.Msg_CheatMail, Request.CreateBuilder().SetStringId(5001).SetItemId(424242));
+			Send(MsgID.Msg_GetMailList);
+			Post unknown = IContents.MyPost.List[1];
+			Assert.Equal(0, unknown.ItemCount + unknown.CashCount + unknown.GoldCount);
 		}
 
 		[Fact]

@@ -215,7 +215,8 @@ public class PartsInfo
         MATERIAL_DATA matSrc = FindMaterialByMaterialType(eMaterialType);
         MATERIAL_DATA matDst = FindMaterialByRenderingType(matSrc.eRenderingType, matSrc);
 
-        SwapMaterial(matSrc, matDst);
+        if (matDst != null)
+            SwapMaterial(matSrc, matDst);
         RemoveMaterial(matSrc);
     }
 

@@ -217,7 +217,9 @@ public class csLoginMgr : MonoBehaviour
 			avatar.name = "VisualCharacter";
 			avatar.transform.parent = CharacterViewerPoint.transform;
 			avatar.transform.localPosition = Vector3.zero;
-			avatar.transform.localScale = new Vector3(avatar.transform.localScale.x, avatar.transform.localScale.y, avatar.transform.localScale.z);
+			avatar.transform.localScale = p_localScale;
+			avatar.transform.localEulerAngles = p_localRot;
+			InvenChampion.Rotate = avatar.transform.eulerAngles;
 		}
 	}
 

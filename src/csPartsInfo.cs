@@ -716,6 +716,8 @@ public class csPartsInfo : MonoBehaviour
 					DeActiveGhost_Each(info);
 					break;
 				default:
+					if(info.bDestroy)
+						break;
 					info.bActiveParts = true;
 					info.Parts.SetActive(info.bActiveParts);
 					break;

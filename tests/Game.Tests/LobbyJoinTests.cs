@@ -124,6 +124,7 @@ namespace Game.Tests
 			Click(status, "BtnStop");
 			Click(MessageBox(), "Btn_OK");
 			WaitReplies();
+			Engine.Run(7);  // the window fades out in 0.2 s
 			Assert.Equal(0, IContents.MyCraftInfor.DollEndTick.Ticks);
 			Assert.False(status.GetComponent<IronForgeStatusWindow>().IsShow());
 

@@ -340,7 +340,7 @@ namespace IronInterface
 		/// </summary>
 		float GetColor(int p_number)
 		{
-			return (float)(p_number / 255f);
+			return p_number / 255f;
 		}
 
 		/// <summary>

@@ -65,7 +65,7 @@ namespace IronInterface
 		// Member variable
 		//--------------
 		private List<Transform> m_pTransformList = new List<Transform>();
-		private UIToggle[] tabToggle = new UIToggle[3];
+		private UIToggle[] tabToggle = new UIToggle[MAX_USERINFO_TAB_COUNT];
 		public IronRepresentInfor()
 			:base(IronInterface.HandlerType.LobbyScene_Represent_Infor)
 		{

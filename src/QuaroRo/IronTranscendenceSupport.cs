@@ -127,7 +127,7 @@ namespace QuaroRo
                 {
 					this.m_iTargetNumber = value;
 
-                    if (this.m_iTargetNumber > System.Convert.ToInt64(-1))
+                    if (this.m_iTargetNumber > -1)
                     {
                         // The inventory is searched first, then the hero's equipped items.
                         var target = IContents.MyInven.FindItem(m_iTargetNumber);

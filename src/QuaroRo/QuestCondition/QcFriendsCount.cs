@@ -14,7 +14,7 @@ namespace QuaroRo.QuestCondition {
         public override string TitleName {
             get {
                 // Only the last two digits of the index appear, so 310 formats as 10.
-                string TextTitle = string.Format(m_strTitleName, ((int)Infor.Index % 100));
+                string TextTitle = string.Format(m_strTitleName, (Infor.Index % 100));
                 return TextTitle;
             }
         }

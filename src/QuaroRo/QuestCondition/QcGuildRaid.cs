@@ -14,7 +14,7 @@ namespace QuaroRo.QuestCondition {
         public override string TitleName {
             get {
                 // Index modulo 100 goes into the title, so quest 4507 shows 7.
-                string TextTitle = string.Format(m_strTitleName, ((int)Infor.Index % 100));
+                string TextTitle = string.Format(m_strTitleName, (Infor.Index % 100));
                 return TextTitle;
             }
         }

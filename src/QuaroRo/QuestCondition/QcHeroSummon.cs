@@ -17,7 +17,7 @@ namespace QuaroRo.QuestCondition {
             get {
                 // The title shows the quest index modulo 100, so index 1203 formats as 3 and 1299
                 // as 99.
-                string TextTitle = string.Format(m_strTitleName, ((int)Infor.Index % 100));
+                string TextTitle = string.Format(m_strTitleName, (Infor.Index % 100));
                 return TextTitle;
             }
         }

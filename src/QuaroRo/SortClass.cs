@@ -98,11 +98,11 @@ namespace QuaroRo
 				switch (p_command)
 				{
 					case ItemSortCommand.Sort_Command_h_Grade:
-						for (int grade = 5; grade >= 1; --grade)
+						for (int grade = (int)ITEM_GRADE.LEGEND; grade >= (int)ITEM_GRADE.NORMAL; --grade)
 							AddWhere(p_class, grade, p_list);
 						break;
 					case ItemSortCommand.Sort_Command_L_Grade:
-						for (int grade = 1; grade <= 5; ++grade)
+						for (int grade = (int)ITEM_GRADE.NORMAL; grade <= (int)ITEM_GRADE.LEGEND; ++grade)
 							AddWhere(p_class, grade, p_list);
 						break;
 					default:

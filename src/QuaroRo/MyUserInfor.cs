@@ -446,16 +446,16 @@ namespace QuaroRo
         public void GotoDrawing(int p_number)
         {
             // 클릭해보자.
-            Drawing piano = FindDrawingData(p_number);
-            if (piano != null)
+            Drawing drawing = FindDrawingData(p_number);
+            if (drawing != null)
             {
                 m_iSelectedDrawIndex = p_number;
                 TimeSpan aim = TimeSpan.Zero;
 
-                Drawing.DrawingFreeStatus status = piano.GetFreeTimer(ref aim);
+                Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref aim);
 
                 // 뽑기 타입 저장.
-                m_bGold = (piano.TableInfor.PriceType == 2);
+                m_bGold = (drawing.TableInfor.PriceType == 2);
 
                 // Only numbers 1 and 3 have a free request. A free status on 2 or 4 sends nothing
                 // here.
@@ -542,12 +542,12 @@ namespace QuaroRo
                         return;
                     }
 
-                    // Entry 1 must exist, or piano is null and GetFreeTimer throws. A gold single
+                    // Entry 1 must exist, or drawing is null and GetFreeTimer throws. A gold single
                     // draw is sent as free whenever entry 1 is free at that moment.
-                    Drawing piano = FindDrawingData(1);
+                    Drawing drawing = FindDrawingData(1);
                     TimeSpan aim = TimeSpan.Zero;
 
-                    Drawing.DrawingFreeStatus status = piano.GetFreeTimer(ref aim);
+                    Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref aim);
                     if (status == Drawing.DrawingFreeStatus.NowFree)
                     {
                         if (MonoSingletonWithCreateDontDestory<ClientNetworkManager>.IsValid() == true)

@@ -450,9 +450,9 @@ namespace QuaroRo
             if (drawing != null)
             {
                 m_iSelectedDrawIndex = p_number;
-                TimeSpan aim = TimeSpan.Zero;
+                TimeSpan remainTime = TimeSpan.Zero;
 
-                Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref aim);
+                Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref remainTime);
 
                 // 뽑기 타입 저장.
                 m_bGold = (drawing.TableInfor.PriceType == 2);
@@ -545,9 +545,9 @@ namespace QuaroRo
                     // Entry 1 must exist, or drawing is null and GetFreeTimer throws. A gold single
                     // draw is sent as free whenever entry 1 is free at that moment.
                     Drawing drawing = FindDrawingData(1);
-                    TimeSpan aim = TimeSpan.Zero;
+                    TimeSpan remainTime = TimeSpan.Zero;
 
-                    Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref aim);
+                    Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref remainTime);
                     if (status == Drawing.DrawingFreeStatus.NowFree)
                     {
                         if (MonoSingletonWithCreateDontDestory<ClientNetworkManager>.IsValid() == true)

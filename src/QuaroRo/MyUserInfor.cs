@@ -398,18 +398,18 @@ namespace QuaroRo
                 // A missing key or a null entry leaves FreeCount and LastTimer unchanged.
                 if (p_list.ContainsKey(OrderNumber) == true)
                 {
-                    SDrawingInfo lateral = p_list[OrderNumber];
-                    if (lateral != null)
+                    SDrawingInfo drawingInfo = p_list[OrderNumber];
+                    if (drawingInfo != null)
                     {
                         DateTime nowTime = DateTime.UtcNow;
 
                         // 오늘 호출한 내역만 사용한다.
-                        if ((lateral.LastTime.Year == nowTime.Year) &&
-                            (lateral.LastTime.Month == nowTime.Month) &&
-                            (lateral.LastTime.Day == nowTime.Day))
+                        if ((drawingInfo.LastTime.Year == nowTime.Year) &&
+                            (drawingInfo.LastTime.Month == nowTime.Month) &&
+                            (drawingInfo.LastTime.Day == nowTime.Day))
                         {
-                            FreeCount = lateral.FreeUsedCnt;
-                            LastTimer = lateral.LastTime;
+                            FreeCount = drawingInfo.FreeUsedCnt;
+                            LastTimer = drawingInfo.LastTime;
                         }
                         else
                         {

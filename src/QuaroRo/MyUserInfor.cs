@@ -377,13 +377,13 @@ namespace QuaroRo
                     return DrawingFreeStatus.NotFree;
                 }
 
-                DateTime dime = DateTime.UtcNow;
+                DateTime now = DateTime.UtcNow;
                 // An entry whose NextTimer is DateTime.MinValue is never before now, so it is free
                 // whenever the counts allow. The comparison uses ticks only and ignores Kind.
-                if (dime < NextTimer)
+                if (now < NextTimer)
                 {
                     // 다음 시도 가능 시간 전이다.
-                    p_spaner = NextTimer - dime;
+                    p_spaner = NextTimer - now;
                     m_enumRcentStatus = DrawingFreeStatus.RemainTimer;
                     return DrawingFreeStatus.RemainTimer;
                 }

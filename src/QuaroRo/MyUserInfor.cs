@@ -777,8 +777,7 @@ namespace QuaroRo
 
             // The server sends a tick count in 100-nanosecond units since 0001-01-01. The
             // resulting DateTime has Kind Unspecified.
-            DateTime dime = new DateTime(res.User.NormalBoxOpenTick);
-            p_drawing.NextTimer = dime;
+            p_drawing.NextTimer = new DateTime(res.User.NormalBoxOpenTick);
             p_drawing.OrderNumber = 1;
             m_pDrawingList.Add(p_drawing.OrderNumber, p_drawing);
 
@@ -833,8 +832,7 @@ namespace QuaroRo
             // FindDrawingData returns null and the assignment throws.
             Drawing p_drawing = FindDrawingData(1);
             p_drawing.FreeCount = res.User.NormalBoxOpenCount;
-            DateTime dime = new DateTime(res.User.NormalBoxOpenTick);
-            p_drawing.NextTimer = dime;
+            p_drawing.NextTimer = new DateTime(res.User.NormalBoxOpenTick);
         }
 
         /// <summary>

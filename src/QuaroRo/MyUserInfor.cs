@@ -79,8 +79,8 @@ namespace QuaroRo
             // after it.
             for (int ih = 0; ih < res.CraftInfo.DollHeroesCount; ++ih)
             {
-                int t1 = res.CraftInfo.DollHeroesList[ih];
-                var obj = IContents.MyHero.FindHeroine(t1);
+                int heroId = res.CraftInfo.DollHeroesList[ih];
+                var obj = IContents.MyHero.FindHeroine(heroId);
                 if (obj != null)
                 {
                     // AllTeamRelease is called before the slot number is set, so the new slot
@@ -101,8 +101,8 @@ namespace QuaroRo
         {
             for (int ih = 0; ih < res.CraftInfo.AlchemyHeroesCount; ++ih)
             {
-                int t1 = res.CraftInfo.AlchemyHeroesList[ih];
-                var obj = IContents.MyHero.FindHeroine(t1);
+                int heroId = res.CraftInfo.AlchemyHeroesList[ih];
+                var obj = IContents.MyHero.FindHeroine(heroId);
                 if (obj != null)
                 {
                     obj.AllTeamRelease();

@@ -105,9 +105,7 @@ namespace QuaroRo {
 		{
 			Debug.Log("CommonAccountChattingLog ChatMessageCmd : " + value.c , GameLogType.ChattingServer);
 
-			// Compared as raw numbers, while OnReceived filters by ChatProtocolCmd; the two must
-			// agree.
-			if (value.c == 3) {
+			if (value.c == (short)ChatProtocolCmd.Chatting) {
 
 				ChatObject obj = new ChatObject();
 
@@ -133,7 +131,7 @@ namespace QuaroRo {
 				}
 
 				AddChat (obj);
-			} else if (value.c == 5) {
+			} else if (value.c == (short)ChatProtocolCmd.Announcement) {
 				if (string.IsNullOrEmpty(value.m)) {
 					return;
 				}
@@ -256,7 +254,7 @@ namespace QuaroRo {
 
 				// Our own chat line is added to the log from the sent packet, only on success, and
 				// only for chat messages carrying our UserIdx.
-				if (deserializeObject.c == 3 && deserializeObject.si == MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.UserIdx) {
+				if (deserializeObject.c == (short)ChatProtocolCmd.Chatting && deserializeObject.si == MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.UserIdx) {
 					CommonAccountChattingLog (deserializeObject);
 				}
 
@@ -275,7 +273,7 @@ namespace QuaroRo {
 		
 			ChatMessage reserve = new ChatMessage();
 			reserve.cn = 0; 
-			reserve.c  =  5; 
+			reserve.c  =  (short)ChatProtocolCmd.Announcement; 
 			reserve.ec = 0; 
 			reserve.gi = 0; 
 			reserve.gn = string.Empty; 

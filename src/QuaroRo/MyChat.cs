@@ -271,20 +271,20 @@ namespace QuaroRo {
 		/// </summary>
 		public void TestSendAnnouncing(){
 		
-			ChatMessage reserve = new ChatMessage();
-			reserve.cn = 0; 
-			reserve.c  =  (short)ChatProtocolCmd.Announcement; 
-			reserve.ec = 0; 
-			reserve.gi = 0; 
-			reserve.gn = string.Empty; 
-			reserve.ig = false;
-			reserve.m = "2///" + IContents.Account.NickName + "///859///1000304";
-			reserve.si = -2 ;// 서버 udid;
-			reserve.slh = 0; 
-			reserve.snn = IContents.Account.NickName;
+			ChatMessage announcement = new ChatMessage();
+			announcement.cn = 0; 
+			announcement.c  =  (short)ChatProtocolCmd.Announcement; 
+			announcement.ec = 0; 
+			announcement.gi = 0; 
+			announcement.gn = string.Empty; 
+			announcement.ig = false;
+			announcement.m = "2///" + IContents.Account.NickName + "///859///1000304";
+			announcement.si = -2 ;// 서버 udid;
+			announcement.slh = 0; 
+			announcement.snn = IContents.Account.NickName;
 						
 
-			CommonAccountChattingLog (reserve);
+			CommonAccountChattingLog (announcement);
 
 
 		}

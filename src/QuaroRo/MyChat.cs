@@ -105,9 +105,7 @@ namespace QuaroRo {
 		{
 			Debug.Log("CommonAccountChattingLog ChatMessageCmd : " + value.c , GameLogType.ChattingServer);
 
-			// Compared as raw numbers, while OnReceived filters by ChatProtocolCmd; the two must
-			// agree.
-			if (value.c == 3) {
+			if (value.c == (short)ChatProtocolCmd.Chatting) {
 
 				ChatObject obj = new ChatObject();
 
@@ -133,7 +131,7 @@ namespace QuaroRo {
 				}
 
 				AddChat (obj);
-			} else if (value.c == 5) {
+			} else if (value.c == (short)ChatProtocolCmd.Announcement) {
 				if (string.IsNullOrEmpty(value.m)) {
 					return;
 				}
@@ -256,7 +254,7 @@ namespace QuaroRo {
 
 				// Our own chat line is added to the log from the sent packet, only on success, and
 				// only for chat messages carrying our UserIdx.
-				if (deserializeObject.c == 3 && deserializeObject.si == MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.UserIdx) {
+				if (deserializeObject.c == (short)ChatProtocolCmd.Chatting && deserializeObject.si == MonoSingletonWithCreateDontDestory<ClientNetworkManager>.Instance.UserIdx) {
 					CommonAccountChattingLog (deserializeObject);
 				}
 
@@ -273,20 +271,20 @@ namespace QuaroRo {
 		/// </summary>
 		public void TestSendAnnouncing(){
 		
-			ChatMessage reserve = new ChatMessage();
-			reserve.cn = 0; 
-			reserve.c  =  5; 
-			reserve.ec = 0; 
-			reserve.gi = 0; 
-			reserve.gn = string.Empty; 
-			reserve.ig = false;
-			reserve.m = "2///" + IContents.Account.NickName + "///859///1000304";
-			reserve.si = -2 ;// 서버 udid;
-			reserve.slh = 0; 
-			reserve.snn = IContents.Account.NickName;
+			ChatMessage announcement = new ChatMessage();
+			announcement.cn = 0; 
+			announcement.c  =  (short)ChatProtocolCmd.Announcement; 
+			announcement.ec = 0; 
+			announcement.gi = 0; 
+			announcement.gn = string.Empty; 
+			announcement.ig = false;
+			announcement.m = "2///" + IContents.Account.NickName + "///859///1000304";
+			announcement.si = -2 ;// 서버 udid;
+			announcement.slh = 0; 
+			announcement.snn = IContents.Account.NickName;
 						
 
-			CommonAccountChattingLog (reserve);
+			CommonAccountChattingLog (announcement);
 
 
 		}

@@ -79,8 +79,8 @@ namespace QuaroRo
             // after it.
             for (int ih = 0; ih < res.CraftInfo.DollHeroesCount; ++ih)
             {
-                int t1 = res.CraftInfo.DollHeroesList[ih];
-                var obj = IContents.MyHero.FindHeroine(t1);
+                int heroId = res.CraftInfo.DollHeroesList[ih];
+                var obj = IContents.MyHero.FindHeroine(heroId);
                 if (obj != null)
                 {
                     // AllTeamRelease is called before the slot number is set, so the new slot
@@ -101,8 +101,8 @@ namespace QuaroRo
         {
             for (int ih = 0; ih < res.CraftInfo.AlchemyHeroesCount; ++ih)
             {
-                int t1 = res.CraftInfo.AlchemyHeroesList[ih];
-                var obj = IContents.MyHero.FindHeroine(t1);
+                int heroId = res.CraftInfo.AlchemyHeroesList[ih];
+                var obj = IContents.MyHero.FindHeroine(heroId);
                 if (obj != null)
                 {
                     obj.AllTeamRelease();
@@ -377,13 +377,13 @@ namespace QuaroRo
                     return DrawingFreeStatus.NotFree;
                 }
 
-                DateTime dime = DateTime.UtcNow;
+                DateTime now = DateTime.UtcNow;
                 // An entry whose NextTimer is DateTime.MinValue is never before now, so it is free
                 // whenever the counts allow. The comparison uses ticks only and ignores Kind.
-                if (dime < NextTimer)
+                if (now < NextTimer)
                 {
                     // 다음 시도 가능 시간 전이다.
-                    p_spaner = NextTimer - dime;
+                    p_spaner = NextTimer - now;
                     m_enumRcentStatus = DrawingFreeStatus.RemainTimer;
                     return DrawingFreeStatus.RemainTimer;
                 }
@@ -398,18 +398,18 @@ namespace QuaroRo
                 // A missing key or a null entry leaves FreeCount and LastTimer unchanged.
                 if (p_list.ContainsKey(OrderNumber) == true)
                 {
-                    SDrawingInfo lateral = p_list[OrderNumber];
-                    if (lateral != null)
+                    SDrawingInfo drawingInfo = p_list[OrderNumber];
+                    if (drawingInfo != null)
                     {
                         DateTime nowTime = DateTime.UtcNow;
 
                         // 오늘 호출한 내역만 사용한다.
-                        if ((lateral.LastTime.Year == nowTime.Year) &&
-                            (lateral.LastTime.Month == nowTime.Month) &&
-                            (lateral.LastTime.Day == nowTime.Day))
+                        if ((drawingInfo.LastTime.Year == nowTime.Year) &&
+                            (drawingInfo.LastTime.Month == nowTime.Month) &&
+                            (drawingInfo.LastTime.Day == nowTime.Day))
                         {
-                            FreeCount = lateral.FreeUsedCnt;
-                            LastTimer = lateral.LastTime;
+                            FreeCount = drawingInfo.FreeUsedCnt;
+                            LastTimer = drawingInfo.LastTime;
                         }
                         else
                         {
@@ -446,16 +446,16 @@ namespace QuaroRo
         public void GotoDrawing(int p_number)
         {
             // 클릭해보자.
-            Drawing piano = FindDrawingData(p_number);
-            if (piano != null)
+            Drawing drawing = FindDrawingData(p_number);
+            if (drawing != null)
             {
                 m_iSelectedDrawIndex = p_number;
-                TimeSpan aim = TimeSpan.Zero;
+                TimeSpan remainTime = TimeSpan.Zero;
 
-                Drawing.DrawingFreeStatus status = piano.GetFreeTimer(ref aim);
+                Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref remainTime);
 
                 // 뽑기 타입 저장.
-                m_bGold = (piano.TableInfor.PriceType == 2);
+                m_bGold = (drawing.TableInfor.PriceType == 2);
 
                 // Only numbers 1 and 3 have a free request. A free status on 2 or 4 sends nothing
                 // here.
@@ -542,12 +542,12 @@ namespace QuaroRo
                         return;
                     }
 
-                    // Entry 1 must exist, or piano is null and GetFreeTimer throws. A gold single
+                    // Entry 1 must exist, or drawing is null and GetFreeTimer throws. A gold single
                     // draw is sent as free whenever entry 1 is free at that moment.
-                    Drawing piano = FindDrawingData(1);
-                    TimeSpan aim = TimeSpan.Zero;
+                    Drawing drawing = FindDrawingData(1);
+                    TimeSpan remainTime = TimeSpan.Zero;
 
-                    Drawing.DrawingFreeStatus status = piano.GetFreeTimer(ref aim);
+                    Drawing.DrawingFreeStatus status = drawing.GetFreeTimer(ref remainTime);
                     if (status == Drawing.DrawingFreeStatus.NowFree)
                     {
                         if (MonoSingletonWithCreateDontDestory<ClientNetworkManager>.IsValid() == true)
@@ -777,8 +777,7 @@ namespace QuaroRo
 
             // The server sends a tick count in 100-nanosecond units since 0001-01-01. The
             // resulting DateTime has Kind Unspecified.
-            DateTime dime = new DateTime(res.User.NormalBoxOpenTick);
-            p_drawing.NextTimer = dime;
+            p_drawing.NextTimer = new DateTime(res.User.NormalBoxOpenTick);
             p_drawing.OrderNumber = 1;
             m_pDrawingList.Add(p_drawing.OrderNumber, p_drawing);
 
@@ -833,8 +832,7 @@ namespace QuaroRo
             // FindDrawingData returns null and the assignment throws.
             Drawing p_drawing = FindDrawingData(1);
             p_drawing.FreeCount = res.User.NormalBoxOpenCount;
-            DateTime dime = new DateTime(res.User.NormalBoxOpenTick);
-            p_drawing.NextTimer = dime;
+            p_drawing.NextTimer = new DateTime(res.User.NormalBoxOpenTick);
         }
 
         /// <summary>

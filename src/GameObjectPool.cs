@@ -78,7 +78,7 @@ public class GameObjectPool : MonoBehaviour
 
 	GameObject Make(Pool p_pool)
 	{
-		GameObject go = Instantiate(p_pool.Prefab) as GameObject;
+		GameObject go = Instantiate(p_pool.Prefab);
 		go.name = p_pool.Prefab.name;
 		p_pool.Count++;
 		m_pOwnerList[go] = p_pool;

@@ -49,7 +49,7 @@ public class ResManager : MonoSingletonWithCreateDontDestory<ResManager>
 	public static GameObject LoadAndInstantiate(string p_path, string p_file, bool p_isLocal = false)
 	{
 		GameObject prefab = Load<GameObject>(p_path, p_file, p_isLocal);
-		return prefab == null ? null : Object.Instantiate(prefab) as GameObject;
+		return prefab == null ? null : Object.Instantiate(prefab);
 	}
 
 	/// <summary>Destroys an object that came from LoadAndInstantiate.</summary>

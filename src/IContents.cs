@@ -160,7 +160,7 @@ public class IContents : ToolSingleton<IContents>
 		GameObject view = Resources.Load<GameObject>("UI/" + p_path);
 		if (view == null)
 			return null;
-		GameObject window = (GameObject)Object.Instantiate(view);
+		GameObject window = Object.Instantiate(view);
 		window.name = System.IO.Path.GetFileName(p_path);
 		m_pUIList[p_path] = window;
 		return window;

@@ -119,7 +119,7 @@ public class MultiFiniteStateMachine<T> : FiniteStateMachine<T> where T : UnityE
 				return finiteState;
 			}
 		}
-		FiniteState<T> finiteState2 = (FiniteState<T>)((object)Activator.CreateInstance(type));
+		FiniteState<T> finiteState2 = (FiniteState<T>)Activator.CreateInstance(type);
 		if (finiteState2 != null)
 		{
 			finiteState2.Init(this);

@@ -16,12 +16,12 @@ public class FitWidth : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		float num = Mathf.Min((float)Screen.height, (float)Screen.width);
-		float num2 = Mathf.Max((float)Screen.height, (float)Screen.width);
-		float num3 = num2 / ((float)this.DefaultWidth * (num / (float)this.DefaultHeight));
+		float shortSide = Mathf.Min((float)Screen.height, (float)Screen.width);
+		float longSide = Mathf.Max((float)Screen.height, (float)Screen.width);
+		float scale = longSide / ((float)this.DefaultWidth * (shortSide / (float)this.DefaultHeight));
 		Vector3 localScale = base.gameObject.transform.localScale;
 		// Multiplies the existing scale instead of replacing it.
-		localScale *= num3;
+		localScale *= scale;
 		base.gameObject.transform.localScale = localScale;
 	}
 }

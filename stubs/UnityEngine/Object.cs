@@ -63,8 +63,7 @@ namespace UnityEngine
 		/// <summary>A copy of this object; components and game objects copy their whole hierarchy.</summary>
 		internal virtual Object CloneObject()
 		{
-			Object copy = (Object)MemberwiseClone();
-			return copy;
+			return (Object)MemberwiseClone();
 		}
 
 		public static void Destroy(Object p_obj)

@@ -422,8 +422,7 @@ namespace UnityEngine
 			MethodInfo method = FindMethod(target.GetType(), methodName, hasValue);
 			if (method == null)
 				return false;
-			object result = Invoke(target, method, value);
-			IEnumerator routine = result as IEnumerator;
+			IEnumerator routine = Invoke(target, method, value) as IEnumerator;
 			MonoBehaviour mb = target as MonoBehaviour;
 			if (routine != null && mb != null && mb.gameObject.activeInHierarchy)
 				mb.StartCoroutine(routine);

@@ -216,8 +216,7 @@ public class GamePlayer
 	/// <summary>A chapter's stars (three a stage): they decide the star rewards it may give.</summary>
 	public void SetChapterStars(int chapterId, params int[] stars)
 	{
-		Chapter.Builder chapter = ChapterOf(chapterId);
-		chapter.ClearNormalStar().AddRangeNormalStar(stars);
+		ChapterOf(chapterId).ClearNormalStar().AddRangeNormalStar(stars);
 	}
 
 	/// <summary>How many of that item the player holds.</summary>

@@ -656,7 +656,7 @@ namespace Net.NetFunction
 
         public void Char_Summon_By_Card(int Card_IPID)
         {
-            CPacket_Send kSend = new CPacket_Send(35);
+            CPacket_Send kSend = new CPacket_Send(124);
 
             C_C_CHAR_SUMMON_BY_CARD kTransfer = new C_C_CHAR_SUMMON_BY_CARD();
 

@@ -367,7 +367,8 @@ namespace Net.Common.Global
 		P_C_PLUNDER_BUY_TICKET,
 		P_C_BILL_CHECKTOSERVER,
 		P_C_ADMIN_CREATEITEM,
-		P_C_TEST
+		P_C_TEST,
+		P_C_CHAR_SUMMON_BY_CARD
 	}
 
 	public enum P_DROP_TYPE : byte

@@ -57,10 +57,12 @@ public class PartsInfo
         SkinnedMeshRenderer[] skin = Parts.GetComponentsInChildren<SkinnedMeshRenderer>();
         foreach (SkinnedMeshRenderer smr in skin)
         {
-            for (int i = 0; i < smr.materials.Length; i++)
+            // Taken once: AddMaterial's Init hands the renderer a new array.
+            Material[] materials = smr.materials;
+            for (int i = 0; i < materials.Length; i++)
             {
                 // Materials whose shader name contains "Behind_View" are kept out of both lists.
-                if (smr.materials[i].shader.name.Contains("Behind_View"))
+                if (materials[i].shader.name.Contains("Behind_View"))
                     continue;
 
                 // One transform entry is added per material, so a renderer with three materials is
@@ -69,7 +71,7 @@ public class PartsInfo
 
                 MATERIAL_DATA data = new MATERIAL_DATA();
                 data.eRenderingType = RENDERING_TYPE.MAIN_RENDERING;
-                data.ownMateial = smr.materials[i];
+                data.ownMateial = materials[i];
                 AddMaterial(data);
                 smr.gameObject.layer = (int)eLayer;
             }
@@ -78,16 +80,17 @@ public class PartsInfo
         MeshRenderer[] meshRenderer = Parts.GetComponentsInChildren<MeshRenderer>();
         foreach (MeshRenderer mr in meshRenderer)
         {
-            for (int i = 0; i < mr.materials.Length; i++)
+            Material[] materials = mr.materials;
+            for (int i = 0; i < materials.Length; i++)
             {
-                if (mr.materials[i].shader.name.Contains("Behind_View"))
+                if (materials[i].shader.name.Contains("Behind_View"))
                     continue;
 
                 aMatTS.Add(mr.transform);
 
                 MATERIAL_DATA data = new MATERIAL_DATA();
                 data.eRenderingType = RENDERING_TYPE.MAIN_RENDERING;
-                data.ownMateial = mr.materials[i];
+                data.ownMateial = materials[i];
                 AddMaterial(data);
                 mr.gameObject.layer = (int)eLayer;
             }
@@ -187,12 +190,13 @@ public class PartsInfo
                 return;
         }
 
-        // Only the first material of each type enters the store.
-        if (FindMaterialByMaterialType(matData.eMaterialType) == null)
+        // Only the first resource material of each type enters the store; a renderer's own
+        // materials, which have no ownResMaterial, all enter it.
+        if (matData.ownResMaterial == null || FindMaterialByMaterialType(matData.eMaterialType) == null)
             aShaderMat.Add(matData);
 
         // Material은 Using List에 동일한 RenderingType 중 Material Index가 하나일때만 추가합니다
-        if (FindMaterialByMaterialType_UsingList(matData.eMaterialType) == null)
+        if (matData.ownResMaterial == null || FindMaterialByMaterialType_UsingList(matData.eMaterialType) == null)
             aShaderMat_Using.Add(matData);
         else
         {

@@ -397,15 +397,17 @@ public class csPartsInfo : MonoBehaviour
             SkinnedMeshRenderer[] renderers = info.Parts.GetComponentsInChildren<SkinnedMeshRenderer>();
             foreach (SkinnedMeshRenderer mesh in renderers)
             {
-                for (int j = 0; j < mesh.materials.Length; ++j)
+                // Taken once: AddMaterial's Init hands the renderer a new array.
+                Material[] materials = mesh.materials;
+                for (int j = 0; j < materials.Length; ++j)
                 {
-                    if (mesh.materials[j].shader.name.Contains("Behind_View") == true)
+                    if (materials[j].shader.name.Contains("Behind_View") == true)
                         continue;
 
                     info.aMatTS.Add(mesh.transform);
                     MATERIAL_DATA material = new MATERIAL_DATA();
                     material.eRenderingType = RENDERING_TYPE.MAIN_RENDERING;
-                    material.ownMateial = mesh.materials[j];
+                    material.ownMateial = materials[j];
                     info.AddMaterial(material);
                 }
             }

@@ -29,5 +29,19 @@ namespace Game.Tests
 			Assert.Null(skin.GetPart("Helmet"));
 			Assert.True(skin.GetPart("Hair")[0].activeSelf);
 		}
+
+		[Fact]
+		public void APartKeepsEveryMaterialOfItsRenderer()
+		{
+			GameObject armor = new GameObject("Armor", typeof(SkinnedMeshRenderer));
+			SkinnedMeshRenderer renderer = armor.GetComponent<SkinnedMeshRenderer>();
+			Material body = new Material(Shader.Find("Body")), cloth = new Material(Shader.Find("Cloth"));
+			renderer.materials = new[] { body, cloth };
+			PartsInfo part = new PartsInfo(PARTS_TYPE.BODY, 1102);
+			part.Parts = armor;
+
+			part.StartParts();
+			Assert.Equal(new[] { body, cloth }, renderer.materials);
+		}
 	}
 }

@@ -1485,6 +1485,7 @@ public class csPartsInfo : MonoBehaviour
 		{
 			SkinnedMeshRenderer[] childs = ((Transform)parts.aMatTS[i]).gameObject.GetComponentsInChildren<SkinnedMeshRenderer>();
 			MATERIAL_DATA newMaterial = LoadMaterial(eMat);
+			parts.aShaderMat.Add(newMaterial);
 			
 			foreach(SkinnedMeshRenderer child in childs)
 			{
